@@ -1,0 +1,178 @@
+using System;
+using System.Linq;
+using ZalbeRio.Common;
+using ZalbeRio.Data;
+using System.Data.Entity.Validation;
+using System.Data.Entity;
+namespace ZalbeRio.BLL
+{
+    /// <summary>
+    /// 客户拒退换单管理
+    /// </summary>
+    public partial class CustomerReturnOrderManager : BaseOrderManager
+    {
+        #region 审核
+        /// <summary>
+        /// 审核通过
+        /// </summary>
+        /// <param name="orderId">单号</param>
+        /// <returns>成功后的提示</returns>
+        public static ReturnInfo CheckYes(int orderId)
+        {
+            int count = 0;
+            RepairState state = RepairState.CustomerReturnOrderCheck;
+            ProductStream stream = ProductStream.CustomerReturn;
+            var checkUser = UserManager.CurrentUser.UserName;
+            var dbc = DbContextHelper.InsDbContext;
+            var iss = dbc.TCustomerReturnOrderDetails;
+            var its = dbc.TStockDetails;
+            var res =
+                from i in iss
+                join t in its on i.SerialNumber equals t.SerialNumber
+                where i.OrderId == orderId
+                select t;
+            var strd = res.FirstOrDefault();
+            //判断
+            var ress = Utils.CanRepair(true, strd, ProductStream.CustomerReturn);
+            if (ress.Code != 1) { return ress; }
+
+            using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
+            {
+                try
+                {
+
+                    var tcro = dbc.TCustomerReturnOrder;
+
+                    TCustomerReturnOrder tt =
+                      tcro.Where(m => m.OrderId == orderId).FirstOrDefault();
+                    if (tt == null)
+                    {
+                        return new ReturnInfo(-1, "없음");
+                    };
+                    if (tt.CheckState == true && tt.CheckState != null)
+                    {
+                        return new ReturnInfo(-2, "审换单已经审核通过，无需重复审核。");
+                    }
+                    tt.CheckState = true;
+                    tt.CheckUser = checkUser;
+                    tt.CheckDt = DateTime.Now;
+                    count = dbc.SaveChanges();
+                    if (count != 1)
+                    {
+                        return new ReturnInfo(-1, "없음");
+                    };
+                    //更新返修流转记录status,finish字段
+                    string sqlFinish = "update TStreamStateRecord set status=2,finish=1 where status=1 and finish=0  and repairType=2";
+                    sqlFinish += string.Format(" and repairState={0} and orderId={1}", state.GetValue(), orderId);
+                    count = dbc.Database.ExecuteSqlCommand(sqlFinish);
+                    //客户返款
+                    FeeOrderManager.SetCustomerPaymentMoney(dbc, strd.SerialNumber);
+                    //更新返修状态
+                    ReturnInfo rr = RepairStateManager.AddStreamRepairState(dbc, strd.SerialNumber, stream, state, "");
+                    if (rr.Code != 1) { return rr; }
+                    //加日志
+                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.In, tt.OrderType, CheckState.CheckYes.ToString());
+                    if (count != 1) { return new ReturnInfo(-4, "없음"); };
+                    if (count > 0)
+                    {
+                        ts.Complete();
+                        return new ReturnInfo(1, "");
+                    }
+                    else
+                    {
+                        return new ReturnInfo(-2, "없음");
+                    }
+                }
+                catch (DbEntityValidationException ex1)
+                {
+                    return new ReturnInfo(-1, Utils.GetError(ex1));
+                }
+                catch (Exception ex)
+                {
+                    return new ReturnInfo(-1, ex.Message);
+                }
+            }
+
+        }
+        /// <summary>
+        /// 审核不过
+        /// </summary>
+        /// <param name="orderId">单号</param>
+        /// <returns>成功后的提示</returns>
+        public static ReturnInfo CheckNo(int orderId)
+        {
+            int count = 0;
+            RepairState state = RepairState.CustomerReturnOrder;
+            ProductStream stream = ProductStream.CustomerReturn;
+            var checkUser = UserManager.CurrentUser.UserName;
+            var dbc = DbContextHelper.InsDbContext;
+            var iss = dbc.TCustomerReturnOrderDetails;
+            var its = dbc.TStockDetails;
+            var res =
+                from i in iss
+                join t in its on i.SerialNumber equals t.SerialNumber
+                where i.OrderId == orderId
+                select t;
+            var strd = res.FirstOrDefault();
+            //判断
+            var ress = Utils.CanRepair(false, strd, ProductStream.CustomerReturn);
+            if (ress.Code != 1) { return ress; }
+
+            using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
+            {
+                try
+                {
+
+                    var tcro = dbc.TCustomerReturnOrder;
+
+                    TCustomerReturnOrder tt =
+                      tcro.Where(m => m.OrderId == orderId).FirstOrDefault();
+                    if (tt == null)
+                    {
+                        return new ReturnInfo(-1, "없음");
+                    };
+                    if (tt.CheckState == false && tt.CheckState != null)
+                    {
+                        return new ReturnInfo(-2, "审换单已经审核不通过，无需重复审核。");
+                    }
+                    tt.CheckState = false;
+                    tt.CheckUser = checkUser;
+                    tt.CheckDt = DateTime.Now;
+                    count = dbc.SaveChanges();
+                    if (count != 1)
+                    {
+                        return new ReturnInfo(-1, "없음");
+                    };
+                    //更新返修流转记录status,finish字段
+                    string sqlFinish = "update TStreamStateRecord set status=2,finish=1 where status=1 and finish=0  and repairType=2";
+                    sqlFinish += string.Format(" and repairState={0} and orderId={1}", state.GetValue(), orderId);
+                    count = dbc.Database.ExecuteSqlCommand(sqlFinish);
+                    //更新返修状态
+                    ReturnInfo rr = RepairStateManager.AddStreamRepairState(dbc, strd.SerialNumber, stream, state, "");
+                    if (rr.Code != 1) { return rr; }
+                    //加日志
+                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.Out, tt.OrderType, CheckState.CheckNo.ToString());
+                    if (count != 1) { return new ReturnInfo(-4, "없음"); };
+                    if (count > 0)
+                    {
+                        ts.Complete();
+                        return new ReturnInfo(1, "");
+                    }
+                    else
+                    {
+                        return new ReturnInfo(-1, "없음");
+                    }
+                }
+                catch (DbEntityValidationException ex1)
+                {
+                    return new ReturnInfo(-1, Utils.GetError(ex1));
+                }
+                catch (Exception ex)
+                {
+                    return new ReturnInfo(-1, ex.Message);
+                }
+            }
+        }
+        #endregion
+    }
+}

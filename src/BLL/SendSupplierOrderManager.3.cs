@@ -1,0 +1,34 @@
+using System.Linq;
+using ZalbeRio.Data;
+
+namespace ZalbeRio.BLL
+{
+    public partial class SendSupplierOrderManager : BaseOrderManager
+    {
+        public static VSendSupplierOrderList Get(int orderId)
+        {
+            VSendSupplierOrderList result = null;
+            {
+                var condition = new { orderId };
+                var query = ListTable.Where(it => it.OrderId == condition.orderId);
+                result = query.OrderByDescending(it => it.ProductGuid).FirstOrDefault();
+            }
+            return result;
+        }
+
+        public static int GetOrderId(string serialNumber)
+        {
+            var db = DbContextHelper.InsDbContext;
+            int result = 0;
+            {
+                var condition = new { serialNumber };
+                var masterTable = db.TSendSupplierOrder;
+                var detailTable = db.TSendSupplierOrderDetails;
+                var join = masterTable.Join(detailTable, o => o.OrderId, d => d.OrderId, (o, d) => new { o, d });
+                var query = join.Where(it => it.d.SerialNumber == condition.serialNumber);
+                result = query.Select(it => it.o.OrderId).FirstOrDefault();
+            }
+            return result;
+        }
+    }
+}

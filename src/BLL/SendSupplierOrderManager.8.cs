@@ -1,0 +1,19 @@
+using System.Linq;
+using System.Linq;
+using ZalbeRio.Data;
+using ZalbeRio.Util;
+using System.Windows;
+using System.Runtime.CompilerServices;
+
+namespace ZalbeRio.BLL
+{
+    public partial class SendSupplierOrderManager : BaseOrderManager
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int GetLastOrderId()
+        {
+            int lastId = DbContextHelper.InsDbContext.TSendSupplierOrder.OrderByDescending(m => m.OrderId).Select(m => m.OrderId).FirstOrDefault();
+            return lastId;
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Linq;
+using ZalbeRio.ServiceModel;
+using ZalbeRio.Data;
+
+
+using System.Linq.Expressions;
+using System.Data.SqlClient;
+
+using ZalbeRio.LibBLL;
+
+namespace ZalbeRio.BLL
+{
+    public partial class SupplierReturnOrderManager : BaseOrderManager
+    {
+        public static VSupplierReturnOrder Get(int orderId, out List<VSupplierReturnOrderDetails> details)
+        {
+            VSupplierReturnOrder order;
+
+            order = OrderTable.FirstOrDefault(p => p.OrderId == orderId);
+            details = DetailsTable.Where(p => p.OrderId == orderId).ToList();
+            return order;
+        }
+
+        public static VSupplierReturnOrderList Get(int orderId)
+        {
+            return ListTable.FirstOrDefault(p => p.OrderId == orderId);
+        }
+
+        public static VSupplierReturnOrderList Get(string serialNumber)
+        {
+            IQueryable<VSupplierReturnOrderList> temp;
+            temp = ListTable.Where(p => p.SerialNumber == serialNumber);
+            return temp.FirstOrDefault();
+        }
+
+        public static int GetOrderId(string serialNumber)
+        {
+            ServiceDBEntities db;
+            db = DbContextHelper.InsDbContext;
+
+            var temp = db.TSupplierReturnOrder.Join(
+                db.TSupplierReturnOrderDetails,
+                p => p.OrderId,
+                p => p.OrderId,
+                (p, d) => new { o = p, d = d });
+
+            var temp1 = temp.Where(p => p.d.SerialNumber == serialNumber);
+
+            return temp1.Select(p => p.o.OrderId).FirstOrDefault();
+        }
+
+        public static VSupplierReturnOrderDetails GetDetailByProductGuid(string productGuid)
+        {
+            return DetailsTable.FirstOrDefault(p => p.ProductGuid == productGuid);
+        }
+
+        public static VSupplierReturnOrder GetOrder(string orderCode)
+        {
+            IQueryable<VSupplierReturnOrder> temp = OrderTable.Where(p => p.OrderCode == orderCode);
+            return temp.FirstOrDefault();
+        }
+
+        public static VSendSupplierOrderList GetProductByGuidOrBarCode(string value)
+        {
+            IQueryable<VSendSupplierOrderList> temp;
+            temp = SendSupplierOrderManager.ListTable;
+
+            if (string.IsNullOrEmpty(value)) return null;
+
+
+            temp = temp.Where(p => p.BarCode == value || p.ProductGuid == value);
+
+            return temp.FirstOrDefault();
+        }
+    }
+}
