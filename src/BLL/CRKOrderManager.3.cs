@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 
@@ -16,7 +16,7 @@ namespace ZalbeRio.BLL
         {
             var query = ListTable;
 
-            query = query.Where(i => i.CRK == crk);
+            query = query.Where(i => i.CRK == (int)crk);
             var shopItems = UserManager.GetCurrentUserViewShopIdList();
             query = query.Where(i => shopItems.Contains(i.ShopId));
             //含有界面筛选数据

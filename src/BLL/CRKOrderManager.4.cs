@@ -2,17 +2,11 @@ using System;
 using System.Linq;
 using System.Text;
 using ZalbeRio.Common;
-using ZalbeRio.Web;
 using ZalbeRio.Data;
 using System.Data.Entity;
-using System.Data.Objects.SqlClient;
-using ZalbeRio.QueryPaging;
 using System.Linq.Expressions;
 using System.Web;
 using System.Transactions;
-using System.Linq.Dynamic;
-using ZalbeRio.BLL.QueryModel;
-using ZalbeRio.Model.DataTablesModel;
 
 namespace ZalbeRio.BLL
 {
@@ -26,7 +20,7 @@ namespace ZalbeRio.BLL
         public static ReturnInfo CheckInStockYes(int orderId)
         {
             CheckRecordKind crk = CheckRecordKind.In;
-            string userName = UserManager.CurrentUser.GetUserName();
+            string userName = UserManager.CurrentUser.UserName;
 
             var serviceDb = DataCache.GetServiceDB();
             TCRKOrder order = serviceDb.TCRKOrder.Where(c => c.OrderId == orderId)
@@ -55,10 +49,10 @@ namespace ZalbeRio.BLL
                 return new ReturnInfo((int)CommonReturnCode.ParamError, "出库流水批次找不到该订单！");
             }
 
-            if (confirm3.Count() <= 0)
+            if (confirm3.StockQuantity <= 0)
             {
                 //查找批次号
-                string log = "找到批次:" + (string)confirm3.ConvertTo(typeof(string));
+                string log = "找到批次:" + confirm3.SerialNumber;
                 return new ReturnInfo((int)CommonReturnCode.ParamError, log);
             }
 

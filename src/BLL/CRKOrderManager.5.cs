@@ -20,7 +20,7 @@ namespace ZalbeRio.BLL
             ps = ProductStream.OutStock;
             crk = CheckRecordKind.Out;
 
-            em = UserManager.CurrentUser;
+            em = UserManager.CurrentUser.UserName;
 
             ServiceDBEntities sd = new ServiceDBEntities();
             var tCRKOrder = (from T in sd.TCRKOrder

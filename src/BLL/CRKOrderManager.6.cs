@@ -4,11 +4,10 @@ using System.Transactions;
 using ZalbeRio.Data;
 using System.Data.Entity;
 using ZalbeRio.Common;
-using ZalbeRio.QEntityFramework;
 
 namespace ZalbeRio.BLL
 {
-    public class CRKOrderManager
+    public partial class CRKOrderManager
     {
         /// <summary>
         /// 删除订单

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using ZalbeRio.Domain;
 using ZalbeRio.Data;
 using ZalbeRio.Common;
 

@@ -18,7 +18,7 @@ namespace ZalbeRio.BLL
         {
             ZalbeRio.Data.ServiceDBEntities db = ZalbeRio.Data.DbContextHelper.InsDbContext;
 
-            var sql = db.TPaymentCheckout.Where(i =>    i.ObjectType == (int)CheckoutObjectTypeEnum.客退
+            var sql = db.TPaymentCheckout.Where(i =>    i.ObjectType == (int)ObjectType.Customer
                                                         && i.Enabled == true)
                         .GroupBy(i => new { i.ObjectId })
                         .Select(p => new

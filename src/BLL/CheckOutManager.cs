@@ -6,7 +6,7 @@ namespace ZalbeRio.BLL
     using System.Runtime.CompilerServices;
     using System.Transactions;
 
-    public class CheckOutManager : BaseManager
+    public partial class CheckOutManager : BaseManager
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<VPaymentCheckoutList> GetCustomerNoCheckout(int customerId, out decimal notRPMoney)

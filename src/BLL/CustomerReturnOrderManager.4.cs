@@ -3,7 +3,7 @@ using ZalbeRio.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Transactions;
 
 namespace ZalbeRio.BLL
@@ -27,8 +27,8 @@ namespace ZalbeRio.BLL
                 if (item.IsRemind != null)
                 {
                     list = list.Where(k => k.IsRemind == true
-                        && k.SendCustomerState != (int)E_SendCustomerState.退货入库完成
-                        && System.Data.Objects.EntityFunctions.DiffHours(k.RemindDt, DateTime.Now) > item.RemindHours);
+                        && k.SendCustomerState != (int)RepairState.SendCustomerOrderCheck
+                        && System.Data.Entity.Core.Objects.EntityFunctions.DiffHours(k.RemindDt, DateTime.Now) > item.RemindHours);
                 }
                 else
                 {
@@ -82,34 +82,34 @@ namespace ZalbeRio.BLL
                     {
                         if (item.IsRepair.Value)
                         {
-                            list = list.Where(k => k.IsRepair == true && k.ProductStream == (int)E_ProductStreamType.互换件);
+                            list = list.Where(k => k.IsRepair == true && k.ProductStream == (int)ProductStream.Exchange);
                         }
                     }
                     if (item.IsSend != null)
                     {
                         if (item.IsSend.Value)
                         {
-                            list = list.Where(k => k.IsRepair == true && (k.SendSupplierState == (int)E_SendSupplierState.配件入库 || k.SendSupplierState == (int)E_SendSupplierState.配件寄送));
+                            list = list.Where(k => k.IsRepair == true && (k.SendSupplierState == (int)RepairState.SendSupplierOrder || k.SendSupplierState == (int)RepairState.SendSupplierOrderCheck));
                         }
                     }
                     if (item.IsGet != null)
                     {
                         if (item.IsGet.Value == false)
                         {
-                            list = list.Where(k => k.CustomerReturnState != (int)E_CustomerReturnState.退货入库 && k.SendCustomerState != (int)E_SendCustomerState.退货入库完成);
+                            list = list.Where(k => k.CustomerReturnState != (int)RepairState.CustomerReturnOrderCheck && k.SendCustomerState != (int)RepairState.SendCustomerOrderCheck);
                         }
                     }
                     if (item.CheckState != null && item.CheckState >= 0 && item.CheckState != null)
                     {
                         switch (item.CheckState.Value)
                         {
-                            case (int)E_CheckState.未处理:
+                            case (int)CheckState.NotCheck:
                                 list = list.Where(k => k.CheckState == null);
                                 break;
-                            case (int)E_CheckState.审核成功:
+                            case (int)CheckState.Success:
                                 list = list.Where(k => k.CheckState == true);
                                 break;
-                            case (int)E_CheckState.审核失败:
+                            case (int)CheckState.Fail:
                                 list = list.Where(k => k.CheckState == false);
                                 break;
                         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using ZalbeRio.DAL;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL

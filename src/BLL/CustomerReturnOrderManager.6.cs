@@ -5,10 +5,7 @@ using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System.Data.Entity;
 using System.Linq.Expressions;
-using log4net;
-using log4net.Repository;
-using ZalbeRio.Common.Enum;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using System.Data.Entity.Validation;
 using System.Data.Entity.Infrastructure;
@@ -29,7 +26,7 @@ namespace ZalbeRio.BLL
         {
             try
             {
-                var qry = ListTable.Where(c => c.IsRemind == true && c.SendCustomerState != WarrantyState.Returned && EntityFunctions.DiffMinutes(c.RemindDt, DateTime.Now) > minutes).Select(d => new
+                var qry = ListTable.Where(c => c.IsRemind == true && c.SendCustomerState != (int)RepairState.SendCustomerOrderCheck && EntityFunctions.DiffMinutes(c.RemindDt, DateTime.Now) > minutes).Select(d => new
                 {
                     StockDetailsId = d.StockDetailsId,
                 });
@@ -55,7 +52,7 @@ namespace ZalbeRio.BLL
             if (containsObsolete)
             {
                 qry = from c in ListTable
-                      where shopId.Contains(c.ShopId) && c.IsRemind == true && c.SendCustomerState != WarrantyState.Returned
+                      where shopId.Contains(c.ShopId) && c.IsRemind == true && c.SendCustomerState != (int)RepairState.SendCustomerOrderCheck
                       && EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours
                       && (EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours || c.RemindDt < DateTime.Now)
                       select c;
@@ -63,7 +60,7 @@ namespace ZalbeRio.BLL
             else
             {
                 qry = from c in ListTable
-                      where shopId.Contains(c.ShopId) && c.IsRemind == true && c.SendCustomerState != WarrantyState.Returned
+                      where shopId.Contains(c.ShopId) && c.IsRemind == true && c.SendCustomerState != (int)RepairState.SendCustomerOrderCheck
                       && EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours
                       && EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours
                       select c;

@@ -33,7 +33,7 @@ namespace ZalbeRio.BLL
                 select t;
             var strd = res.FirstOrDefault();
             //判断
-            var ress = Utils.CanRepair(true, strd, ProductStream.CustomerReturn);
+            var ress = IsCanCheck(true, strd, ProductStream.CustomerReturn);
             if (ress.Code != 1) { return ress; }
 
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
@@ -115,7 +115,7 @@ namespace ZalbeRio.BLL
                 select t;
             var strd = res.FirstOrDefault();
             //判断
-            var ress = Utils.CanRepair(false, strd, ProductStream.CustomerReturn);
+            var ress = IsCanCheck(false, strd, ProductStream.CustomerReturn);
             if (ress.Code != 1) { return ress; }
 
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())

@@ -7,7 +7,7 @@ using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL
 {
-    public class SendCustomerOrderManager : BaseOrderManager
+    public partial class SendCustomerOrderManager : BaseOrderManager
     {
         #region 查询数据列表
 

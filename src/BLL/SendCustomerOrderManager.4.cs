@@ -89,13 +89,13 @@ namespace ZalbeRio.BLL
                 {
                     switch (item.CheckState)
                     {
-                        case (int)TabEnum.BaseState.未审核:
+                        case (int)CheckState.NotCheck:
                             ListTable = ListTable.Where(m => m.CheckState == null);
                             break;
-                        case (int)TabEnum.BaseState.有效:
+                        case (int)CheckState.Success:
                             ListTable = ListTable.Where(m => m.CheckState == true);
                             break;
-                        case (int)TabEnum.BaseState.删除:
+                        case (int)CheckState.Fail:
                             ListTable = ListTable.Where(m => m.CheckState == false);
                             break;
                         default: break;

@@ -17,9 +17,9 @@ namespace ZalbeRio.BLL
 		public static List<VCustomerReturnOrderList> GetCanSendCustomerList(int customerId)
 		{
 			IQueryable<VCustomerReturnOrderList> lstDb = CustomerReturnOrderManager.ListTable.Where(u => u.CustomerId == customerId)//对应客户
-				.Where(u => u.CheckState == true || (u.IsRepair && u.SupplierReturnState == (int)ENumSupplierReturnState.已退换)//审核通过，或者已经完成返修 或者
-				|| (!u.IsRepair && u.CustomerReturnState == (int)ENumCustomerReturnState.已退换)//（接口返修）已退换
-				).Where(u => u.ProductStream != (int)ENumProductStream.正加)//工厂已经发了货的不算
+				.Where(u => u.CheckState == true || (u.IsRepair && u.SupplierReturnState == (int)RepairState.SupplierReturnOrderCheck)//审核通过，或者已经完成返修 或者
+				|| (!u.IsRepair && u.CustomerReturnState == (int)RepairState.CustomerReturnOrderCheck)//（接口返修）已退换
+				).Where(u => u.ProductStream != (int)ProductStream.SendSupplier)//工厂已经发了货的不算
 				.Where(u => u.StockQuantity > 0)//要有库存（还没有出单给客户）
 				.OrderBy(u => u.OrderDt);
 			List<VCustomerReturnOrderList> lstRet = lstDb.ToList();

@@ -1,6 +1,5 @@
 using ZalbeRio.Common;
 using ZalbeRio.Data;
-using ZalbeRio.Utility.Common;
 using System;
 using System.Linq;
 using System.Text;
@@ -8,12 +7,12 @@ using System.Transactions;
 
 namespace ZalbeRio.BLL
 {
-    public class SendCustomerOrderManager : BaseOrderManager
+    public partial class SendCustomerOrderManager : BaseOrderManager
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static ReturnInfo CheckYes(int orderId)
         {
-            string userName = UserInfo.CurrentUser.UserName;
+            string userName = UserManager.CurrentUser.UserName;
             ProductStream productStream = ProductStream.SendCustomer;
             RepairState preRepairState =  RepairState.SendCustomerOrderCheck;
             TSendCustomerOrder pOrder = null;
@@ -65,7 +64,7 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-2, "操作失败,该订单已审核,不能再次审核！");
                 }
                 sendCustomerOrder.CheckState = true;
-                sendCustomerOrder.CheckName = userName;
+                sendCustomerOrder.CheckUser = userName;
                 sendCustomerOrder.CheckDt = DateTime.Now;
                 res = pServiceDBEntities.SaveChanges();
                 if (res != 1)

@@ -1,8 +1,7 @@
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
 using System.Linq.Expressions;
-using log4net;
 using System.Runtime.CompilerServices;
 
 namespace ZalbeRio.BLL

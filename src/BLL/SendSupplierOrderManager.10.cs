@@ -115,7 +115,7 @@ namespace ZalbeRio.BLL
                 return new ReturnInfo(-3, "可能已被删除，请检查");
             }
 
-            if (sl.Qty <= 0)
+            if (sl.StockQuantity <= 0)
             {
                 string msg = string.Format("可能已被 销售出库、厂家返修出库、报废出库、调拨出库 等出库动作，编码{0}", sl.ProductGuid);
                 return new ReturnInfo(-4, msg);
@@ -145,7 +145,7 @@ namespace ZalbeRio.BLL
                     return ret;
                 }
 
-                int rows = CRKOrderManager.AddCRKLog(db, sl, CheckRecordKind.Out, order.SendSupplierOrderNumber, CheckState.CheckYes.GetName());
+                int rows = CRKOrderManager.AddCRKLog(db, sl, CheckRecordKind.Out, order.OrderGuid, CheckState.CheckYes.GetName());
                 if (rows != 1)
                 {
                     return new ReturnInfo(-4, "生成出库单失败，请检查");

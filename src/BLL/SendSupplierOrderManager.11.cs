@@ -68,7 +68,7 @@ namespace ZalbeRio.BLL
                         return state;
                     }
                     //CRK记录
-                    result = CRKOrderManager.AddCRKLog(db, sd, CheckRecordKind.Out, sso.CheckUser, CheckState.CheckYes.GetValue());
+                    result = CRKOrderManager.AddCRKLog(db, sd, CheckRecordKind.Out, sso.CheckUser, CheckState.CheckYes.GetName());
                     if (result != 1)
                     {
                         return new ReturnInfo(-4, "插入CRK表失败，重新审核" );

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZalbeRio.Data;
-using ZalbeRio.Util;
 using System.Runtime.CompilerServices;
 
 namespace ZalbeRio.BLL

@@ -11,7 +11,6 @@ using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using log4net;
 using ZalbeRio.BLL;
 
 namespace ZalbeRio.BLL

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Linq;
 using ZalbeRio.Data;
-using ZalbeRio.Util;
 using System.Windows;
 using System.Runtime.CompilerServices;
 

@@ -15,10 +15,10 @@ namespace ZalbeRio.BLL
         public static List<VSendSupplierOrderList> GetNotReturnList(WSendSupplierOrder item = null, int? supplierId = null)
         {
             var ret = ListTable.Where(p => 
-                p.SendSupplierState == (int)EnumOrderState.Deliver
+                p.SendSupplierState == (int)RepairState.SendSupplierOrderCheck
                 );
             ret = ret.Where(p =>
-              p.SupplierReturnState != (int)EnumOrderState.Finish
+              p.SupplierReturnState != (int)RepairState.SupplierReturnOrderCheck
              );
             if (supplierId.HasValue)
             {

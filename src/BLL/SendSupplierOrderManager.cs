@@ -2,11 +2,8 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ZalbeRio.Data;
-using ZalbeRio.Model;
-using ZalbeRio.Tools;
 using System.Data.Entity;
 using System.Transactions;
-using ZalbeRio.Interface;
 
 namespace ZalbeRio.BLL
 {

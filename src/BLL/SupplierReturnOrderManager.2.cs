@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using log4net;
 using ZalbeRio.Data;
 using System.Data.Entity;
 

@@ -11,7 +11,7 @@ namespace ZalbeRio.BLL
     /// <summary>
     /// （供应商退货单）
     /// </summary>
-    public class SupplierReturnOrderManager : BaseOrderManager
+    public partial class SupplierReturnOrderManager : BaseOrderManager
     {
         /// <summary>
         /// 列表

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZalbeRio.ServiceModel;
 using ZalbeRio.Data;
 
 
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 
-using ZalbeRio.LibBLL;
 
 namespace ZalbeRio.BLL
 {

@@ -11,7 +11,7 @@ namespace ZalbeRio.BLL
     {
         public static ReturnInfo CheckYes(int orderId)
         {
-            string checkUserGuid = UserManager.CurrentUser.UserGuid;
+            string checkUserGuid = UserManager.CurrentUser.UserName;
 
             ProductStream prodStream = ProductStream.SupplierReturn;
             RepairState repairState = RepairState.SupplierReturnOrderCheck;
@@ -52,7 +52,7 @@ namespace ZalbeRio.BLL
                 else
                     order.CheckState = true;
                 order.CheckDt = DateTime.Now;
-                order.CheckUserGuid = checkUserGuid;
+                order.CheckUser = checkUserGuid;
 
                 n = ctx.SaveChanges();
                 if (n != 1)

@@ -1,5 +1,4 @@
 using System.Linq;
-using ZalbeRio.Utility;
 using ZalbeRio.Data;
 using System.Transactions;
 using System.Data.SqlClient;

@@ -1,0 +1,76 @@
+// SQLite stands in for SQL Server here (see stubs/sqlite and PLATFORM.md "The database"):
+// EF6's code-based configuration for the System.Data.SQLite provider, and the connection
+// that makes SQL Server's "dbo.Table" names work.
+using System;
+using System.Data.Common;
+using System.Data.Entity;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Common;
+using System.Data.Entity.Infrastructure;
+using System.Data.SQLite;
+using System.Data.SQLite.EF6;
+using System.IO;
+using System.Runtime.InteropServices;
+
+namespace ZalbeRio.Data
+{
+    /// <summary>EF6 配置：使用 System.Data.SQLite 提供程序</summary>
+    public class SQLiteDbConfiguration : DbConfiguration
+    {
+        public SQLiteDbConfiguration()
+        {
+            SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
+            SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
+            SetProviderServices("System.Data.SQLite",
+                (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
+            // 否则 LINQ 查询报 "EntityClient should be used to create a command definition"
+            SetProviderFactoryResolver(new SQLiteProviderFactoryResolver());
+        }
+    }
+
+    /// <summary>EntityConnection 用 EntityClient，其他连接用 SQLite</summary>
+    public class SQLiteProviderFactoryResolver : IDbProviderFactoryResolver
+    {
+        public DbProviderFactory ResolveProviderFactory(DbConnection connection)
+        {
+            return connection is EntityConnection ? (DbProviderFactory)EntityProviderFactory.Instance : SQLiteFactory.Instance;
+        }
+    }
+
+    public static class SQLiteConnectionFactory
+    {
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string file, int mode);
+
+        /// <summary>
+        /// 预先按完整路径加载 libSQLiteInteropStub.so（SQLite.Interop.dll 的替代，见 stubs/sqlite）：
+        /// xunit 的 shadow copy 只复制 dll 和 .config，Mono 在副本目录里找不到 .so。
+        /// 之后 dllmap 按名字（soname）找到这个已加载的库。
+        /// </summary>
+        static SQLiteConnectionFactory()
+        {
+            var so = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSQLiteInteropStub.so");
+            if (Environment.OSVersion.Platform == PlatformID.Unix && File.Exists(so))
+                dlopen(so, 2 /* RTLD_NOW */);
+        }
+
+        /// <summary>
+        /// 打开 :memory: 并把数据库文件 ATTACH 为 dbo：“dbo.表名”和不带前缀的表名都指向同一张表。
+        /// BinaryGUID=False：Guid 存为文本（小写，与 newid() 一致），原始 SQL 可直接比较。
+        /// 日期按默认 ISO8601 文本存储（yyyy-MM-dd HH:mm:ss.FFFFFFF，DateTimeKind.Unspecified）。
+        /// 注意：CREATE TABLE 须写 dbo.表名，否则表建在内存库里。
+        /// </summary>
+        public static DbConnection OpenConnection(string dbFile)
+        {
+            var conn = new SQLiteConnection("Data Source=:memory:;BinaryGUID=False");
+            conn.Open();
+            using (var cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "ATTACH DATABASE @file AS dbo";
+                cmd.Parameters.AddWithValue("@file", dbFile);
+                cmd.ExecuteNonQuery();
+            }
+            return conn;
+        }
+    }
+}

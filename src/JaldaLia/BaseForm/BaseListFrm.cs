@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZalbeRio.BaseForm
+{
+    public class BaseListFrm : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZalbeRio.JaldaLia
+{
+    public class ucCommonQuery : UserControl
+    {
+    }
+}

@@ -1,0 +1,5 @@
+#!/bin/bash
+set -e
+cd "$(dirname "$0")/.."
+dotnet build tests/ZalbeRio.Tests/ZalbeRio.Tests.csproj
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe tests/ZalbeRio.Tests/bin/Debug/net48/ZalbeRio.Tests.dll
