@@ -167,6 +167,10 @@ namespace ZalbeRio.Data
         public int SubjectId { get; set; }
         public decimal Total { get; set; }
         public int OrderId { get; set; }
+        public string SubjectName { get; set; }
+        public string Remark { get; set; }
+        public DateTime? CreatedDt { get; set; }
+        public string CreatedUser { get; set; }
     }
 
     public partial class TCustomer

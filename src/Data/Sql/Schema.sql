@@ -147,7 +147,11 @@ create table dbo.TFeeOrder (
     SerialNumber nvarchar,
     SubjectId int not null default 0,
     Total decimal not null default 0,
-    OrderId int not null default 0
+    OrderId int not null default 0,
+    SubjectName nvarchar,
+    Remark nvarchar,
+    CreatedDt datetime,
+    CreatedUser nvarchar
 );
 create table dbo.TCustomer (
     CustomerId integer primary key autoincrement,
