@@ -132,7 +132,7 @@ INSERT INTO dbo.TRepair_Log
           Sys_Update_User ,
           Sys_Update_Date          
         )
- SELECT newid(), * FROM TRepair WHERE  RepairDate IS NULL AND SourceOrderID = {0}
+ SELECT newid(), * FROM TRepair WHERE  RepairDate IS NULL AND SourceOrderID = {0};
         
 
 update TRepair Set RepairEndDt =getdate()

@@ -97,10 +97,9 @@ namespace ZalbeRio.BLL
                     sbSql.Append(@"SET     [CWCode] = '',
                                 [StockId] = 0 ");
                 }
-                sbSql.Append(@"FROM TStockDetails parts
-                        INNER JOIN TCRKOrderDetails details ON parts.SerialNumber = details.SerialNumber ");
+                sbSql.Append(@"FROM TCRKOrderDetails details ");
                 sbSql.Append(@"INNER JOIN TCRKOrder t ON details.OrderId = t.OrderId ");
-                sbSql.AppendFormat(@"WHERE   t.OrderId = {0}", orderId);
+                sbSql.AppendFormat(@"WHERE   TStockDetails.SerialNumber = details.SerialNumber AND t.OrderId = {0}", orderId);
                 nCount = db.Database.ExecuteSqlCommand(sbSql.ToString());
 
                 ri = RepairStateManager.AddStreamRepairState(db, sd.SerialNumber, ps, RepairState.Unknow, "");

@@ -27,6 +27,8 @@ namespace ZalbeRio.Data
         public string UpdatedUser { get; set; }
         public int WarehouseId { get; set; }
         public string WarehouseName { get; set; }
+        public string CWCode { get; set; }
+        public int StockId { get; set; }
     }
 
     public partial class TCRKOrderDetails

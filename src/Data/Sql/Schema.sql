@@ -20,7 +20,9 @@ create table dbo.TCRKOrder (
     UpdatedDt datetime,
     UpdatedUser nvarchar,
     WarehouseId int not null default 0,
-    WarehouseName nvarchar
+    WarehouseName nvarchar,
+    CWCode nvarchar,
+    StockId int not null default 0
 );
 create table dbo.TCRKOrderDetails (
     DetailsId integer primary key autoincrement,
