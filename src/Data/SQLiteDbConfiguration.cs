@@ -7,6 +7,7 @@ using System.Data.Entity;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Infrastructure.Interception;
 using System.Data.SQLite;
 using System.Data.SQLite.EF6;
 using System.IO;
@@ -25,7 +26,30 @@ namespace ZalbeRio.Data
                 (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
             // 否则 LINQ 查询报 "EntityClient should be used to create a command definition"
             SetProviderFactoryResolver(new SQLiteProviderFactoryResolver());
+            AddInterceptor(new DecimalParameterInterceptor());
         }
+    }
+
+    /// <summary>
+    /// System.Data.SQLite 把 decimal 参数绑定为文本，与算术表达式比较时总是不成立（SQL Server 按数值比较）：执行前改为 double
+    /// </summary>
+    public class DecimalParameterInterceptor : DbCommandInterceptor
+    {
+        private static void Convert(DbCommand command)
+        {
+            foreach (DbParameter p in command.Parameters)
+            {
+                if (p.Value is decimal)
+                {
+                    p.DbType = System.Data.DbType.Double;
+                    p.Value = (double)(decimal)p.Value;
+                }
+            }
+        }
+
+        public override void ReaderExecuting(DbCommand command, DbCommandInterceptionContext<DbDataReader> interceptionContext) { Convert(command); }
+        public override void NonQueryExecuting(DbCommand command, DbCommandInterceptionContext<int> interceptionContext) { Convert(command); }
+        public override void ScalarExecuting(DbCommand command, DbCommandInterceptionContext<object> interceptionContext) { Convert(command); }
     }
 
     /// <summary>EntityConnection 用 EntityClient，其他连接用 SQLite</summary>
