@@ -105,7 +105,7 @@ namespace ZalbeRio.BLL
     /// <summary>
     /// 库存管理
     /// </summary>
-    public static class StockManager
+    public static partial class StockManager
     {
         /// <summary>
         /// 解锁串号

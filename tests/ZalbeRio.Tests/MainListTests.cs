@@ -1,0 +1,214 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using Xunit;
+using ZalbeRio.BLL;
+using ZalbeRio.Data;
+using ZalbeRio.JaldaLia;
+
+namespace ZalbeRio.Tests
+{
+    /// <summary>
+    /// 主窗口的列表、提醒、状态栏和左边栏
+    /// </summary>
+    public class MainListTests
+    {
+        static object Call(MainFrm frm, string name, params object[] args)
+        {
+            return typeof(MainFrm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        static void Requery(MainFrm frm)
+        {
+            typeof(MainFrm).GetMethod("Requery", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+        }
+
+        static MainFrm NewFrm()
+        {
+            ServiceDBEntities db = TestDb.Context;
+            MainFrm frm = new MainFrm();
+            Call(frm, "MainFrm_Load");
+            return frm;
+        }
+
+        static int Rows(MainFrm frm)
+        {
+            return ((IList)frm.dgvList.DataSource).Count;
+        }
+
+        static TStockDetails Stock(string serial, int stream)
+        {
+            return new TStockDetails { SerialNumber = serial, ProductGuid = serial, ProductName = "产品" + serial, ProductStream = stream, Quantity = 1, StockQuantity = 1, ShopId = 1, CreatedDt = DateTime.Now };
+        }
+
+        static void AddCustomerOrder(string code, bool? check, TStockDetails sd, string webId = null)
+        {
+            ServiceDBEntities db = TestDb.Context;
+            db.TStockDetails.Add(sd);
+            TCustomerReturnOrder o = new TCustomerReturnOrder { OrderCode = code, OrderDt = DateTime.Now, ShopId = 1, CheckState = check, CustomerName = "客户" + code, CustomerWebType = webId == null ? null : "淘宝", CustomerWebId = webId };
+            db.TCustomerReturnOrder.Add(o);
+            db.SaveChanges();
+            db.TCustomerReturnOrderDetails.Add(new TCustomerReturnOrderDetails { OrderId = o.OrderId, SerialNumber = sd.SerialNumber });
+            db.SaveChanges();
+        }
+
+        [Fact]
+        public void ServiceProductListFiltersAndPages()
+        {
+            AddCustomerOrder("SPL-1", true, Stock("SPL-A", 10));
+            AddCustomerOrder("SPL-2", null, Stock("SPL-B", 10));
+            using (MainFrm frm = NewFrm())
+            {
+                frm.txtSearch.Text = "SPL-";
+                frm.cboShop.SelectedIndex = 1;
+                frm.txtStartDt.Value = DateTime.Today;
+                frm.txtStartDt.Checked = true;
+                frm.PageSize = 1;
+                Call(frm, "tbtnServiceProductList_Click");
+                Assert.Equal(2, frm.TotalCount);
+                Assert.Equal(1, Rows(frm));
+                Call(frm, "GoPage", 2);
+                Assert.Equal(2, frm.PageIndex);
+                Assert.Contains("第 2/2 页", frm.lblPage.Text);
+
+                frm.cboState.SelectedIndex = 2; // 审核通过
+                Requery(frm);
+                Assert.Equal(1, frm.TotalCount);
+
+                frm.txtSearch.Text = "无此单据";
+                Requery(frm);
+                Assert.Equal(0, frm.TotalCount);
+                Assert.Contains("服务单列表", frm.lblPage.Text);
+            }
+        }
+
+        [Fact]
+        public void NoSendCustomerListsOverdueProducts()
+        {
+            TStockDetails overdue = Stock("NSC-A", 10), later = Stock("NSC-B", 10), sent = Stock("NSC-C", 40);
+            overdue.IsRemind = later.IsRemind = sent.IsRemind = true;
+            overdue.RemindDt = sent.RemindDt = DateTime.Now.AddHours(-2);
+            later.RemindDt = DateTime.Now.AddDays(1);
+            sent.SendCustomerState = (int)RepairState.SendCustomerOrderCheck;
+            AddCustomerOrder("NSC-1", true, overdue);
+            AddCustomerOrder("NSC-2", true, later);
+            AddCustomerOrder("NSC-3", true, sent);
+            using (MainFrm frm = NewFrm())
+            {
+                frm.txtSearch.Text = "NSC-";
+                Call(frm, "tbtnNoSendCustomer_Click");
+                Assert.Equal("NSC-A", ((VCustomerReturnOrderList)frm.dgvList.Rows[0].DataBoundItem).SerialNumber);
+                Assert.Equal(1, frm.TotalCount);
+
+                frm.txtEndDt.Value = DateTime.Today.AddDays(-1);
+                frm.txtEndDt.Checked = true;
+                Requery(frm);
+                Assert.Equal(0, Rows(frm));
+            }
+        }
+
+        [Fact]
+        public void NoSupplierReturnListsProductsAtTheMaker()
+        {
+            ServiceDBEntities db = TestDb.Context;
+            foreach (int returnState in new[] { 0, (int)RepairState.SupplierReturnOrderCheck })
+            {
+                TStockDetails sd = Stock("NSR-" + returnState, 20);
+                sd.SendSupplierState = (int)RepairState.SendSupplierOrderCheck;
+                sd.SupplierReturnState = returnState;
+                db.TStockDetails.Add(sd);
+                TSendSupplierOrder o = new TSendSupplierOrder { OrderCode = "NSR-" + returnState, OrderDt = DateTime.Now, ShopId = 1, CheckState = true, SupplierId = 1, SupplierName = "华南电子厂" };
+                db.TSendSupplierOrder.Add(o);
+                db.SaveChanges();
+                db.TSendSupplierOrderDetails.Add(new TSendSupplierOrderDetails { OrderId = o.OrderId, SerialNumber = sd.SerialNumber });
+                db.SaveChanges();
+            }
+            using (MainFrm frm = NewFrm())
+            {
+                frm.txtSearch.Text = "NSR-";
+                Call(frm, "tbtnNoSupplierReturn_Click");
+                Assert.Equal(1, Rows(frm));
+                Assert.Equal("NSR-0", ((VSendSupplierOrderList)frm.dgvList.Rows[0].DataBoundItem).OrderCode);
+
+                frm.cboState.SelectedIndex = 1; // 未审核
+                Requery(frm);
+                Assert.Equal(0, Rows(frm));
+            }
+        }
+
+        [Fact]
+        public void StockSummaryCountsProductsInStock()
+        {
+            ServiceDBEntities db = TestDb.Context;
+            TStockDetails a = Stock("STS-A", 20), b = Stock("STS-B", 20), gone = Stock("STS-C", 40);
+            a.ProductName = b.ProductName = gone.ProductName = "统计机";
+            gone.StockQuantity = 0;
+            db.TStockDetails.AddRange(new[] { a, b, gone });
+            db.SaveChanges();
+            using (MainFrm frm = NewFrm())
+            {
+                frm.txtSearch.Text = "统计机";
+                frm.cboShop.SelectedIndex = 1;
+                Call(frm, "tbtnStockSummary_Click");
+                VStockSummary row = (VStockSummary)frm.dgvList.Rows[0].DataBoundItem;
+                Assert.Equal(1, Rows(frm));
+                Assert.Equal("送厂返修", row.StreamName);
+                Assert.Equal(2, row.Quantity);
+
+                frm.txtSearch.Text = "无此产品";
+                Requery(frm);
+                Assert.Equal(0, Rows(frm));
+            }
+        }
+
+        [Fact]
+        public void WebOrdersAreListedAndCounted()
+        {
+            AddCustomerOrder("WEB-1", null, Stock("WEB-A", 10), "TB-WEB-1");
+            AddCustomerOrder("WEB-2", null, Stock("WEB-B", 10));
+            using (MainFrm frm = NewFrm())
+            {
+                Assert.Equal(CustomerReturnOrderManager.GetWebOrderList(null, null).Count.ToString(), frm.btnHelpNumber.Text);
+                frm.txtSearch.Text = "WEB-";
+                Call(frm, "btnNewsNumber_Click");
+                Assert.Equal(1, Rows(frm));
+                Assert.Contains("在线单", frm.lblPage.Text);
+
+                frm.cboState.SelectedIndex = 3; // 审核不通过
+                Requery(frm);
+                Assert.Equal(0, Rows(frm));
+            }
+        }
+
+        [Fact]
+        public void StatusBarShowsUserShopDatabaseAndReminders()
+        {
+            using (MainFrm frm = NewFrm())
+            {
+                Assert.Equal("用户：管理员", frm.tsLoginInfo.Text);
+                Assert.Equal("门店：总店", frm.tsShopInfo.Text);
+                Assert.Equal("数据库：" + ServiceDBEntities.DatabaseFile, frm.tsDatabase.Text);
+                int before = CustomerReturnOrderManager.GetRemindProduct(0).Count;
+                TStockDetails sd = Stock("RMD-A", 10);
+                sd.IsRemind = true;
+                sd.RemindDt = DateTime.Now.AddMinutes(-30);
+                AddCustomerOrder("RMD-1", true, sd);
+                Call(frm, "tmrSynProduct_Tick");
+                Assert.Equal(string.Format("提醒：{0} 件过期未转", before + 1), frm.tsRemindInfo.Text);
+            }
+        }
+
+        [Fact]
+        public void LeftPanelToggles()
+        {
+            using (MainFrm frm = new MainFrm())
+            {
+                int width = frm.spcContainer.SplitterDistance;
+                Call(frm, "btnBarVisible_Click");
+                Assert.Equal(0, frm.spcContainer.SplitterDistance);
+                Call(frm, "pnlLeft_MouseDoubleClick", null, null);
+                Assert.Equal(width, frm.spcContainer.SplitterDistance);
+            }
+        }
+    }
+}
