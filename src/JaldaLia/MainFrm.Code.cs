@@ -48,7 +48,16 @@ namespace ZalbeRio.JaldaLia
             cboShop.DropDownStyle = cboState.DropDownStyle = ComboBoxStyle.DropDownList;
             cboState.Items.AddRange(new object[] { "全部", "未审核", "审核通过", "审核不通过" });
             cboState.SelectedIndex = 0;
-            txtRefreshMinutes.Width = 50;
+            txtStartDt.Width = txtEndDt.Width = 110;
+            cboShop.Width = cboState.Width = 90;
+            btnToday.Width = btnWeek.Width = btnMonth.Width = btnQuery.Width = 50;
+            txtRefreshMinutes.Width = 45;
+            foreach (Button[] pair in new[] { new[] { btnHelpNumber, btnRefreshHelp }, new[] { btnNewsNumber, btnRefreshNews } })
+            {
+                pair[0].SetBounds(220, 10, 100, 23);
+                pair[1].SetBounds(325, 10, 50, 23);
+                pair[1].Text = "刷新";
+            }
             btnToday.Click += (s, e) => SetDates(DateTime.Today);
             btnWeek.Click += (s, e) => SetDates(DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7)));
             btnMonth.Click += (s, e) => SetDates(DateTime.Today.AddDays(1 - DateTime.Today.Day));
@@ -237,10 +246,12 @@ namespace ZalbeRio.JaldaLia
         }
 
         /// <summary>
-        /// 点击提醒：显示过期未转的产品
+        /// 点击提醒：显示全部过期未转的产品（不限日期和搜索）
         /// </summary>
         private void tsRemindInfo_Click(object sender, EventArgs e)
         {
+            txtStartDt.Checked = txtEndDt.Checked = false;
+            txtSearch.Text = "";
             tbtnNoSendCustomer_Click(sender, e);
         }
 
@@ -281,14 +292,11 @@ namespace ZalbeRio.JaldaLia
         }
 
         /// <summary>
-        /// 帮助、新闻栏的数量按钮显示在线单数量
+        /// 帮助、新闻栏的数量按钮显示在线单数量（点击显示在线单）
         /// </summary>
         private void ShowWebOrderCount()
         {
-            string count = CustomerReturnOrderManager.GetWebOrderList(null, null).Count.ToString();
-            btnHelpNumber.Text = btnNewsNumber.Text = count;
-            tlp.SetToolTip(btnHelpNumber, "在线单：" + count);
-            tlp.SetToolTip(btnNewsNumber, "在线单：" + count);
+            btnHelpNumber.Text = btnNewsNumber.Text = "在线单：" + CustomerReturnOrderManager.GetWebOrderList(null, null).Count;
         }
 
         private void btnHelpNumber_Click(object sender, EventArgs e)

@@ -168,7 +168,7 @@ namespace ZalbeRio.Tests
             AddCustomerOrder("WEB-2", null, Stock("WEB-B", 10));
             using (MainFrm frm = NewFrm())
             {
-                Assert.Equal(CustomerReturnOrderManager.GetWebOrderList(null, null).Count.ToString(), frm.btnHelpNumber.Text);
+                Assert.Equal("在线单：" + CustomerReturnOrderManager.GetWebOrderList(null, null).Count, frm.btnHelpNumber.Text);
                 frm.txtSearch.Text = "WEB-";
                 Call(frm, "btnNewsNumber_Click");
                 Assert.Equal(1, Rows(frm));

@@ -53,6 +53,7 @@ namespace ZalbeRio.BaseForm
             if (pnlList == null)
             {
                 dgvList = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, BackgroundColor = Color.White, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+                dgvList.CellFormatting += dgvList_CellFormatting;
                 lblPage = new Label { AutoSize = true, Margin = new Padding(10, 8, 10, 0) };
                 Button prev = new Button { Text = "上一页" }, next = new Button { Text = "下一页" }, close = new Button { Text = "关闭" };
                 prev.Click += (s, e) => GoPage(PageIndex - 1);
@@ -112,8 +113,23 @@ namespace ZalbeRio.BaseForm
             BindPage(list.Skip((PageIndex - 1) * PageSize).Take(PageSize).ToList(), list.Count);
         }
 
+        /// <summary>
+        /// 审核状态显示为文字
+        /// </summary>
+        private void dgvList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewColumn col = dgvList.Columns[e.ColumnIndex];
+            if (col.DataPropertyName == "CheckState" && col is DataGridViewTextBoxColumn)
+            {
+                e.Value = e.Value == null ? "未审核" : (bool)e.Value ? "审核通过" : "审核不通过";
+                e.FormattingApplied = true;
+            }
+        }
+
         private void ApplyColumns()
         {
+            foreach (string name in Headers.Keys.Reverse().Where(dgvList.Columns.Contains))
+                dgvList.Columns[name].DisplayIndex = 0;
             foreach (DataGridViewColumn col in dgvList.Columns)
             {
                 string header;
