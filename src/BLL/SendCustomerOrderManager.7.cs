@@ -1,6 +1,7 @@
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using System;
+using System.Data.SQLite;
 using System.Linq;
 using System.Text;
 using System.Transactions;
@@ -89,7 +90,10 @@ namespace ZalbeRio.BLL
                 sbscript.Append("INSERT INTO dbo.TCrkLog (CrkType,OrderType,OrderGuid,SerialNumber,CashName) VALUES (@CrkType,@OrderType,@OrderGuid,@SerialNumber,@CashName);");
                 sbscript.AppendFormat("INSERT INTO dbo.TSendCustomerOrderDetails(OrderId,SerialNumber) VALUES('{0}',@SerialNumber);", orderId);
 
-                res = pServiceDBEntities.Database.ExecuteSqlCommand(sbscript.ToString());
+                res = pServiceDBEntities.Database.ExecuteSqlCommand(sbscript.ToString(), new SQLiteParameter("@SerialNumber", pItem.SerialNumber), new SQLiteParameter("@UpdateDt", DateTime.Now), new SQLiteParameter("@CompanyId", pItem.ShopId),
+                    new SQLiteParameter("@OrderId", orderId), new SQLiteParameter("@PreRepairState", pItem.SendCustomerState), new SQLiteParameter("@RepairState", (int)preRepairState), new SQLiteParameter("@RepDesc", preRepairState.GetName()),
+                    new SQLiteParameter("@OldName", ((RepairState)pItem.SendCustomerState).GetName()), new SQLiteParameter("@ProductStream", (int)productStream), new SQLiteParameter("@CreateName", userName),
+                    new SQLiteParameter("@CrkType", (int)CheckRecordKind.Out), new SQLiteParameter("@OrderType", productStream.GetName()), new SQLiteParameter("@OrderGuid", pOrder.OrderGuid), new SQLiteParameter("@CashName", userName));
 
                 //给客户出库登记表里增加登记
                 ReturnInfo result = CheckOutManager.AddCustomerCheckout(pServiceDBEntities, pItem.SerialNumber);

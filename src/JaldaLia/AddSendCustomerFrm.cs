@@ -582,7 +582,7 @@ namespace ZalbeRio.JaldaLia
             this.btnView.Name = "btnView";
             this.btnView.Size = new System.Drawing.Size(64, 23);
             this.btnView.TabIndex = 56;
-            this.btnView.Text = "ESC=判";
+            this.btnView.Text = "最近返修";
             this.btnView.UseVisualStyleBackColor = true;
             this.btnView.Click += new System.EventHandler(this.btnView_Click);
             // 

@@ -77,7 +77,10 @@ namespace ZalbeRio.JaldaLia
 
         private void tbtnSendCustomer_Click(object sender, EventArgs e)
         {
-            // 见 issue 8
+            using (AddSendCustomerFrm frm = new AddSendCustomerFrm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void tbtnServiceProductList_Click(object sender, EventArgs e)

@@ -300,7 +300,8 @@ create table dbo.TSendCustomerOrder (
     UpdatedUser nvarchar,
     CustomerQQ nvarchar,
     CustomerTel nvarchar,
-    CustomerWebNo nvarchar
+    CustomerWebNo nvarchar,
+    CustomerGetType nvarchar
 );
 create table dbo.TSendCustomerOrderDetails (
     DetailsId integer primary key autoincrement,

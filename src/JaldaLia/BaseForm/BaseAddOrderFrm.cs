@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
@@ -36,7 +38,7 @@ namespace ZalbeRio.JaldaLia
         protected void AddRow<T>(DataGridView grid, BindingList<T> rows, T row)
         {
             rows.Add(row);
-            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells[grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible); // Mono 的 GetFirstColumn(Visible) 返回 null
             grid.BeginEdit(true);
         }
 
@@ -98,6 +100,23 @@ namespace ZalbeRio.JaldaLia
                 };
                 dlg.Document = doc;
                 dlg.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 弹出列表选择一行（双击或回车确定），只显示给定的列；取消返回 null
+        /// </summary>
+        protected T PickRow<T>(string title, IList<T> rows, params string[] columns) where T : class
+        {
+            using (Form dlg = new Form { Text = title, Size = new Size(720, 400), StartPosition = FormStartPosition.CenterParent })
+            using (DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells })
+            {
+                grid.DataBindingComplete += (s, e) => { foreach (DataGridViewColumn c in grid.Columns) c.Visible = Array.IndexOf(columns, c.DataPropertyName) >= 0; };
+                grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) dlg.DialogResult = DialogResult.OK; };
+                grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) dlg.DialogResult = DialogResult.OK; };
+                grid.DataSource = rows;
+                dlg.Controls.Add(grid);
+                return dlg.ShowDialog(this) == DialogResult.OK && grid.CurrentRow != null ? rows[grid.CurrentRow.Index] : null;
             }
         }
     }

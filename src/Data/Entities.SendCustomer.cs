@@ -1,0 +1,7 @@
+namespace ZalbeRio.Data
+{
+    public partial class TSendCustomerOrder
+    {
+        public string CustomerGetType { get; set; }
+    }
+}
