@@ -19,12 +19,13 @@ namespace ZalbeRio.JaldaLia
         /// <summary>
         /// 换新给客户的产品
         /// </summary>
-        private BindingList<TSupplierReturnExchangeProduct> ExchangeRows = new BindingList<TSupplierReturnExchangeProduct>();
+        private readonly BindingList<TSupplierReturnExchangeProduct> ExchangeRows = new BindingList<TSupplierReturnExchangeProduct>();
 
         public AddSendCustomerFrm()
         {
             InitializeComponent();
             txtPrice.Maximum = 1000000;
+            txtOrderDt.CustomFormat = "yyyy-MM-dd";
             // 明细行只由“新增”按钮添加（Mono 的 DataGridView 在新行上绑定列表新增时出错）
             dgvFee.AllowUserToAddRows = dgvShip.AllowUserToAddRows = dgvExchange.AllowUserToAddRows = false;
             FeeRows.ListChanged += (s, e) => ShowTotal();
@@ -67,11 +68,7 @@ namespace ZalbeRio.JaldaLia
         private void SetProduct(VCustomerReturnOrderList item)
         {
             order = SendCustomerOrderManager.NewOrder(item, out detail);
-            FeeRows.Clear();
-            ShipRows.Clear();
-            ExchangeRows = new BindingList<TSupplierReturnExchangeProduct>(SendCustomerOrderManager.GetExchangeRows(detail.SerialNumber));
-            dgvExchange.DataSource = ExchangeRows;
-            ShowOrder();
+            ShowRows();
         }
 
         private void txtProductGuid_KeyDown(object sender, KeyEventArgs e)
@@ -110,12 +107,20 @@ namespace ZalbeRio.JaldaLia
         public void LoadOrder(int orderId)
         {
             order = SendCustomerOrderManager.GetOrder(orderId, out detail);
+            ShowRows();
+        }
+
+        /// <summary>
+        /// 显示单据及其费用、运费和互换明细
+        /// </summary>
+        private void ShowRows()
+        {
             FeeRows.Clear();
-            SendCustomerOrderManager.GetFeeRows(orderId, detail.SerialNumber).ForEach(FeeRows.Add);
+            SendCustomerOrderManager.GetFeeRows(order.OrderId, detail.SerialNumber).ForEach(FeeRows.Add);
             ShipRows.Clear();
-            SendCustomerOrderManager.GetShipRows(orderId, detail.SerialNumber).ForEach(ShipRows.Add);
-            ExchangeRows = new BindingList<TSupplierReturnExchangeProduct>(SendCustomerOrderManager.GetExchangeRows(detail.SerialNumber));
-            dgvExchange.DataSource = ExchangeRows;
+            SendCustomerOrderManager.GetShipRows(order.OrderId, detail.SerialNumber).ForEach(ShipRows.Add);
+            ExchangeRows.Clear();
+            SendCustomerOrderManager.GetExchangeRows(detail.SerialNumber).ForEach(ExchangeRows.Add);
             ShowOrder();
         }
 

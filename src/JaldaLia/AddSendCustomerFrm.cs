@@ -917,7 +917,7 @@ namespace ZalbeRio.JaldaLia
             this.chkChecked.Name = "chkChecked";
             this.chkChecked.Size = new System.Drawing.Size(72, 16);
             this.chkChecked.TabIndex = 2;
-            this.chkChecked.Text = "退款通过";
+            this.chkChecked.Text = "审核通过";
             this.chkChecked.UseVisualStyleBackColor = true;
             this.chkChecked.Visible = false;
             // 
