@@ -163,11 +163,11 @@ namespace ZalbeRio.BLL
                 }
 
                 StringBuilder sql = new StringBuilder();
-                sql.Append(@"update sd set ");
+                sql.Append(@"update TStockDetails set ");
                 sql.AppendFormat(@"SendSupplierState={0} ", (int)repairState);
                 sql.Append(@",supplierOrderId = o.OrderId ,SupplierId = o.SupplierId ,SupplierName = o.SupplierName ");
-                sql.Append(@"from TStockDetails sd join TSendSupplierOrderDetails d on sd.SerialNumber = d.SerialNumber join TSendSupplierOrder o on o.OrderId = d.OrderId ");
-                sql.AppendFormat(@"where d.OrderId = {0}", orderId);
+                sql.Append(@"from TSendSupplierOrderDetails d join TSendSupplierOrder o on o.OrderId = d.OrderId ");
+                sql.AppendFormat(@"where TStockDetails.SerialNumber = d.SerialNumber and d.OrderId = {0}", orderId);
                 rows = db.Database.ExecuteSqlCommand(sql.ToString());
 
                 //更新厂家加工费

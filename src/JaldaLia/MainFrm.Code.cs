@@ -67,7 +67,10 @@ namespace ZalbeRio.JaldaLia
 
         private void tbtnSendSupplier_Click(object sender, EventArgs e)
         {
-            // 见 issue 6
+            using (AddSendSupplierForm frm = new AddSendSupplierForm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void tbtnSupplierReturn_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ZalbeRio.JaldaLia
 {
-    public partial class AddSendSupplierForm : BaseForm3
+    public partial class AddSendSupplierForm : BaseAddOrderFrm
     {
         private void InitializeComponent()
         {

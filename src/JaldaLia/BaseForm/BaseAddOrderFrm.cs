@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
@@ -36,7 +38,7 @@ namespace ZalbeRio.JaldaLia
         protected void AddRow<T>(DataGridView grid, BindingList<T> rows, T row)
         {
             rows.Add(row);
-            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells[grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
             grid.BeginEdit(true);
         }
 
@@ -98,6 +100,49 @@ namespace ZalbeRio.JaldaLia
                 };
                 dlg.Document = doc;
                 dlg.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// 弹出列表选一行（双击或回车确定），取消返回 null；列写作“属性名:标题”
+        /// </summary>
+        protected T PickRow<T>(string title, IList<T> rows, params string[] columns) where T : class
+        {
+            using (Form dlg = new Form { Text = title, Size = new Size(640, 360), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+            using (DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, MultiSelect = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect })
+            {
+                foreach (string column in columns)
+                {
+                    string[] parts = column.Split(':');
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = parts[0], HeaderText = parts[parts.Length - 1], AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells });
+                }
+                grid.DataSource = rows;
+                grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) dlg.DialogResult = DialogResult.OK; };
+                grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; dlg.DialogResult = DialogResult.OK; } };
+                dlg.Controls.Add(grid);
+                return dlg.ShowDialog(this) == DialogResult.OK && grid.CurrentRow != null ? rows[grid.CurrentRow.Index] : null;
+            }
+        }
+
+        /// <summary>
+        /// 列宽（本次运行内记住，再打开同一窗体沿用）
+        /// </summary>
+        private static readonly Dictionary<string, int> ColumnWidths = new Dictionary<string, int>();
+
+        protected void SaveColumnWidth(DataGridViewColumn column)
+        {
+            ColumnWidths[Name + "." + column.DataGridView.Name + "." + column.Name] = column.Width;
+        }
+
+        protected void RestoreColumnWidths(DataGridView grid)
+        {
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                int width;
+                if (ColumnWidths.TryGetValue(Name + "." + grid.Name + "." + column.Name, out width))
+                {
+                    column.Width = width;
+                }
             }
         }
     }
