@@ -100,14 +100,14 @@ namespace ZalbeRio.JaldaLia
             InitializeComponent();
             txtPrice.Maximum = txtQuantity.Maximum = 99999999;
             chkChecked.Text = "审核";
+            txtOrderDt.CustomFormat = "yyyy-MM-dd";
             dgvFee.AllowUserToAddRows = dgvShip.AllowUserToAddRows = false;
         }
 
         private void AddSendSupplierFrm_Load(object sender, EventArgs e)
         {
             BindRows(dgvFee, dgvShip);
-            RestoreColumnWidths(dgvFee);
-            RestoreColumnWidths(dgvShip);
+            ShowRowColumns(dgvFee, dgvShip);
             LoadOrder(orderId);
         }
 

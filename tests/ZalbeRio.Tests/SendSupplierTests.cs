@@ -85,8 +85,10 @@ namespace ZalbeRio.Tests
             {
                 Ctl<TabControl>(frm, "tcMain").SelectedIndex = 1;
                 Click(frm, "btnFeeAdd_Click");
-                BindingList<TFeeOrder> fees = (BindingList<TFeeOrder>)typeof(BaseAddOrderFrm).GetField("FeeRows", Any).GetValue(frm);
-                fees[0].Total = 50m;
+                DataGridView dgvFee = Ctl<DataGridView>(frm, "dgvFee");
+                Assert.Equal("金额", dgvFee.CurrentCell.OwningColumn.HeaderText);
+                dgvFee.EditingControl.Text = "50";
+                dgvFee.EndEdit();
 
                 int orderId = SaveNew(frm, guid);
                 Assert.Equal((int)ProductStream.SendSupplier, Sql<int>("select ProductStream from TStockDetails where SerialNumber = {0}", guid));
@@ -217,6 +219,20 @@ namespace ZalbeRio.Tests
 
                 Click(frm, "btnClose_Click");
                 Assert.False(frm.Visible);
+            }
+        }
+
+        [Fact]
+        public void ColumnWidthIsKeptForNextScreen()
+        {
+            using (AddSendSupplierForm frm = OpenNew())
+            {
+                DataGridView grid = Ctl<DataGridView>(frm, "dgvShip");
+                grid.Columns["ShipNo"].Width = 150;
+            }
+            using (AddSendSupplierForm frm = OpenNew())
+            {
+                Assert.Equal(150, Ctl<DataGridView>(frm, "dgvShip").Columns["ShipNo"].Width);
             }
         }
 

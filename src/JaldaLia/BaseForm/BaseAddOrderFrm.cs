@@ -109,12 +109,12 @@ namespace ZalbeRio.JaldaLia
         protected T PickRow<T>(string title, IList<T> rows, params string[] columns) where T : class
         {
             using (Form dlg = new Form { Text = title, Size = new Size(640, 360), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
-            using (DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, MultiSelect = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect })
+            using (DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, MultiSelect = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect })
             {
                 foreach (string column in columns)
                 {
                     string[] parts = column.Split(':');
-                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = parts[0], HeaderText = parts[parts.Length - 1], AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells });
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = parts[0], HeaderText = parts[parts.Length - 1] });
                 }
                 grid.DataSource = rows;
                 grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) dlg.DialogResult = DialogResult.OK; };
@@ -125,24 +125,40 @@ namespace ZalbeRio.JaldaLia
         }
 
         /// <summary>
-        /// 列宽（本次运行内记住，再打开同一窗体沿用）
+        /// 费用、运费的列宽（本次运行内记住，再打开订单窗体时沿用）
         /// </summary>
         private static readonly Dictionary<string, int> ColumnWidths = new Dictionary<string, int>();
 
-        protected void SaveColumnWidth(DataGridViewColumn column)
+        protected static void SaveColumnWidth(DataGridViewColumn column)
         {
-            ColumnWidths[Name + "." + column.DataGridView.Name + "." + column.Name] = column.Width;
+            ColumnWidths[column.DataGridView.Name + "." + column.Name] = column.Width;
         }
 
-        protected void RestoreColumnWidths(DataGridView grid)
+        /// <summary>
+        /// 费用、运费表格只显示要填写的列（中文列名、记住的列宽），列生成时设置
+        /// </summary>
+        protected static void ShowRowColumns(params DataGridView[] grids)
         {
-            foreach (DataGridViewColumn column in grid.Columns)
+            foreach (DataGridView grid in grids)
             {
-                int width;
-                if (ColumnWidths.TryGetValue(Name + "." + grid.Name + "." + column.Name, out width))
+                grid.ColumnAdded += (s, e) => ShowRowColumn(e.Column);
+                foreach (DataGridViewColumn column in grid.Columns)
                 {
-                    column.Width = width;
+                    ShowRowColumn(column);
                 }
+            }
+        }
+
+        private static void ShowRowColumn(DataGridViewColumn column)
+        {
+            string[] columns = { "SubjectName:费用项目", "Total:金额", "ShipCompany:快递公司", "ShipNo:快递单号", "ShipMoney:运费", "ShipDt:寄件日期", "Remark:备注", "CreatedUser:经手人" };
+            string item = columns.FirstOrDefault(c => c.StartsWith(column.DataPropertyName + ":"));
+            column.Visible = item != null;
+            column.HeaderText = item == null ? column.HeaderText : item.Substring(item.IndexOf(':') + 1);
+            int width;
+            if (ColumnWidths.TryGetValue(column.DataGridView.Name + "." + column.Name, out width))
+            {
+                column.Width = width;
             }
         }
     }
