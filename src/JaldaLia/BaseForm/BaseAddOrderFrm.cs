@@ -104,19 +104,61 @@ namespace ZalbeRio.JaldaLia
         }
 
         /// <summary>
-        /// 弹出列表选择一行（双击或回车确定），只显示给定的列；取消返回 null
+        /// 弹出列表选一行（双击或回车确定），取消返回 null；列写作“属性名:标题”
         /// </summary>
         protected T PickRow<T>(string title, IList<T> rows, params string[] columns) where T : class
         {
-            using (Form dlg = new Form { Text = title, Size = new Size(720, 400), StartPosition = FormStartPosition.CenterParent })
-            using (DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells })
+            using (Form dlg = new Form { Text = title, Size = new Size(640, 360), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+            using (DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, MultiSelect = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect })
             {
-                grid.DataBindingComplete += (s, e) => { foreach (DataGridViewColumn c in grid.Columns) c.Visible = Array.IndexOf(columns, c.DataPropertyName) >= 0; };
-                grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) dlg.DialogResult = DialogResult.OK; };
-                grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) dlg.DialogResult = DialogResult.OK; };
+                foreach (string column in columns)
+                {
+                    string[] parts = column.Split(':');
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = parts[0], HeaderText = parts[parts.Length - 1] });
+                }
                 grid.DataSource = rows;
+                grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) dlg.DialogResult = DialogResult.OK; };
+                grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; dlg.DialogResult = DialogResult.OK; } };
                 dlg.Controls.Add(grid);
                 return dlg.ShowDialog(this) == DialogResult.OK && grid.CurrentRow != null ? rows[grid.CurrentRow.Index] : null;
+            }
+        }
+
+        /// <summary>
+        /// 费用、运费的列宽（本次运行内记住，再打开订单窗体时沿用）
+        /// </summary>
+        private static readonly Dictionary<string, int> ColumnWidths = new Dictionary<string, int>();
+
+        protected static void SaveColumnWidth(DataGridViewColumn column)
+        {
+            ColumnWidths[column.DataGridView.Name + "." + column.Name] = column.Width;
+        }
+
+        /// <summary>
+        /// 费用、运费表格只显示要填写的列（中文列名、记住的列宽），列生成时设置
+        /// </summary>
+        protected static void ShowRowColumns(params DataGridView[] grids)
+        {
+            foreach (DataGridView grid in grids)
+            {
+                grid.ColumnAdded += (s, e) => ShowRowColumn(e.Column);
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    ShowRowColumn(column);
+                }
+            }
+        }
+
+        private static void ShowRowColumn(DataGridViewColumn column)
+        {
+            string[] columns = { "SubjectName:费用项目", "Total:金额", "ShipCompany:快递公司", "ShipNo:快递单号", "ShipMoney:运费", "ShipDt:寄件日期", "Remark:备注", "CreatedUser:经手人" };
+            string item = columns.FirstOrDefault(c => c.StartsWith(column.DataPropertyName + ":"));
+            column.Visible = item != null;
+            column.HeaderText = item == null ? column.HeaderText : item.Substring(item.IndexOf(':') + 1);
+            int width;
+            if (ColumnWidths.TryGetValue(column.DataGridView.Name + "." + column.Name, out width))
+            {
+                column.Width = width;
             }
         }
     }
