@@ -71,7 +71,7 @@ namespace ZalbeRio.BLL
                     ReturnInfo rr = RepairStateManager.AddStreamRepairState(dbc, strd.SerialNumber, stream, state, "");
                     if (rr.Code != 1) { return rr; }
                     //加日志
-                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.In, tt.OrderType, CheckState.CheckYes.ToString());
+                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.In, tt.OrderGuid, CheckState.CheckYes.ToString());
                     if (count != 1) { return new ReturnInfo(-4, "없음"); };
                     if (count > 0)
                     {
@@ -151,7 +151,7 @@ namespace ZalbeRio.BLL
                     ReturnInfo rr = RepairStateManager.AddStreamRepairState(dbc, strd.SerialNumber, stream, state, "");
                     if (rr.Code != 1) { return rr; }
                     //加日志
-                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.Out, tt.OrderType, CheckState.CheckNo.ToString());
+                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.Out, tt.OrderGuid, CheckState.CheckNo.ToString());
                     if (count != 1) { return new ReturnInfo(-4, "없음"); };
                     if (count > 0)
                     {

@@ -79,6 +79,7 @@ namespace ZalbeRio.Data
         public virtual DbSet<TSendCustomerOrder> TSendCustomerOrder { get; set; }
         public virtual DbSet<TSendCustomerOrderDetails> TSendCustomerOrderDetails { get; set; }
         public virtual DbSet<TShippingOrder> TShippingOrder { get; set; }
+        public virtual DbSet<TDictionary> TDictionary { get; set; }
     }
 
     /// <summary>

@@ -62,7 +62,7 @@ namespace ZalbeRio.JaldaLia
 
         private void tbtnCustomerReturn_Click(object sender, EventArgs e)
         {
-            // 见 issue 5
+            new AddCustomerReturnFrm().Show(this);
         }
 
         private void tbtnSendSupplier_Click(object sender, EventArgs e)

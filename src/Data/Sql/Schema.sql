@@ -197,7 +197,8 @@ create table dbo.TCustomerReturnOrder (
     CustomerQQ nvarchar,
     CustomerSourceName nvarchar,
     CustomerTel nvarchar,
-    CustomerTypeName nvarchar
+    CustomerTypeName nvarchar,
+    OrderGuid nvarchar
 );
 create table dbo.TCustomerReturnOrderDetails (
     DetailsId integer primary key autoincrement,
@@ -318,6 +319,11 @@ create table dbo.TShippingOrder (
     ShipMoney decimal not null default 0,
     ShipDt datetime,
     Remark nvarchar
+);
+create table dbo.TDictionary (
+    DictId integer primary key autoincrement,
+    DictType nvarchar,
+    DictName nvarchar
 );
 create table dbo.TStreamStateRecord (
     RecordId integer primary key autoincrement,

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
@@ -12,7 +13,7 @@ namespace ZalbeRio.JaldaLia
     /// <summary>
     /// 订单编辑窗体基类：费用、运费明细行和打印预览
     /// </summary>
-    public class BaseAddOrderFrm : Form
+    public partial class BaseAddOrderFrm : Form
     {
         /// <summary>
         /// 费用明细（科目 101 收费，201 报价）
@@ -26,6 +27,12 @@ namespace ZalbeRio.JaldaLia
 
         protected void BindRows(DataGridView dgvFee, DataGridView dgvShip)
         {
+            foreach (DataGridView grid in new[] { dgvFee, dgvShip })
+            {
+                //行由“增加”按钮新增（Mono 下表格自带的新行在绑定列表为空时会出错）
+                grid.AllowUserToAddRows = false;
+                grid.DataBindingComplete += (s, e) => SetColumns((DataGridView)s);
+            }
             dgvFee.DataSource = FeeRows;
             dgvShip.DataSource = ShipRows;
         }
@@ -36,7 +43,7 @@ namespace ZalbeRio.JaldaLia
         protected void AddRow<T>(DataGridView grid, BindingList<T> rows, T row)
         {
             rows.Add(row);
-            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells[grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             grid.BeginEdit(true);
         }
 
@@ -67,13 +74,14 @@ namespace ZalbeRio.JaldaLia
         }
 
         /// <summary>
-        /// 显示操作结果，成功返回 true
+        /// 显示操作结果（成功提示为 null 时成功不提示），成功返回 true
         /// </summary>
         protected bool ShowResult(ReturnInfo ri, string successText)
         {
             if (ri.Code == 1)
             {
-                MessageBox.Show(this, successText, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (successText != null)
+                    MessageBox.Show(this, successText, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             }
             MessageBox.Show(this, ri.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
