@@ -61,6 +61,9 @@ namespace ZalbeRio.JaldaLia
             BindDictionary(cboRepairUser, DictRepairUser);
             BindDictionary(cboServiceLevel, DictServiceLevel);
             cboUnit.SelectedIndex = 2;
+            //设计器中“故障:”标签排在配置框旁、故障框旁的标签无文字：按控件名标注
+            label6.Text = "配置:";
+            label2.Text = "故障:";
             picChecked.Image = new Bitmap(picChecked.Width, picChecked.Height);
             using (Graphics g = Graphics.FromImage(picChecked.Image))
             using (Font font = new Font(Font.FontFamily, 16, FontStyle.Bold))
@@ -96,7 +99,8 @@ namespace ZalbeRio.JaldaLia
 
             ShowFields(this, detail);
             ShowFields(this, order);
-            cboWarehouse.SelectedValue = order.WarehouseId > 0 ? order.WarehouseId : 1;
+            if (order.WarehouseId > 0)
+                cboWarehouse.SelectedValue = order.WarehouseId;
             cboReceiveUser.Text = order.OrderUser;
             cboWebType.Text = order.CustomerWebType;
             cboWarranty.Text = detail.WarrantyName;
@@ -259,7 +263,7 @@ namespace ZalbeRio.JaldaLia
 
         private void btnHDataProblems_Click(object sender, EventArgs e)
         {
-            PickHistory(txtProductProblems, label6.Text, s => s.ProductProblems);
+            PickHistory(txtProductProblems, label2.Text, s => s.ProductProblems);
         }
 
         private void txtProblems_KeyDown(object sender, KeyEventArgs e)
@@ -270,7 +274,7 @@ namespace ZalbeRio.JaldaLia
 
         private void btnHDataConfig_Click(object sender, EventArgs e)
         {
-            PickHistory(txtProductConfig, "配置", s => s.ProductConfig);
+            PickHistory(txtProductConfig, label6.Text, s => s.ProductConfig);
         }
 
         private void txtConfig_KeyDown(object sender, KeyEventArgs e)

@@ -200,7 +200,10 @@ namespace ZalbeRio.JaldaLia
                 dlg.Controls.Add(input);
                 dlg.Controls.Add(ok);
                 dlg.AcceptButton = ok;
-                return dlg.ShowDialog(this) == DialogResult.OK;
+                bool result = dlg.ShowDialog(this) == DialogResult.OK;
+                //输入控件留给调用者读取，不随对话框释放
+                dlg.Controls.Remove(input);
+                return result;
             }
         }
 

@@ -93,19 +93,37 @@ namespace ZalbeRio.JaldaLia
         /// </summary>
         protected void PrintPreview(string content)
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                //没有打印机时（Mono 的打印预览要求有打印机）在窗口中显示 A4 页面
+                Bitmap page = new Bitmap(827, 1169);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    DrawPage(g, new Rectangle(100, 100, 627, 969), content);
+                }
+                using (Form dlg = new Form { Text = "打印预览 - " + Text, AutoScroll = true, ClientSize = new Size(860, 700), StartPosition = FormStartPosition.CenterParent })
+                {
+                    dlg.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize });
+                    dlg.ShowDialog(this);
+                }
+                return;
+            }
             using (PrintDocument doc = new PrintDocument())
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 doc.DocumentName = Text;
-                doc.PrintPage += (s, e) =>
-                {
-                    using (Font font = new Font(Font.FontFamily, 11))
-                    {
-                        e.Graphics.DrawString(Text + Environment.NewLine + Environment.NewLine + content, font, Brushes.Black, e.MarginBounds);
-                    }
-                };
+                doc.PrintPage += (s, e) => DrawPage(e.Graphics, e.MarginBounds, content);
                 dlg.Document = doc;
                 dlg.ShowDialog(this);
+            }
+        }
+
+        private void DrawPage(Graphics g, Rectangle bounds, string content)
+        {
+            using (Font font = new Font(Font.FontFamily, 11))
+            {
+                g.DrawString(Text + Environment.NewLine + Environment.NewLine + content, font, Brushes.Black, bounds);
             }
         }
     }
