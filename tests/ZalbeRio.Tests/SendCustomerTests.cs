@@ -46,6 +46,7 @@ namespace ZalbeRio.Tests
             {
                 Get<TabControl>(frm, "tcMain").SelectedIndex = 1;
                 Invoke(frm, "btnFeeAdd_Click", EventArgs.Empty);
+                Get<DataGridView>(frm, "dgvFee").EndEdit();
                 Get<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = fee;
             }
             return frm;

@@ -199,7 +199,8 @@ create table dbo.TCustomerReturnOrder (
     CustomerQQ nvarchar,
     CustomerSourceName nvarchar,
     CustomerTel nvarchar,
-    CustomerTypeName nvarchar
+    CustomerTypeName nvarchar,
+    OrderGuid nvarchar
 );
 create table dbo.TCustomerReturnOrderDetails (
     DetailsId integer primary key autoincrement,
@@ -321,6 +322,11 @@ create table dbo.TShippingOrder (
     ShipMoney decimal not null default 0,
     ShipDt datetime,
     Remark nvarchar
+);
+create table dbo.TDictionary (
+    DictId integer primary key autoincrement,
+    DictType nvarchar,
+    DictName nvarchar
 );
 create table dbo.TStreamStateRecord (
     RecordId integer primary key autoincrement,

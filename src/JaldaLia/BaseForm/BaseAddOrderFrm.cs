@@ -14,7 +14,7 @@ namespace ZalbeRio.JaldaLia
     /// <summary>
     /// 订单编辑窗体基类：费用、运费明细行和打印预览
     /// </summary>
-    public class BaseAddOrderFrm : Form
+    public partial class BaseAddOrderFrm : Form
     {
         /// <summary>
         /// 费用明细（科目 101 收费，201 报价）
@@ -28,6 +28,12 @@ namespace ZalbeRio.JaldaLia
 
         protected void BindRows(DataGridView dgvFee, DataGridView dgvShip)
         {
+            foreach (DataGridView grid in new[] { dgvFee, dgvShip })
+            {
+                //行由“增加”按钮新增（Mono 下表格自带的新行在绑定列表为空时会出错）
+                grid.AllowUserToAddRows = false;
+                grid.DataBindingComplete += (s, e) => SetColumns((DataGridView)s);
+            }
             dgvFee.DataSource = FeeRows;
             dgvShip.DataSource = ShipRows;
         }
@@ -69,13 +75,14 @@ namespace ZalbeRio.JaldaLia
         }
 
         /// <summary>
-        /// 显示操作结果，成功返回 true
+        /// 显示操作结果（成功提示为 null 时成功不提示），成功返回 true
         /// </summary>
         protected bool ShowResult(ReturnInfo ri, string successText)
         {
             if (ri.Code == 1)
             {
-                MessageBox.Show(this, successText, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (successText != null)
+                    MessageBox.Show(this, successText, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             }
             MessageBox.Show(this, ri.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -87,17 +94,27 @@ namespace ZalbeRio.JaldaLia
         /// </summary>
         protected void PrintPreview(string content)
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                //没有打印机时（Mono 的打印预览要求有打印机）在窗口中显示 A4 页面
+                Bitmap page = new Bitmap(827, 1169);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    DrawPage(g, new Rectangle(100, 100, 627, 969), content);
+                }
+                using (Form dlg = new Form { Text = "打印预览 - " + Text, AutoScroll = true, ClientSize = new Size(860, 700), StartPosition = FormStartPosition.CenterParent })
+                {
+                    dlg.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize });
+                    dlg.ShowDialog(this);
+                }
+                return;
+            }
             using (PrintDocument doc = new PrintDocument())
             using (PrintPreviewDialog dlg = new PrintPreviewDialog())
             {
                 doc.DocumentName = Text;
-                doc.PrintPage += (s, e) =>
-                {
-                    using (Font font = new Font(Font.FontFamily, 11))
-                    {
-                        e.Graphics.DrawString(Text + Environment.NewLine + Environment.NewLine + content, font, Brushes.Black, e.MarginBounds);
-                    }
-                };
+                doc.PrintPage += (s, e) => DrawPage(e.Graphics, e.MarginBounds, content);
                 dlg.Document = doc;
                 dlg.ShowDialog(this);
             }
@@ -159,6 +176,14 @@ namespace ZalbeRio.JaldaLia
             if (ColumnWidths.TryGetValue(column.DataGridView.Name + "." + column.Name, out width))
             {
                 column.Width = width;
+            }
+        }
+
+        private void DrawPage(Graphics g, Rectangle bounds, string content)
+        {
+            using (Font font = new Font(Font.FontFamily, 11))
+            {
+                g.DrawString(Text + Environment.NewLine + Environment.NewLine + content, font, Brushes.Black, bounds);
             }
         }
     }
