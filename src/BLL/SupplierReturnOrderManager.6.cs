@@ -16,7 +16,7 @@ namespace ZalbeRio.BLL
             ProductStream prodStream = ProductStream.SupplierReturn;
             RepairState repairState = RepairState.SupplierReturnOrderCheck;
 
-            ServiceDBEntities ctx = new ServiceDBEntities();
+            ServiceDBEntities ctx = DbContextHelper.InsDbContext;
             TStockDetails pItem;
 
             pItem = (from d in ctx.TStockDetails

@@ -1,6 +1,6 @@
 namespace ZalbeRio.JaldaLia
 {
-    public partial class AddSupplierReturnForm : BaseForm3
+    public partial class AddSupplierReturnForm : BaseAddOrderFrm
     {
         #region Windows Form Designer generated code
 
@@ -139,7 +139,7 @@ namespace ZalbeRio.JaldaLia
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(29, 12);
             this.label11.TabIndex = 29;
-            this.label11.Text = "成交日";
+            this.label11.Text = "金额";
             // 
             // txtSaleDt
             // 
@@ -157,7 +157,7 @@ namespace ZalbeRio.JaldaLia
             this.lblSaleDt.Name = "lblSaleDt";
             this.lblSaleDt.Size = new System.Drawing.Size(53, 12);
             this.lblSaleDt.TabIndex = 31;
-            this.lblSaleDt.Text = "lblSaleDt";
+            this.lblSaleDt.Text = "销售日期";
             // 
             // btnPrint
             // 
@@ -465,7 +465,7 @@ namespace ZalbeRio.JaldaLia
             this.lblProductGrid.Name = "lblProductGrid";
             this.lblProductGrid.Size = new System.Drawing.Size(83, 12);
             this.lblProductGrid.TabIndex = 44;
-            this.lblProductGrid.Text = "lblProductGrid";
+            this.lblProductGrid.Text = "产品编号";
             // 
             // btnView
             // 
@@ -1013,5 +1013,84 @@ namespace ZalbeRio.JaldaLia
 
 
         #endregion
+
+        public System.Windows.Forms.Label lblOrderReturnType;
+        public System.Windows.Forms.ComboBox cboOrderReturnType;
+        public System.Windows.Forms.Label label11;
+        public System.Windows.Forms.TextBox txtSaleDt;
+        public System.Windows.Forms.Label lblSaleDt;
+        public System.Windows.Forms.Button btnPrint;
+        public System.Windows.Forms.Button btnUpdate;
+        public System.Windows.Forms.Label lblBarCode;
+        public System.Windows.Forms.TextBox txtBarCode;
+        public System.Windows.Forms.TextBox txtCreatedUser;
+        public System.Windows.Forms.Label lblCreatedUser;
+        public System.Windows.Forms.GroupBox gbProduct;
+        public System.Windows.Forms.TextBox txtSerialNumber;
+        public System.Windows.Forms.TextBox txtColorName;
+        public System.Windows.Forms.TextBox txtModelName;
+        public System.Windows.Forms.TextBox txtBrandName;
+        public System.Windows.Forms.TextBox txtSupplierUser;
+        public System.Windows.Forms.TextBox txtSupplierName;
+        public System.Windows.Forms.TextBox txtSupplierMobile;
+        public System.Windows.Forms.Label lblSupplierName;
+        public System.Windows.Forms.Label lblSupplierMobile;
+        public System.Windows.Forms.TextBox txtSupplierAddress;
+        public System.Windows.Forms.Label lblQuantity;
+        public System.Windows.Forms.TextBox txtProductConfig;
+        public System.Windows.Forms.TextBox txtProductProblems;
+        public System.Windows.Forms.Label label6;
+        public System.Windows.Forms.Label label2;
+        public System.Windows.Forms.TextBox txtProductName;
+        public System.Windows.Forms.Label lblProductName;
+        public System.Windows.Forms.GroupBox gbOrderInfo;
+        public System.Windows.Forms.Button btnHDataProduct;
+        public System.Windows.Forms.PictureBox picChecked;
+        public System.Windows.Forms.Label lblProductGrid;
+        public System.Windows.Forms.Button btnView;
+        public System.Windows.Forms.Button btnUpdateAdd;
+        public System.Windows.Forms.Button btnClose;
+        public System.Windows.Forms.Button btnExchangeDelete;
+        public System.Windows.Forms.Button btnExchangeAdd;
+        public System.Windows.Forms.DataGridView dgvExchange;
+        public System.Windows.Forms.StatusStrip statusStrip1;
+        public System.Windows.Forms.ToolStripStatusLabel tsInfo;
+        public System.Windows.Forms.DateTimePicker txtOrderDt;
+        public System.Windows.Forms.Label lblOrderDt;
+        public System.Windows.Forms.TextBox txtOrderId;
+        public System.Windows.Forms.Label lblSupplierReturnRemark;
+        public System.Windows.Forms.Label lblSupplierAddress;
+        public System.Windows.Forms.Label lblSupplierUser;
+        public System.Windows.Forms.TabPage tpFee;
+        public System.Windows.Forms.GroupBox gbFee;
+        public System.Windows.Forms.TextBox txtFeeMoney;
+        public System.Windows.Forms.Label lblFeeMoney;
+        public System.Windows.Forms.Button btnFeeDelete;
+        public System.Windows.Forms.Button btnFeeModify;
+        public System.Windows.Forms.Button btnFeeAdd;
+        public System.Windows.Forms.DataGridView dgvFee;
+        public System.Windows.Forms.TabPage tpShip;
+        public System.Windows.Forms.GroupBox gbShip;
+        public System.Windows.Forms.Button btnShipDelete;
+        public System.Windows.Forms.Button btnShipModify;
+        public System.Windows.Forms.Button btnShipAdd;
+        public System.Windows.Forms.DataGridView dgvShip;
+        public System.Windows.Forms.TabControl tcMain;
+        public System.Windows.Forms.TabPage tpDefault;
+        public System.Windows.Forms.GroupBox gbDefault;
+        public System.Windows.Forms.TextBox txtRemark;
+        public System.Windows.Forms.TabPage tpExchange;
+        public System.Windows.Forms.GroupBox gbExchange;
+        public System.Windows.Forms.TextBox txtProductAddend;
+        public System.Windows.Forms.Label label4;
+        public System.Windows.Forms.TextBox txtInvoiceNo;
+        public System.Windows.Forms.Label lblInvoiceNo;
+        public System.Windows.Forms.TextBox txtProductGuid;
+        public System.Windows.Forms.TextBox txtTotalMoney;
+        public System.Windows.Forms.NumericUpDown txtPrice;
+        public System.Windows.Forms.NumericUpDown txtQuantity;
+        public System.Windows.Forms.Label lblPrice;
+        public System.Windows.Forms.CheckBox chkKeepInfo;
+        public System.Windows.Forms.CheckBox chkChecked;
     }
 }

@@ -72,7 +72,10 @@ namespace ZalbeRio.JaldaLia
 
         private void tbtnSupplierReturn_Click(object sender, EventArgs e)
         {
-            // 见 issue 7
+            using (AddSupplierReturnForm frm = new AddSupplierReturnForm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void tbtnSendCustomer_Click(object sender, EventArgs e)

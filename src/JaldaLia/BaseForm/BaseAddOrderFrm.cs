@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
@@ -36,7 +37,7 @@ namespace ZalbeRio.JaldaLia
         protected void AddRow<T>(DataGridView grid, BindingList<T> rows, T row)
         {
             rows.Add(row);
-            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells[grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index];
+            grid.CurrentCell = grid.Rows[rows.Count - 1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
             grid.BeginEdit(true);
         }
 
