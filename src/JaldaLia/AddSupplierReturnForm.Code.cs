@@ -53,9 +53,16 @@ namespace ZalbeRio.JaldaLia
             dgvFee.AllowUserToAddRows = dgvShip.AllowUserToAddRows = dgvExchange.AllowUserToAddRows = false;
             BindRows(dgvFee, dgvShip);
             dgvExchange.DataSource = ExchangeRows;
-            FeeRows.ListChanged += (s, a) => txtFeeMoney.Text = FeeRows.Sum(f => f.Total).ToString("0.00");
+            FeeRows.ListChanged += (s, a) => ShowFeeMoney();
+            dgvFee.CellValueChanged += (s, a) => ShowFeeMoney();
+            txtOrderDt.CustomFormat = "yyyy-MM-dd";
             chkChecked.Visible = true;
             NewOrder();
+        }
+
+        private void ShowFeeMoney()
+        {
+            txtFeeMoney.Text = FeeRows.Sum(f => f.Total).ToString("0.00");
         }
 
         /// <summary>
@@ -71,6 +78,8 @@ namespace ZalbeRio.JaldaLia
             }
             txtProductGuid.ReadOnly = false;
             txtOrderDt.Value = DateTime.Now;
+            txtQuantity.Value = 1;
+            txtPrice.Value = 0;
             txtCreatedUser.Text = UserManager.CurrentUser.UserName;
             FeeRows.Clear();
             ShipRows.Clear();
