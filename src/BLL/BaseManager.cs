@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Data.Entity;
 using System.Data.Entity.Validation;
 using System.Linq;
 using ZalbeRio.Common;
@@ -59,9 +60,9 @@ namespace ZalbeRio.BLL
         private static readonly string[] NotCopied = { "StockDetailsId", "SerialNumber", "DetailsId", "OrderId", "ProductStream", "StockQuantity" };
 
         /// <summary>
-        /// 保存产品明细、费用和运费
+        /// 保存产品明细、费用和运费（费用、运费按单据类别和单号区分）
         /// </summary>
-        protected static ReturnInfo SaveProduct(ServiceDBEntities db, ObjectType objectType, int orderId, VOrderDetails detail, List<TFeeOrder> payOrders, List<VShippingOrder> shipOrders)
+        protected static ReturnInfo SaveProduct(ServiceDBEntities db, RepairState orderType, int orderId, VOrderDetails detail, List<TFeeOrder> payOrders, List<VShippingOrder> shipOrders)
         {
             TStockDetails sd = db.TStockDetails.FirstOrDefault(s => s.SerialNumber == detail.SerialNumber);
             if (sd == null)
@@ -71,19 +72,25 @@ namespace ZalbeRio.BLL
             CopyTo(detail, sd);
             sd.UpdatedDt = DateTime.Now;
             sd.UpdatedUser = UserManager.CurrentUser.UserName;
-            int type = (int)objectType;
-            db.TFeeOrder.RemoveRange(db.TFeeOrder.Where(f => f.ObjectType == type && f.SerialNumber == sd.SerialNumber && f.OrderId == orderId));
+            int type = (int)(orderType == RepairState.SendSupplierOrder || orderType == RepairState.SupplierReturnOrder ? ObjectType.Supplier : ObjectType.Customer);
+            int kind = (int)orderType;
+            db.TFeeOrder.RemoveRange(db.TFeeOrder.Where(f => f.OrderType == kind && f.SerialNumber == sd.SerialNumber && f.OrderId == orderId));
             foreach (TFeeOrder fee in payOrders ?? new List<TFeeOrder>())
             {
-                fee.ObjectType = type;
-                fee.SerialNumber = sd.SerialNumber;
-                fee.OrderId = orderId;
-                db.TFeeOrder.Add(fee);
+                TFeeOrder item = CopyTo(fee, new TFeeOrder());
+                item.FeeOrderId = 0;
+                item.OrderType = kind;
+                item.ObjectType = type;
+                item.SerialNumber = sd.SerialNumber;
+                item.OrderId = orderId;
+                db.TFeeOrder.Add(item);
             }
-            db.TShippingOrder.RemoveRange(db.TShippingOrder.Where(f => f.ObjectType == type && f.SerialNumber == sd.SerialNumber && f.OrderId == orderId));
+            db.TShippingOrder.RemoveRange(db.TShippingOrder.Where(f => f.OrderType == kind && f.SerialNumber == sd.SerialNumber && f.OrderId == orderId));
             foreach (VShippingOrder ship in shipOrders ?? new List<VShippingOrder>())
             {
                 TShippingOrder item = CopyTo(ship, new TShippingOrder());
+                item.ShipId = 0;
+                item.OrderType = kind;
                 item.ObjectType = type;
                 item.SerialNumber = sd.SerialNumber;
                 item.OrderId = orderId;
@@ -91,6 +98,25 @@ namespace ZalbeRio.BLL
             }
             db.SaveChanges();
             return new ReturnInfo(1, "");
+        }
+
+        /// <summary>
+        /// 单据产品的费用明细
+        /// </summary>
+        public static List<TFeeOrder> GetFeeRows(RepairState orderType, int orderId, string serialNumber)
+        {
+            int kind = (int)orderType;
+            return DbContextHelper.InsDbContext.TFeeOrder.AsNoTracking().Where(f => f.OrderType == kind && f.OrderId == orderId && f.SerialNumber == serialNumber).ToList();
+        }
+
+        /// <summary>
+        /// 单据产品的运费明细
+        /// </summary>
+        public static List<VShippingOrder> GetShipRows(RepairState orderType, int orderId, string serialNumber)
+        {
+            int kind = (int)orderType;
+            return DbContextHelper.InsDbContext.TShippingOrder.AsNoTracking().Where(f => f.OrderType == kind && f.OrderId == orderId && f.SerialNumber == serialNumber).ToList()
+                .Select(f => CopyTo(f, new VShippingOrder())).ToList();
         }
     }
 

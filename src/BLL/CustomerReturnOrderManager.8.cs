@@ -14,7 +14,7 @@ namespace ZalbeRio.BLL
         {
             detail.CustomerId = order.CustomerId;
             detail.CustomerName = order.CustomerName;
-            return SaveProduct(db, ObjectType.Customer, order.OrderId, detail, payOrders, shipOrders);
+            return SaveProduct(db, RepairState.CustomerReturnOrder, order.OrderId, detail, payOrders, shipOrders);
         }
 
         /// <summary>

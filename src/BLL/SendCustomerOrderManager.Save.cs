@@ -80,24 +80,7 @@ namespace ZalbeRio.BLL
             return sd == null ? null : CopyTo(sd, new VOrderDetails { SerialNumber = sd.SerialNumber, StockDetailsId = sd.StockDetailsId, ProductStream = sd.ProductStream, StockQuantity = sd.StockQuantity });
         }
 
-        /// <summary>
-        /// 客户费用明细
-        /// </summary>
-        public static List<TFeeOrder> GetFeeRows(int orderId, string serialNumber)
-        {
-            int type = (int)ObjectType.Customer;
-            return DbContextHelper.InsDbContext.TFeeOrder.AsNoTracking().Where(f => f.ObjectType == type && f.OrderId == orderId && f.SerialNumber == serialNumber).ToList();
-        }
 
-        /// <summary>
-        /// 寄送客户的运费明细
-        /// </summary>
-        public static List<VShippingOrder> GetShipRows(int orderId, string serialNumber)
-        {
-            int type = (int)ObjectType.Customer;
-            return DbContextHelper.InsDbContext.TShippingOrder.Where(s => s.ObjectType == type && s.OrderId == orderId && s.SerialNumber == serialNumber)
-                .Select(s => new VShippingOrder { ShipId = s.ShipId, ShipCompany = s.ShipCompany, ShipNo = s.ShipNo, ShipMoney = s.ShipMoney, ShipDt = s.ShipDt, Remark = s.Remark }).ToList();
-        }
 
         /// <summary>
         /// 换新给客户的产品（互换明细）
@@ -203,7 +186,7 @@ namespace ZalbeRio.BLL
             db.TSupplierReturnExchangeProduct.RemoveRange(db.TSupplierReturnExchangeProduct.Where(e => e.SourceSerialNumber == detail.SerialNumber));
             db.TSupplierReturnExchangeProduct.AddRange((exchanges ?? new List<TSupplierReturnExchangeProduct>()).Where(e => e.DestSerialNumber.HasValue())
                 .Select(e => new TSupplierReturnExchangeProduct { SourceSerialNumber = detail.SerialNumber, DestSerialNumber = e.DestSerialNumber }));
-            return SaveProduct(db, ObjectType.Customer, order.OrderId, detail, payOrders, shipOrders);
+            return SaveProduct(db, RepairState.SendCustomerOrder, order.OrderId, detail, payOrders, shipOrders);
         }
     }
 }

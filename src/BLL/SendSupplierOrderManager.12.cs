@@ -13,7 +13,7 @@ namespace ZalbeRio.BLL
         {
             detail.SupplierId = order.SupplierId;
             detail.SupplierName = order.SupplierName;
-            return SaveProduct(db, ObjectType.Supplier, order.OrderId, detail, payOrders, shipOrders);
+            return SaveProduct(db, RepairState.SendSupplierOrder, order.OrderId, detail, payOrders, shipOrders);
         }
     }
 }

@@ -73,23 +73,6 @@ namespace ZalbeRio.BLL
             return list.OrderBy(s => s.SupplierCode).ToList();
         }
 
-        /// <summary>
-        /// 单据的厂家费用（不跟踪的副本，保存时整批替换）
-        /// </summary>
-        public static List<TFeeOrder> GetFeeRows(int orderId, string serialNumber)
-        {
-            int type = (int)ObjectType.Supplier;
-            return DbContextHelper.InsDbContext.TFeeOrder.AsNoTracking().Where(f => f.ObjectType == type && f.OrderId == orderId && f.SerialNumber == serialNumber).ToList();
-        }
 
-        /// <summary>
-        /// 单据的运费
-        /// </summary>
-        public static List<VShippingOrder> GetShipRows(int orderId, string serialNumber)
-        {
-            int type = (int)ObjectType.Supplier;
-            return DbContextHelper.InsDbContext.TShippingOrder.Where(f => f.ObjectType == type && f.OrderId == orderId && f.SerialNumber == serialNumber)
-                .Select(f => new VShippingOrder { ShipId = f.ShipId, ShipCompany = f.ShipCompany, ShipNo = f.ShipNo, ShipMoney = f.ShipMoney, ShipDt = f.ShipDt, Remark = f.Remark }).ToList();
-        }
     }
 }

@@ -108,7 +108,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         private static ReturnInfo UpdateOrderDetails(ServiceDBEntities db, TSupplierReturnOrder order, VOrderDetails detail, List<TFeeOrder> payOrders, List<VShippingOrder> shipOrders, List<VSupplierReturnExchange> exchanges)
         {
-            ReturnInfo ret = SaveProduct(db, ObjectType.Supplier, order.OrderId, detail, payOrders, shipOrders);
+            ReturnInfo ret = SaveProduct(db, RepairState.SupplierReturnOrder, order.OrderId, detail, payOrders, shipOrders);
             if (ret.Code != 1)
             {
                 return ret;

@@ -173,6 +173,7 @@ namespace ZalbeRio.Data
         public string Remark { get; set; }
         public DateTime? CreatedDt { get; set; }
         public string CreatedUser { get; set; }
+        public int OrderType { get; set; }
     }
 
     public partial class TCustomer
@@ -374,5 +375,6 @@ namespace ZalbeRio.Data
         public decimal ShipMoney { get; set; }
         public DateTime? ShipDt { get; set; }
         public string Remark { get; set; }
+        public int OrderType { get; set; }
     }
 }

@@ -108,7 +108,7 @@ namespace ZalbeRio.JaldaLia
             chkChecked.Checked = picChecked.Visible = order.CheckState == true;
             chkChecked.Visible = order.OrderId > 0;
             Text = order.OrderId > 0 ? "服务中心-客户返修单 " + order.OrderCode : "服务中心-新增客户返修";
-            LoadRows(ObjectType.Customer, order.OrderId, serial);
+            LoadRows(RepairState.CustomerReturnOrder, order.OrderId, serial);
         }
 
         /// <summary>
@@ -143,8 +143,8 @@ namespace ZalbeRio.JaldaLia
             bool check = chkChecked.Checked;
 
             ri = o.OrderId == 0
-                ? CustomerReturnOrderManager.AddOrder(o, detail, FeeList(), ShipRows.ToList())
-                : CustomerReturnOrderManager.UpdateOrder(o, detail, FeeList(), ShipRows.ToList());
+                ? CustomerReturnOrderManager.AddOrder(o, detail, FeeRows.ToList(), ShipRows.ToList())
+                : CustomerReturnOrderManager.UpdateOrder(o, detail, FeeRows.ToList(), ShipRows.ToList());
             if (ri.Code != 1)
                 return ri;
             LoadOrder(o.OrderId);
@@ -347,55 +347,7 @@ namespace ZalbeRio.JaldaLia
         }
 
         #region 费用、物流明细
-        private void btnFeeAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvFee, FeeRows, NewFee());
-        }
 
-        private void btnFeeModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void btnFeeDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvFee, FeeRows);
-        }
-
-        private void dgvFee_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void dgvFee_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
-        {
-            SaveColumnWidth(dgvFee, e);
-        }
-
-        private void btnShipAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvShip, ShipRows, NewShip());
-        }
-
-        private void btnShipModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
-        private void btnShipDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvShip, ShipRows);
-        }
-
-        private void dgvShip_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
-        private void dgvShip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
-        {
-            SaveColumnWidth(dgvShip, e);
-        }
         #endregion
 
         #region 日期提醒

@@ -27,7 +27,7 @@ namespace ZalbeRio.JaldaLia
             txtPrice.Maximum = 1000000;
             txtOrderDt.CustomFormat = "yyyy-MM-dd";
             // 明细行只由“新增”按钮添加（Mono 的 DataGridView 在新行上绑定列表新增时出错）
-            dgvFee.AllowUserToAddRows = dgvShip.AllowUserToAddRows = dgvExchange.AllowUserToAddRows = false;
+            dgvExchange.AllowUserToAddRows = false;
             FeeRows.ListChanged += (s, e) => ShowTotal();
         }
 
@@ -115,10 +115,7 @@ namespace ZalbeRio.JaldaLia
         /// </summary>
         private void ShowRows()
         {
-            FeeRows.Clear();
-            SendCustomerOrderManager.GetFeeRows(order.OrderId, detail.SerialNumber).ForEach(FeeRows.Add);
-            ShipRows.Clear();
-            SendCustomerOrderManager.GetShipRows(order.OrderId, detail.SerialNumber).ForEach(ShipRows.Add);
+            LoadRows(RepairState.SendCustomerOrder, order.OrderId, detail.SerialNumber);
             ExchangeRows.Clear();
             SendCustomerOrderManager.GetExchangeRows(detail.SerialNumber).ForEach(ExchangeRows.Add);
             ShowOrder();
@@ -298,46 +295,6 @@ namespace ZalbeRio.JaldaLia
 
         #region 费用、运费、互换明细
 
-        private void btnFeeAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvFee, FeeRows, NewFee());
-        }
-
-        private void btnFeeModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void btnFeeDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvFee, FeeRows);
-        }
-
-        private void dgvFee_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void btnShipAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvShip, ShipRows, NewShip());
-        }
-
-        private void btnShipModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
-        private void btnShipDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvShip, ShipRows);
-        }
-
-        private void dgvShip_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
         private void btnExchangeAdd_Click(object sender, EventArgs e)
         {
             if (detail != null)
@@ -352,9 +309,6 @@ namespace ZalbeRio.JaldaLia
         }
 
         // 列宽由用户拖动调整，不另行保存
-        private void dgvFee_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e) { }
-
-        private void dgvShip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e) { }
 
         private void dgvExchange_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e) { }
 

@@ -101,13 +101,11 @@ namespace ZalbeRio.JaldaLia
             txtPrice.Maximum = txtQuantity.Maximum = 99999999;
             chkChecked.Text = "审核";
             txtOrderDt.CustomFormat = "yyyy-MM-dd";
-            dgvFee.AllowUserToAddRows = dgvShip.AllowUserToAddRows = false;
         }
 
         private void AddSendSupplierFrm_Load(object sender, EventArgs e)
         {
             BindRows(dgvFee, dgvShip);
-            ShowRowColumns(dgvFee, dgvShip);
             LoadOrder(orderId);
         }
 
@@ -152,8 +150,7 @@ namespace ZalbeRio.JaldaLia
                 txtSupplierRemark.Text = order.Remark;
                 ShowProduct(details.Count > 0 ? SendSupplierOrderManager.GetStockDetail(details[0].SerialNumber) : null);
                 string serial = detail == null ? "" : detail.SerialNumber;
-                SendSupplierOrderManager.GetFeeRows(orderId, serial).ForEach(FeeRows.Add);
-                SendSupplierOrderManager.GetShipRows(orderId, serial).ForEach(ShipRows.Add);
+                LoadRows(RepairState.SendSupplierOrder, orderId, serial);
                 tsInfo.Text = string.Format("单号：{0}  {1}", orderCode, checkState == true ? "已审核，产品已送厂返修" : "未审核（勾选“审核”后确定）");
             }
             chkChecked.Checked = false;
@@ -411,54 +408,5 @@ namespace ZalbeRio.JaldaLia
             Close();
         }
 
-        private void btnFeeAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvFee, FeeRows, NewFee());
-        }
-
-        private void btnFeeModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void btnFeeDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvFee, FeeRows);
-        }
-
-        private void dgvFee_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void dgvFee_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
-        {
-            SaveColumnWidth(e.Column);
-        }
-
-        private void btnShipAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvShip, ShipRows, NewShip());
-        }
-
-        private void btnShipModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
-        private void btnShipDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvShip, ShipRows);
-        }
-
-        private void dgvShip_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
-        private void dgvShip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
-        {
-            SaveColumnWidth(e.Column);
-        }
     }
 }

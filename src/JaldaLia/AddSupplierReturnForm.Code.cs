@@ -50,7 +50,7 @@ namespace ZalbeRio.JaldaLia
         {
             cboOrderReturnType.Items.AddRange(ReturnTypes.Select(t => t.GetName()).ToArray());
             // 行由增加按钮添加
-            dgvFee.AllowUserToAddRows = dgvShip.AllowUserToAddRows = dgvExchange.AllowUserToAddRows = false;
+            dgvExchange.AllowUserToAddRows = false;
             BindRows(dgvFee, dgvShip);
             dgvExchange.DataSource = ExchangeRows;
             FeeRows.ListChanged += (s, a) => ShowFeeMoney();
@@ -158,54 +158,7 @@ namespace ZalbeRio.JaldaLia
             DeleteRow(dgvExchange, ExchangeRows);
         }
 
-        private void btnFeeAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvFee, FeeRows, NewFee());
-        }
-
-        private void btnFeeModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void btnFeeDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvFee, FeeRows);
-        }
-
-        private void dgvFee_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvFee);
-        }
-
-        private void btnShipAdd_Click(object sender, EventArgs e)
-        {
-            AddRow(dgvShip, ShipRows, NewShip());
-        }
-
-        private void btnShipModify_Click(object sender, EventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
-        private void btnShipDelete_Click(object sender, EventArgs e)
-        {
-            DeleteRow(dgvShip, ShipRows);
-        }
-
-        private void dgvShip_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            ModifyRow(dgvShip);
-        }
-
         // 列宽不保存
-        private void dgvFee_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
-        {
-        }
-
-        private void dgvShip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
-        {
-        }
 
         private void dgvExchange_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
@@ -248,7 +201,7 @@ namespace ZalbeRio.JaldaLia
                 Remark = txtRemark.Text,
             };
             // 费用行按新行保存（保存时原费用先删除）
-            List<TFeeOrder> fees = FeeRows.Select(f => new TFeeOrder { SubjectId = f.SubjectId, SubjectName = f.SubjectName, Total = f.Total, Remark = f.Remark, CreatedDt = f.CreatedDt, CreatedUser = f.CreatedUser }).ToList();
+            List<TFeeOrder> fees = FeeRows.ToList();
             List<VSupplierReturnExchange> exchanges = changed ? ExchangeRows.ToList() : new List<VSupplierReturnExchange>();
             ReturnInfo ri = order.OrderId == 0
                 ? SupplierReturnOrderManager.AddOrder(order, detail, fees, ShipRows.ToList(), exchanges)

@@ -153,7 +153,8 @@ create table dbo.TFeeOrder (
     SubjectName nvarchar,
     Remark nvarchar,
     CreatedDt datetime,
-    CreatedUser nvarchar
+    CreatedUser nvarchar,
+    OrderType int not null default 0
 );
 create table dbo.TCustomer (
     CustomerId integer primary key autoincrement,
@@ -321,7 +322,8 @@ create table dbo.TShippingOrder (
     ShipNo nvarchar,
     ShipMoney decimal not null default 0,
     ShipDt datetime,
-    Remark nvarchar
+    Remark nvarchar,
+    OrderType int not null default 0
 );
 create table dbo.TDictionary (
     DictId integer primary key autoincrement,

@@ -53,24 +53,12 @@ namespace ZalbeRio.JaldaLia
         /// <summary>
         /// 读取单据产品的费用和运费明细
         /// </summary>
-        protected void LoadRows(ObjectType objectType, int orderId, string serialNumber)
+        protected void LoadRows(RepairState orderType, int orderId, string serialNumber)
         {
-            ServiceDBEntities db = DbContextHelper.InsDbContext;
-            int type = (int)objectType;
             FeeRows.Clear();
-            foreach (TFeeOrder fee in db.TFeeOrder.AsNoTracking().Where(f => f.ObjectType == type && f.OrderId == orderId && f.SerialNumber == serialNumber).ToList())
-                FeeRows.Add(fee);
+            BaseOrderManager.GetFeeRows(orderType, orderId, serialNumber).ForEach(FeeRows.Add);
             ShipRows.Clear();
-            foreach (TShippingOrder ship in db.TShippingOrder.AsNoTracking().Where(f => f.ObjectType == type && f.OrderId == orderId && f.SerialNumber == serialNumber).ToList())
-                ShipRows.Add(BaseOrderManager.CopyTo(ship, new VShippingOrder()));
-        }
-
-        /// <summary>
-        /// 要保存的费用（新对象，不与上下文中已跟踪的行混用）
-        /// </summary>
-        protected List<TFeeOrder> FeeList()
-        {
-            return FeeRows.Select(f => new TFeeOrder { SubjectId = f.SubjectId, SubjectName = f.SubjectName, Total = f.Total, Remark = f.Remark, CreatedDt = f.CreatedDt, CreatedUser = f.CreatedUser }).ToList();
+            BaseOrderManager.GetShipRows(orderType, orderId, serialNumber).ForEach(ShipRows.Add);
         }
 
         /// <summary>

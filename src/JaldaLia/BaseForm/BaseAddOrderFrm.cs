@@ -26,8 +26,12 @@ namespace ZalbeRio.JaldaLia
         /// </summary>
         protected BindingList<VShippingOrder> ShipRows = new BindingList<VShippingOrder>();
 
+        private DataGridView feeGrid, shipGrid;
+
         protected void BindRows(DataGridView dgvFee, DataGridView dgvShip)
         {
+            feeGrid = dgvFee;
+            shipGrid = dgvShip;
             foreach (DataGridView grid in new[] { dgvFee, dgvShip })
             {
                 //行由“增加”按钮新增（Mono 下表格自带的新行在绑定列表为空时会出错）
@@ -63,6 +67,58 @@ namespace ZalbeRio.JaldaLia
                 rows.RemoveAt(grid.CurrentRow.Index);
             }
         }
+
+        #region 费用、运费明细的增加、修改、删除（设计器连接的事件）
+        protected void btnFeeAdd_Click(object sender, EventArgs e)
+        {
+            AddRow(feeGrid, FeeRows, NewFee());
+        }
+
+        protected void btnFeeModify_Click(object sender, EventArgs e)
+        {
+            ModifyRow(feeGrid);
+        }
+
+        protected void btnFeeDelete_Click(object sender, EventArgs e)
+        {
+            DeleteRow(feeGrid, FeeRows);
+        }
+
+        protected void dgvFee_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            ModifyRow(feeGrid);
+        }
+
+        protected void btnShipAdd_Click(object sender, EventArgs e)
+        {
+            AddRow(shipGrid, ShipRows, NewShip());
+        }
+
+        protected void btnShipModify_Click(object sender, EventArgs e)
+        {
+            ModifyRow(shipGrid);
+        }
+
+        protected void btnShipDelete_Click(object sender, EventArgs e)
+        {
+            DeleteRow(shipGrid, ShipRows);
+        }
+
+        protected void dgvShip_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            ModifyRow(shipGrid);
+        }
+
+        protected void dgvFee_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            SaveColumnWidth(feeGrid, e);
+        }
+
+        protected void dgvShip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            SaveColumnWidth(shipGrid, e);
+        }
+        #endregion
 
         protected static TFeeOrder NewFee()
         {
@@ -138,44 +194,6 @@ namespace ZalbeRio.JaldaLia
                 grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; dlg.DialogResult = DialogResult.OK; } };
                 dlg.Controls.Add(grid);
                 return dlg.ShowDialog(this) == DialogResult.OK && grid.CurrentRow != null ? rows[grid.CurrentRow.Index] : null;
-            }
-        }
-
-        /// <summary>
-        /// 费用、运费的列宽（本次运行内记住，再打开订单窗体时沿用）
-        /// </summary>
-        private static readonly Dictionary<string, int> ColumnWidths = new Dictionary<string, int>();
-
-        protected static void SaveColumnWidth(DataGridViewColumn column)
-        {
-            ColumnWidths[column.DataGridView.Name + "." + column.Name] = column.Width;
-        }
-
-        /// <summary>
-        /// 费用、运费表格只显示要填写的列（中文列名、记住的列宽），列生成时设置
-        /// </summary>
-        protected static void ShowRowColumns(params DataGridView[] grids)
-        {
-            foreach (DataGridView grid in grids)
-            {
-                grid.ColumnAdded += (s, e) => ShowRowColumn(e.Column);
-                foreach (DataGridViewColumn column in grid.Columns)
-                {
-                    ShowRowColumn(column);
-                }
-            }
-        }
-
-        private static void ShowRowColumn(DataGridViewColumn column)
-        {
-            string[] columns = { "SubjectName:费用项目", "Total:金额", "ShipCompany:快递公司", "ShipNo:快递单号", "ShipMoney:运费", "ShipDt:寄件日期", "Remark:备注", "CreatedUser:经手人" };
-            string item = columns.FirstOrDefault(c => c.StartsWith(column.DataPropertyName + ":"));
-            column.Visible = item != null;
-            column.HeaderText = item == null ? column.HeaderText : item.Substring(item.IndexOf(':') + 1);
-            int width;
-            if (ColumnWidths.TryGetValue(column.DataGridView.Name + "." + column.Name, out width))
-            {
-                column.Width = width;
             }
         }
 
