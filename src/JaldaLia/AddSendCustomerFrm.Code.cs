@@ -90,7 +90,7 @@ namespace ZalbeRio.JaldaLia
                 return;
             }
             VCustomerReturnOrderList item = PickRow("选择可寄送客户的产品", SendCustomerOrderManager.GetCanSendCustomerProducts(order.CustomerId),
-                "ProductGuid", "ProductName", "BarCode", "CustomerName", "CustomerMobile", "OrderCode", "OrderDt");
+                "ProductGuid:产品编码", "ProductName:产品名称", "BarCode:条码", "CustomerName:客户", "CustomerMobile:电话", "OrderCode:返修单号", "OrderDt:日期");
             if (item != null)
             {
                 SetProduct(item);
@@ -250,7 +250,7 @@ namespace ZalbeRio.JaldaLia
         private void btnView_Click(object sender, EventArgs e)
         {
             VSendCustomerOrderList item = PickRow("最近客户收件单", SendCustomerOrderManager.GetList(new WSendCustomerOrder { CustomerName = order.CustomerName }),
-                "OrderCode", "OrderDt", "CustomerName", "ProductGuid", "ProductName", "CheckState");
+                "OrderCode:单号", "OrderDt:日期", "CustomerName:客户", "ProductGuid:产品编码", "ProductName:产品名称", "CheckState:审核");
             if (item != null)
             {
                 LoadOrder(item.OrderId);

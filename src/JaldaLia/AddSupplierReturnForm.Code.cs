@@ -102,6 +102,11 @@ namespace ZalbeRio.JaldaLia
         private void btnHDataProduct_Click(object sender, EventArgs e)
         {
             string value = txtProductGuid.Text.Trim();
+            if (value.Length == 0)
+            {
+                VSendSupplierOrderList item = PickRow("选择已送厂返修、未返回的产品", SendSupplierOrderManager.GetNotReturnList(), "ProductGuid:产品编号", "ProductName:商品名称", "BarCode:条形码", "SupplierName:供应商");
+                value = item == null ? "" : item.ProductGuid;
+            }
             tsInfo.Text = LoadProduct(value) ? "当前返修：" + detail.ProductGuid + " " + detail.ProductName : "找不到已送厂返修、未返回的产品：" + value;
         }
 
