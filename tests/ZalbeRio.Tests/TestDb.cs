@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using ZalbeRio.BLL;
 using Xunit;
@@ -10,15 +9,10 @@ using ZalbeRio.Data;
 namespace ZalbeRio.Tests
 {
     /// <summary>
-    /// 测试数据库：首次使用前删除，由程序按 Schema.sql/BaseData.sql 重新创建
+    /// 测试数据库：tests/run.sh 运行前删除，由程序按 Schema.sql/BaseData.sql 重新创建
     /// </summary>
     public static class TestDb
     {
-        static TestDb()
-        {
-            File.Delete(ServiceDBEntities.DatabaseFile);
-        }
-
         public static ServiceDBEntities Context
         {
             get { return DbContextHelper.InsDbContext; }
