@@ -101,6 +101,15 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
+        /// 库存产品的完整明细（保存时整行写回库存）
+        /// </summary>
+        public static VOrderDetails GetStockDetail(string serialNumber)
+        {
+            TStockDetails sd = DbContextHelper.InsDbContext.TStockDetails.AsNoTracking().FirstOrDefault(s => s.SerialNumber == serialNumber);
+            return sd == null ? null : CopyTo(sd, new VOrderDetails { SerialNumber = sd.SerialNumber, StockDetailsId = sd.StockDetailsId, ProductStream = sd.ProductStream, StockQuantity = sd.StockQuantity });
+        }
+
+        /// <summary>
         /// 单据产品的费用明细
         /// </summary>
         public static List<TFeeOrder> GetFeeRows(RepairState orderType, int orderId, string serialNumber)

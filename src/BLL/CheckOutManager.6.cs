@@ -7,12 +7,12 @@ namespace ZalbeRio.BLL
     public partial class CheckOutManager
     {
         /// <summary>
-        /// 删除未审核的客户结算单（重新生成前）
+        /// 删除未审核的客户结算单，包括客户返件审核时自动生成的应收（重新生成前）
         /// </summary>
         public static void DeleteCustomerCheckout(ServiceDBEntities context, ObjectType objectType, string serialNumber)
         {
             int type = (int)objectType;
-            var olds = context.TPaymentCheckout.Where(c => c.ObjectType == type && c.SerialNumber == serialNumber && !c.AutoCreate && c.CheckState != true).ToList();
+            var olds = context.TPaymentCheckout.Where(c => c.ObjectType == type && c.SerialNumber == serialNumber && c.CheckState != true).ToList();
             context.TPaymentCheckout.RemoveRange(olds);
             context.SaveChanges();
         }

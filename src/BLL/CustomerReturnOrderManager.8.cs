@@ -22,7 +22,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static List<VOrderDetails> GetOrderDetails(List<VCustomerReturnOrderList> list)
         {
-            return list.Select(i => CopyTo(i, new VOrderDetails { SerialNumber = i.SerialNumber, StockDetailsId = i.StockDetailsId, ProductStream = i.ProductStream, StockQuantity = i.StockQuantity })).ToList();
+            return list.Select(i => GetStockDetail(i.SerialNumber)).ToList();
         }
     }
 }

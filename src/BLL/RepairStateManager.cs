@@ -96,7 +96,6 @@ namespace ZalbeRio.BLL
                 checkout.AutoCreate = true;
                 db.TPaymentCheckout.Add(checkout);
             }
-            checkout.NotRPMoney = money;
             checkout.TotalMoney = money;
             db.SaveChanges();
         }

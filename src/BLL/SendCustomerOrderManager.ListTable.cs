@@ -6,7 +6,7 @@ namespace ZalbeRio.BLL
     public partial class SendCustomerOrderManager
     {
         /// <summary>
-        /// 订单明细列表（订单、明细、库存产品）
+        /// 订单明细列表（订单、明细、库存产品）；审核时 CheckYes 另插入一行明细（DetailsIndex 为 0），每单只取开单时的一行
         /// </summary>
         public static IQueryable<VSendCustomerOrderList> ListTable
         {
@@ -16,6 +16,7 @@ namespace ZalbeRio.BLL
                 return from o in db.TSendCustomerOrder
                     join d in db.TSendCustomerOrderDetails on o.OrderId equals d.OrderId
                     join t in db.TStockDetails on d.SerialNumber equals t.SerialNumber
+                    where d.DetailsIndex == 1
                     select new VSendCustomerOrderList
                     {
                         ProductGuid = t.ProductGuid,

@@ -47,7 +47,7 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static TSendCustomerOrder NewOrder(VCustomerReturnOrderList item, out VOrderDetails detail)
         {
-            detail = GetDetail(item.SerialNumber);
+            detail = GetStockDetail(item.SerialNumber);
             TCustomerReturnOrder c = DbContextHelper.InsDbContext.TCustomerReturnOrder.AsNoTracking().First(o => o.OrderId == item.OrderId);
             return new TSendCustomerOrder
             {
@@ -69,18 +69,11 @@ namespace ZalbeRio.BLL
         /// </summary>
         public static TSendCustomerOrder GetOrder(int orderId, out VOrderDetails detail)
         {
-            ServiceDBEntities db = DbContextHelper.InsDbContext;
-            detail = GetDetail(db.TSendCustomerOrderDetails.Where(d => d.OrderId == orderId).Select(d => d.SerialNumber).FirstOrDefault());
-            return db.TSendCustomerOrder.AsNoTracking().FirstOrDefault(o => o.OrderId == orderId);
+            List<VSendCustomerOrderDetails> details;
+            Get(orderId, out details);
+            detail = details.Count == 0 ? null : GetStockDetail(details[0].SerialNumber);
+            return DbContextHelper.InsDbContext.TSendCustomerOrder.AsNoTracking().FirstOrDefault(o => o.OrderId == orderId);
         }
-
-        private static VOrderDetails GetDetail(string serialNumber)
-        {
-            TStockDetails sd = DbContextHelper.InsDbContext.TStockDetails.FirstOrDefault(s => s.SerialNumber == serialNumber);
-            return sd == null ? null : CopyTo(sd, new VOrderDetails { SerialNumber = sd.SerialNumber, StockDetailsId = sd.StockDetailsId, ProductStream = sd.ProductStream, StockQuantity = sd.StockQuantity });
-        }
-
-
 
         /// <summary>
         /// 换新给客户的产品（互换明细）

@@ -18,7 +18,7 @@ namespace ZalbeRio.BLL
                 var td = db.TStockDetails;
                 var tj = tsd.Join(td, o => o.SerialNumber, d => d.SerialNumber
                     , (o, d) => new { d = o, sd = d });
-                var trs = db.TSupplierReturnOrder;
+                var trs = db.TSendCustomerOrder;
                 var q = tj.Join(trs, t => t.d.OrderId, t => t.OrderId
                     , (t, tr) => new VSendCustomerOrderDetails
                     {

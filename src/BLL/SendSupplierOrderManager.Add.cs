@@ -52,15 +52,6 @@ namespace ZalbeRio.BLL
         }
 
         /// <summary>
-        /// 库存产品的完整明细（保存时整行写回库存）
-        /// </summary>
-        public static VOrderDetails GetStockDetail(string serialNumber)
-        {
-            TStockDetails sd = DbContextHelper.InsDbContext.TStockDetails.FirstOrDefault(s => s.SerialNumber == serialNumber);
-            return sd == null ? null : CopyTo(sd, new VOrderDetails { SerialNumber = sd.SerialNumber, StockDetailsId = sd.StockDetailsId, ProductStream = sd.ProductStream, StockQuantity = sd.StockQuantity });
-        }
-
-        /// <summary>
         /// 按名称或编码查找厂家
         /// </summary>
         public static List<TSupplier> GetSupplierList(string search)
@@ -72,7 +63,5 @@ namespace ZalbeRio.BLL
             }
             return list.OrderBy(s => s.SupplierCode).ToList();
         }
-
-
     }
 }

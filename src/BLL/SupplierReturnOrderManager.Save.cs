@@ -75,19 +75,13 @@ namespace ZalbeRio.BLL
                 {
                     return new ReturnInfo(-2, "该单据已审核，不能修改");
                 }
-                orderInfo.OrderDt = order.OrderDt;
-                orderInfo.SupplierId = order.SupplierId;
-                orderInfo.SupplierName = order.SupplierName;
-                orderInfo.SupplierUser = order.SupplierUser;
-                orderInfo.SupplierMobile = order.SupplierMobile;
-                orderInfo.SupplierAddress = order.SupplierAddress;
-                orderInfo.TotalQuantity = order.TotalQuantity;
-                orderInfo.TotalMoney = order.TotalMoney;
-                orderInfo.OrderUser = order.OrderUser;
+                order.OrderCode = orderInfo.OrderCode;
+                order.OrderGuid = orderInfo.OrderGuid;
+                order.CRK = orderInfo.CRK;
+                CopyTo(order, orderInfo);
                 orderInfo.ShopId = user.ShopId;
                 orderInfo.UpdatedDt = DateTime.Now;
                 orderInfo.UpdatedUser = user.UserName;
-                orderInfo.Remark = order.Remark;
                 if (db.SaveChanges() != 1)
                 {
                     return new ReturnInfo(-1, "当前单据可能已被删除，请检查");

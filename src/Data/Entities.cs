@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ZalbeRio.Data
 {
@@ -136,6 +137,7 @@ namespace ZalbeRio.Data
         public string SerialNumber { get; set; }
         public string Summary { get; set; }
         public decimal TotalMoney { get; set; }
+        [DatabaseGenerated(DatabaseGeneratedOption.Computed)]
         public decimal NotRPMoney { get; set; }
         public string PaymentCode { get; set; }
     }

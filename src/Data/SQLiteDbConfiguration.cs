@@ -1,6 +1,5 @@
-// SQLite stands in for SQL Server here (see stubs/sqlite and PLATFORM.md "The database"):
-// EF6's code-based configuration for the System.Data.SQLite provider, and the connection
-// that makes SQL Server's "dbo.Table" names work.
+// 此处以 SQLite 代替 SQL Server（见 stubs/sqlite 及 README“The database”）：
+// System.Data.SQLite 提供程序的 EF6 代码配置，以及让 SQL Server 的“dbo.表名”可用的连接。
 using System;
 using System.Data.Common;
 using System.Data.Entity;

@@ -18,8 +18,6 @@ namespace ZalbeRio.JaldaLia
 
         private const string DictReceiveMode = "收货方式", DictWarranty = "客户保修", DictWebType = "网联类型", DictRepairUser = "维修人", DictServiceLevel = "服务等级";
 
-        private readonly int orderId;
-
         /// <summary>
         /// 当前单据（未保存时 OrderId 为 0）
         /// </summary>
@@ -30,13 +28,8 @@ namespace ZalbeRio.JaldaLia
         /// </summary>
         private VOrderDetails detail;
 
-        public AddCustomerReturnFrm() : this(0)
+        public AddCustomerReturnFrm()
         {
-        }
-
-        public AddCustomerReturnFrm(int orderId)
-        {
-            this.orderId = orderId;
             InitializeComponent();
         }
 
@@ -69,7 +62,7 @@ namespace ZalbeRio.JaldaLia
             using (Font font = new Font(Font.FontFamily, 16, FontStyle.Bold))
                 g.DrawString("已审核", font, Brushes.Red, 8, 4);
             BindRows(dgvFee, dgvShip);
-            LoadOrder(orderId);
+            LoadOrder(0);
         }
 
         /// <summary>
@@ -92,10 +85,8 @@ namespace ZalbeRio.JaldaLia
             };
             int oid = order.OrderId;
             string serial = db.TCustomerReturnOrderDetails.Where(d => d.OrderId == oid).Select(d => d.SerialNumber).FirstOrDefault();
-            TStockDetails sd = serial == null ? null : db.TStockDetails.AsNoTracking().FirstOrDefault(s => s.SerialNumber == serial);
-            detail = sd == null
-                ? new VOrderDetails { ProductGuid = Guid.Empty.ToString(), Quantity = 1, IsRepair = true, ReceiveDt = DateTime.Now, RemindDt = DateTime.Now.AddDays(1) }
-                : BaseOrderManager.CopyTo(sd, new VOrderDetails { SerialNumber = sd.SerialNumber, StockDetailsId = sd.StockDetailsId });
+            detail = BaseOrderManager.GetStockDetail(serial)
+                ?? new VOrderDetails { ProductGuid = Guid.Empty.ToString(), Quantity = 1, IsRepair = true, ReceiveDt = DateTime.Now, RemindDt = DateTime.Now.AddDays(1) };
 
             ShowFields(this, detail);
             ShowFields(this, order);
@@ -134,7 +125,7 @@ namespace ZalbeRio.JaldaLia
             o.WarehouseName = cboWarehouse.Text;
             o.OrderUser = cboReceiveUser.Text;
             o.TotalQuantity = detail.Quantity;
-            o.TotalMoney = detail.TotalMoney = FeeRows.Sum(f => f.Total);
+            o.TotalMoney = detail.TotalMoney = FeeMoney;
             detail.SupplierId = db.TSupplier.Where(s => s.SupplierName == detail.SupplierName).Select(s => s.SupplierId).FirstOrDefault();
             detail.WarrantyId = (int?)cboWarranty.SelectedValue;
             detail.WarrantyName = cboWarranty.Text;
@@ -345,10 +336,6 @@ namespace ZalbeRio.JaldaLia
         {
             SelectNextControl(gbLine, true, true, true, true);
         }
-
-        #region 费用、物流明细
-
-        #endregion
 
         #region 日期提醒
         private void cboCRIsRemind_SelectedIndexChanged(object sender, EventArgs e)

@@ -28,13 +28,12 @@ namespace ZalbeRio.JaldaLia
             txtOrderDt.CustomFormat = "yyyy-MM-dd";
             // 明细行只由“新增”按钮添加（Mono 的 DataGridView 在新行上绑定列表新增时出错）
             dgvExchange.AllowUserToAddRows = false;
-            FeeRows.ListChanged += (s, e) => ShowTotal();
         }
 
         private void AddSendCustomerFrm_Load(object sender, EventArgs e)
         {
             CancelButton = btnClose;
-            BindRows(dgvFee, dgvShip);
+            BindRows(dgvFee, dgvShip, txtFeeMoney);
             dgvExchange.DataSource = ExchangeRows;
             cboOrderReturnType.DisplayMember = "Text";
             cboOrderReturnType.ValueMember = "Value";
@@ -153,17 +152,12 @@ namespace ZalbeRio.JaldaLia
             txtProductAddend.Text = d.ProductAddend;
             txtPrice.Value = Math.Min(d.Price, txtPrice.Maximum);
             txtQuantity.Value = Math.Max(1, Math.Min(d.Quantity, (int)txtQuantity.Maximum));
-            cboOrderReturnType.SelectedValue = d.CustomerReturnType > 0 ? d.CustomerReturnType : (int)OrderReturnType.Repaired;
+            //未定返修类型时沿用厂家的返件类型
+            cboOrderReturnType.SelectedValue = d.CustomerReturnType > 0 ? d.CustomerReturnType : d.SupplierReturnType > 0 ? d.SupplierReturnType : (int)OrderReturnType.Repaired;
             chkChecked.Visible = order.OrderId > 0;
             chkChecked.Checked = isChecked;
             chkChecked.Enabled = btnUpdate.Enabled = btnUpdateAdd.Enabled = !isChecked;
             tsInfo.Text = isChecked ? "已审核：" + order.CheckUser : order.OrderId > 0 ? "单号 " + order.OrderCode + "，未审核" : "操作员输入";
-            ShowTotal();
-        }
-
-        private void ShowTotal()
-        {
-            txtFeeMoney.Text = FeeRows.Sum(f => f.Total).ToString("0.00");
             txtTotalMoney.Text = (txtPrice.Value * txtQuantity.Value).ToString("0.00");
         }
 
@@ -192,7 +186,7 @@ namespace ZalbeRio.JaldaLia
             order.CustomerGetType = cboCustomerGetType.Text.Trim();
             order.Remark = detail.SendCustomerRemark = txtRemark.Text;
             order.TotalQuantity = detail.Quantity = (int)txtQuantity.Value;
-            order.TotalMoney = FeeRows.Sum(f => f.Total);
+            order.TotalMoney = FeeMoney;
             detail.Price = txtPrice.Value;
             detail.CustomerReturnType = (int)cboOrderReturnType.SelectedValue;
             ReturnInfo ri = order.OrderId == 0

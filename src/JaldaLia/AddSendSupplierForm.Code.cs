@@ -90,13 +90,8 @@ namespace ZalbeRio.JaldaLia
         private int supplierId;
         private VOrderDetails detail; // 当前产品（库存整行）
 
-        public AddSendSupplierForm() : this(0)
+        public AddSendSupplierForm()
         {
-        }
-
-        public AddSendSupplierForm(int orderId)
-        {
-            this.orderId = orderId;
             InitializeComponent();
             txtPrice.Maximum = txtQuantity.Maximum = 99999999;
             chkChecked.Text = "审核";
@@ -106,7 +101,7 @@ namespace ZalbeRio.JaldaLia
         private void AddSendSupplierFrm_Load(object sender, EventArgs e)
         {
             BindRows(dgvFee, dgvShip);
-            LoadOrder(orderId);
+            LoadOrder(0);
         }
 
         /// <summary>
@@ -193,6 +188,12 @@ namespace ZalbeRio.JaldaLia
             {
                 return new ReturnInfo(-2, "找不到产品：" + value);
             }
+            if (product.ProductStream == (int)ProductStream.SendSupplier && product.SendSupplierState == (int)RepairState.SendSupplierOrder)
+            {
+                //已保存、未审核的送厂返修单：打开该单
+                LoadOrder(SendSupplierOrderManager.GetOrderId(product.SerialNumber));
+                return new ReturnInfo(1, "");
+            }
             if (!SendSupplierOrderManager.GetCanSendSupplierList(product.ProductGuid).Any(p => p.SerialNumber == product.SerialNumber))
             {
                 return new ReturnInfo(-3, string.Format("产品 {0} 不能送厂返修：须是已审核、在库且需维修的客户返件", product.ProductGuid));
@@ -243,7 +244,6 @@ namespace ZalbeRio.JaldaLia
             dgvShip.EndEdit();
             detail.Quantity = (int)txtQuantity.Value;
             detail.Price = txtPrice.Value;
-            detail.TotalMoney = detail.Quantity * detail.Price;
             detail.SendSupplierRemark = txtSupplierRemark.Text;
             TSendSupplierOrder order = new TSendSupplierOrder
             {
@@ -255,7 +255,7 @@ namespace ZalbeRio.JaldaLia
                 SupplierMobile = txtSupplierMobile.Text,
                 SupplierAddress = txtSupplierAddress.Text,
                 TotalQuantity = detail.Quantity,
-                TotalMoney = detail.TotalMoney,
+                TotalMoney = detail.Quantity * detail.Price,
                 OrderUser = txtCreatedUser.Text,
                 Remark = txtSupplierRemark.Text
             };
@@ -310,7 +310,7 @@ namespace ZalbeRio.JaldaLia
                 string.Format("产品：{0}  {1}    条码：{2}", txtProductGuid.Text, txtProductName.Text, txtBarCode.Text),
                 string.Format("数量：{0}    单价：{1:0.00}    金额：{2}", txtQuantity.Value, txtPrice.Value, txtTotalMoney.Text),
                 "故障：" + txtProductProblems.Text,
-                string.Format("费用：{0:0.00}    运费：{1:0.00}", FeeRows.Sum(f => f.Total), ShipRows.Sum(s => s.ShipMoney)),
+                string.Format("费用：{0:0.00}    运费：{1:0.00}", FeeMoney, ShipRows.Sum(s => s.ShipMoney)),
                 "备注：" + txtSupplierRemark.Text,
                 "寄件人：" + txtCreatedUser.Text
             });

@@ -51,18 +51,11 @@ namespace ZalbeRio.JaldaLia
             cboOrderReturnType.Items.AddRange(ReturnTypes.Select(t => t.GetName()).ToArray());
             // 行由增加按钮添加
             dgvExchange.AllowUserToAddRows = false;
-            BindRows(dgvFee, dgvShip);
+            BindRows(dgvFee, dgvShip, txtFeeMoney);
             dgvExchange.DataSource = ExchangeRows;
-            FeeRows.ListChanged += (s, a) => ShowFeeMoney();
-            dgvFee.CellValueChanged += (s, a) => ShowFeeMoney();
             txtOrderDt.CustomFormat = "yyyy-MM-dd";
             chkChecked.Visible = true;
             NewOrder();
-        }
-
-        private void ShowFeeMoney()
-        {
-            txtFeeMoney.Text = FeeRows.Sum(f => f.Total).ToString("0.00");
         }
 
         /// <summary>
@@ -105,24 +98,68 @@ namespace ZalbeRio.JaldaLia
             if (value.Length == 0)
             {
                 VSendSupplierOrderList item = PickRow("选择已送厂返修、未返回的产品", SendSupplierOrderManager.GetNotReturnList(), "ProductGuid:产品编号", "ProductName:商品名称", "BarCode:条形码", "SupplierName:供应商");
-                value = item == null ? "" : item.ProductGuid;
+                if (item == null)
+                {
+                    return;
+                }
+                value = item.ProductGuid;
             }
             tsInfo.Text = LoadProduct(value) ? "当前返修：" + detail.ProductGuid + " " + detail.ProductName : "找不到已送厂返修、未返回的产品：" + value;
         }
 
         /// <summary>
-        /// 按唯一编号或条形码载入已送厂返修（已审核）、未返回的产品
+        /// 按唯一编号或条形码载入已送厂返修（已审核）、未返回的产品；已开返件单未审核的打开该单
         /// </summary>
         public bool LoadProduct(string value)
         {
             VSendSupplierOrderList item = SupplierReturnOrderManager.GetProductByGuidOrBarCode(value);
-            if (OrderId != 0 || item == null || item.ProductStream != (int)ProductStream.SendSupplier || item.SendSupplierState != (int)RepairState.SendSupplierOrderCheck)
+            if (OrderId != 0 || item == null)
+            {
+                return false;
+            }
+            if (item.ProductStream == (int)ProductStream.SupplierReturn && item.SupplierReturnState == (int)RepairState.SupplierReturnOrder)
+            {
+                LoadOrder(SupplierReturnOrderManager.GetDetailByProductGuid(item.ProductGuid).OrderId);
+                return true;
+            }
+            if (item.ProductStream != (int)ProductStream.SendSupplier || item.SendSupplierState != (int)RepairState.SendSupplierOrderCheck)
             {
                 return false;
             }
             List<VOrderDetails> details;
-            VSendSupplierOrder order = SendSupplierOrderManager.Get(item.OrderId, out details);
-            detail = details.First(d => d.ProductGuid == item.ProductGuid);
+            ShowProduct(SendSupplierOrderManager.Get(item.OrderId, out details), details.First(d => d.ProductGuid == item.ProductGuid));
+            return true;
+        }
+
+        /// <summary>
+        /// 打开已保存的工厂返件单及其费用、运费和互换明细
+        /// </summary>
+        public void LoadOrder(int orderId)
+        {
+            List<VSupplierReturnOrderDetails> details;
+            VSupplierReturnOrder order = SupplierReturnOrderManager.Get(orderId, out details);
+            ShowProduct(order, details[0]);
+            txtOrderId.Text = order.OrderId.ToString();
+            txtOrderDt.Value = order.OrderDt ?? DateTime.Now;
+            txtCreatedUser.Text = order.OrderUser;
+            txtRemark.Text = order.Remark;
+            txtProductGuid.ReadOnly = true;
+            cboOrderReturnType.SelectedIndex = Array.IndexOf(ReturnTypes, (OrderReturnType)detail.SupplierReturnType);
+            LoadRows(RepairState.SupplierReturnOrder, orderId, detail.SerialNumber);
+            ExchangeRows.Clear();
+            foreach (TSupplierReturnExchangeProduct x in SendCustomerOrderManager.GetExchangeRows(detail.SerialNumber))
+            {
+                VOrderDetails p = SendSupplierOrderManager.GetStockDetail(x.DestSerialNumber);
+                ExchangeRows.Add(new VSupplierReturnExchange { ProductGuid = p.ProductGuid, BarCode = p.BarCode, ProductName = p.ProductName });
+            }
+        }
+
+        /// <summary>
+        /// 显示厂家和产品
+        /// </summary>
+        private void ShowProduct(VSendSupplierOrder order, VOrderDetails d)
+        {
+            detail = d;
             supplierId = order.SupplierId;
             txtSupplierName.Text = order.SupplierName;
             txtSupplierUser.Text = order.SupplierUser;
@@ -144,7 +181,6 @@ namespace ZalbeRio.JaldaLia
             txtProductAddend.Text = detail.ProductAddend;
             txtProductConfig.Text = detail.ProductConfig;
             txtProductProblems.Text = detail.ProductProblems;
-            return true;
         }
 
         private void cboOrderReturnType_SelectedIndexChanged(object sender, EventArgs e)
@@ -190,7 +226,6 @@ namespace ZalbeRio.JaldaLia
             detail.SupplierReturnRemark = txtRemark.Text;
             detail.Quantity = (int)txtQuantity.Value;
             detail.Price = txtPrice.Value;
-            detail.TotalMoney = detail.Quantity * detail.Price;
             TSupplierReturnOrder order = new TSupplierReturnOrder
             {
                 OrderId = OrderId,
@@ -201,7 +236,7 @@ namespace ZalbeRio.JaldaLia
                 SupplierMobile = txtSupplierMobile.Text,
                 SupplierAddress = txtSupplierAddress.Text,
                 TotalQuantity = detail.Quantity,
-                TotalMoney = FeeRows.Sum(f => f.Total),
+                TotalMoney = FeeMoney,
                 OrderUser = txtCreatedUser.Text,
                 Remark = txtRemark.Text,
             };

@@ -1,28 +1,23 @@
 /*
- * sqlite_interop.c -- stands in for SQLite.Interop.dll, the native half of
- * System.Data.SQLite 1.0.115.5 (package Stub.System.Data.SQLite.Core.NetStandard),
- * which ships for linux-x64 only.  Built as libSQLiteInteropStub.so against
- * Debian's libsqlite3 (see SQLiteStub.targets); System.Data.SQLite.dll.config
- * (Mono dllmap) sends the hashed entry points of the *_interop / interop_*
- * functions here and all the others straight to libsqlite3.so.0.
+ * sqlite_interop.c -- 代替 SQLite.Interop.dll，即 System.Data.SQLite 1.0.115.5
+ * （包 Stub.System.Data.SQLite.Core.NetStandard）的原生部分，该库只发布了 linux-x64 版。
+ * 针对 Debian 的 libsqlite3 编译为 libSQLiteInteropStub.so（见 SQLiteStub.targets）；
+ * System.Data.SQLite.dll.config（Mono dllmap）把 *_interop / interop_* 函数的哈希入口点
+ * 指向这里，其余直接指向 libsqlite3.so.0。
  *
- * It also registers, on every connection, the SQL functions that the EF6
- * provider's SQL and the program's own (SQL Server flavoured) SQL call:
- *   last_rows_affected()           = sqlite3_changes()  (EF6 provider, after INSERT/UPDATE)
- *   CHARINDEX(needle, hay[, start]) 1-based character position, 0 if absent,
- *                                   NULL if an argument is NULL; ASCII letters
- *                                   compare case-insensitively (like SQL Server's
- *                                   default *_CI_* collation); an empty needle is
- *                                   found at `start` (so EF's Contains("") is true)
- *   Reverse(s)                      characters in reverse order (EndsWith uses it)
- *   getdate() / getutcdate()        local / UTC time as 'yyyy-MM-dd HH:mm:ss'
- *   newid()                         random GUID text, lowercase like Guid.ToString()
- *                                   (the connection string uses BinaryGUID=False)
- *   strftime(fmt, 'now'[, mod])     'now' is local time here (EF6 writes DateTime.Now with it)
+ * 每个连接上还注册 EF6 提供程序的 SQL 和本程序（SQL Server 风格）SQL 用到的函数：
+ *   last_rows_affected()           = sqlite3_changes()（EF6 提供程序在 INSERT/UPDATE 后调用）
+ *   CHARINDEX(needle, hay[, start]) 从 1 起的字符位置，找不到为 0，有参数为 NULL 时为 NULL；
+ *                                   ASCII 字母不区分大小写（同 SQL Server 默认 *_CI_* 排序规则）；
+ *                                   空 needle 在 `start` 处找到（EF 的 Contains("") 为真）
+ *   Reverse(s)                      字符倒序（EndsWith 用到）
+ *   getdate() / getutcdate()        本地 / UTC 时间，格式 'yyyy-MM-dd HH:mm:ss'
+ *   newid()                         随机 GUID 文本，与 Guid.ToString() 一样小写
+ *                                   （连接字符串用 BinaryGUID=False）
+ *   strftime(fmt, 'now'[, mod])     这里 'now' 为本地时间（EF6 用它写 DateTime.Now）
  *   DiffDays/DiffHours/DiffMinutes/DiffSeconds(a, b)
- *                                   like SQL Server DATEDIFF(unit, a, b): the number of
- *                                   unit boundaries crossed from a to b; NULL if a or b
- *                                   is NULL or not a date.
+ *                                   同 SQL Server DATEDIFF(unit, a, b)：从 a 到 b 跨过的
+ *                                   单位边界数；a 或 b 为 NULL 或不是日期时为 NULL。
  */
 #define _GNU_SOURCE
 #include <sqlite3.h>
@@ -33,7 +28,7 @@
 
 #define API __attribute__((visibility("default")))
 
-/* ---- helpers: hand back a string and its length (bytes) ---- */
+/* ---- 辅助函数：返回字符串及其长度（字节） ---- */
 static const char *len8(const void *p, int *len) { *len = p ? (int)strlen(p) : 0; return p; }
 static const void *len16(const void *p, int *len)
 {
@@ -75,7 +70,7 @@ API int sqlite3_table_column_metadata_interop(sqlite3 *db, const char *zDb, cons
     return rc;
 }
 
-/* index column info through PRAGMA index_xinfo / index_list (the original reads SQLite's internals) */
+/* 通过 PRAGMA index_xinfo / index_list 取索引列信息（原版读 SQLite 内部结构） */
 API int sqlite3_index_column_info_interop(sqlite3 *db, const char *zDb, const char *zIndex, const char *zCol,
     int *sortOrder, int *onError, const char **coll, int *collLen)
 {
@@ -122,20 +117,20 @@ typedef void (*xfinal)(sqlite3_context *);
 API int sqlite3_create_function_interop(sqlite3 *db, const char *name, int nArg, int enc, void *user,
     xfunc func, xfunc step, xfinal final, int needCollSeq)
 {
-    (void)needCollSeq; /* SQLITE_UTF16 already means native order here; the collation of a call is not reachable through the public API */
+    (void)needCollSeq; /* 这里 SQLITE_UTF16 已是本机字节序；公开 API 取不到调用的排序规则 */
     return sqlite3_create_function(db, name, nArg, enc, user, func, step, final);
 }
 
-/* SQLiteFunction.GetCollationSequence / CompareUsingCollation: not available, say "no collation" */
+/* SQLiteFunction.GetCollationSequence / CompareUsingCollation：不支持，返回“无排序规则” */
 API const char *sqlite3_context_collseq_interop(sqlite3_context *c, int *type, int *enc, int *len)
 { (void)c; *type = *enc = *len = 0; return NULL; }
 API int sqlite3_context_collcompare_interop(sqlite3_context *c, const void *a, int na, const void *b, int nb)
 { (void)c; (void)a; (void)na; (void)b; (void)nb; return 2; }
-/* CommandBehavior.KeyInfo's hidden rowid lookups read VDBE internals: report "no cursor" */
+/* CommandBehavior.KeyInfo 的隐藏 rowid 查找读 VDBE 内部结构：返回“无游标” */
 API int sqlite3_table_cursor_interop(sqlite3_stmt *s, int iDb, int root) { (void)s; (void)iDb; (void)root; return -1; }
 API int sqlite3_cursor_rowid_interop(sqlite3_stmt *s, int cur, sqlite3_int64 *rowid) { (void)s; (void)cur; *rowid = 0; return SQLITE_ERROR; }
 
-/* not in Debian's libsqlite3: encryption, Windows-only calls, disposable vtab modules */
+/* Debian 的 libsqlite3 没有的：加密、仅 Windows 的调用、可释放的虚表模块 */
 API int sqlite3_key(sqlite3 *db, const void *k, int n) { (void)db; (void)k; (void)n; return SQLITE_ERROR; }
 API int sqlite3_rekey(sqlite3 *db, const void *k, int n) { (void)db; (void)k; (void)n; return SQLITE_ERROR; }
 API int sqlite3_win32_set_directory(unsigned long t, void *v) { (void)t; (void)v; return SQLITE_ERROR; }
@@ -145,11 +140,11 @@ API void *sqlite3_create_disposable_module(sqlite3 *db, const char *name, const 
 { (void)db; (void)name; (void)module; (void)data; (void)destroy; return NULL; }
 API void sqlite3_dispose_module(void *m) { (void)m; }
 
-/* sqlite3_config / sqlite3_db_config are variadic: call them from C, not straight from P/Invoke */
+/* sqlite3_config / sqlite3_db_config 是变参函数：须由 C 调用，不能直接 P/Invoke */
 API int interop_config(int op, intptr_t a, intptr_t b) { return sqlite3_config(op, a, b); }
 API int interop_db_config(sqlite3 *db, int op, intptr_t a, intptr_t b, intptr_t c) { return sqlite3_db_config(db, op, a, b, c); }
 
-/* ---------------- SQL functions ---------------- */
+/* ---------------- SQL 函数 ---------------- */
 static void f_last_rows_affected(sqlite3_context *c, int n, sqlite3_value **v)
 { (void)n; (void)v; sqlite3_result_int(c, sqlite3_changes(sqlite3_context_db_handle(c))); }
 
@@ -164,14 +159,14 @@ static void f_charindex(sqlite3_context *c, int argc, sqlite3_value **v)
     nd = sqlite3_value_text(v[0]); nn = sqlite3_value_bytes(v[0]);
     hs = sqlite3_value_text(v[1]); nh = sqlite3_value_bytes(v[1]);
     if (argc > 2 && (start = sqlite3_value_int(v[2])) < 1) start = 1;
-    for (i = 0; i < nh && pos < start; i = utf8_next(hs, i, nh)) pos++;    /* skip to `start` */
+    for (i = 0; i < nh && pos < start; i = utf8_next(hs, i, nh)) pos++;    /* 跳到 `start` */
     if (pos < start) { sqlite3_result_int(c, 0); return; }
     for (; i + nn <= nh; i = utf8_next(hs, i, nh), pos++)
         if (sqlite3_strnicmp((const char *)hs + i, (const char *)nd, nn) == 0) { sqlite3_result_int(c, pos); return; }
     sqlite3_result_int(c, 0);
 }
 
-/* Reverse(s): EF6's provider writes EndsWith(x) as CHARINDEX(Reverse(x), Reverse(col)) = 1 */
+/* Reverse(s)：EF6 提供程序把 EndsWith(x) 写成 CHARINDEX(Reverse(x), Reverse(col)) = 1 */
 static void f_reverse(sqlite3_context *c, int n, sqlite3_value **v)
 {
     const unsigned char *s = sqlite3_value_text(v[0]);
@@ -180,7 +175,7 @@ static void f_reverse(sqlite3_context *c, int n, sqlite3_value **v)
     (void)n;
     if (!s) { sqlite3_result_null(c); return; }
     if (!(r = sqlite3_malloc(len + 1))) { sqlite3_result_error_nomem(c); return; }
-    for (i = 0; i < len; i = j) {                     /* copy each UTF-8 character to the mirrored place */
+    for (i = 0; i < len; i = j) {                     /* 每个 UTF-8 字符复制到镜像位置 */
         j = utf8_next(s, i, len);
         memcpy(r + len - j, s + i, j - i);
     }
@@ -205,16 +200,16 @@ static void f_newid(sqlite3_context *c, int n, sqlite3_value **v)
     char s[37];
     (void)n; (void)v;
     sqlite3_randomness(16, b);
-    b[6] = (b[6] & 0x0F) | 0x40; b[8] = (b[8] & 0x3F) | 0x80;          /* version 4 */
+    b[6] = (b[6] & 0x0F) | 0x40; b[8] = (b[8] & 0x3F) | 0x80;          /* 版本 4 */
     snprintf(s, sizeof s, "%02x%02x%02x%02x-%02x%02x-%02x%02x-%02x%02x-%02x%02x%02x%02x%02x%02x",
              b[0], b[1], b[2], b[3], b[4], b[5], b[6], b[7], b[8], b[9], b[10], b[11], b[12], b[13], b[14], b[15]);
     sqlite3_result_text(c, s, 36, SQLITE_TRANSIENT);
 }
 
-/* EF6's provider writes DateTime.Now as STRFTIME('%Y-%m-%d %H:%M:%S', 'now') and DateTime.UtcNow as
-   STRFTIME(..., 'now', 'utc'): it takes 'now' for local time, but SQLite's 'now' is UTC.  So strftime()
-   with 2 or 3 arguments is redefined here to read 'now' as local time (like SQL Server's GETDATE());
-   it hands the work to the built-in strftime() by calling it with 4 arguments. */
+/* EF6 提供程序把 DateTime.Now 写成 STRFTIME('%Y-%m-%d %H:%M:%S', 'now')，DateTime.UtcNow 写成
+   STRFTIME(..., 'now', 'utc')：把 'now' 当本地时间，而 SQLite 的 'now' 是 UTC。所以这里重定义
+   2 或 3 个参数的 strftime()，把 'now' 读作本地时间（同 SQL Server 的 GETDATE()）；
+   实际工作以 4 个参数调用内置 strftime() 完成。 */
 static void f_strftime(sqlite3_context *c, int n, sqlite3_value **v)
 {
     const char *t = (const char *)sqlite3_value_text(v[1]);
@@ -230,7 +225,7 @@ static void f_strftime(sqlite3_context *c, int n, sqlite3_value **v)
     sqlite3_finalize(st);
 }
 
-/* a date value (ISO8601 text as System.Data.SQLite writes it, or a julian day number) in whole seconds */
+/* 日期值（System.Data.SQLite 写的 ISO8601 文本，或儒略日数）换算为整秒 */
 static int to_seconds(sqlite3_value *v, sqlite3_int64 *out)
 {
     int y, mo, d, h = 0, mi = 0, k;
@@ -245,7 +240,7 @@ static int to_seconds(sqlite3_value *v, sqlite3_int64 *out)
     const char *t = (const char *)sqlite3_value_text(v);
     if (!t || sscanf(t, "%d-%d-%d%n", &y, &mo, &d, &k) != 3) return 0;
     if (t[k] == ' ' || t[k] == 'T') sscanf(t + k + 1, "%d:%d:%lf", &h, &mi, &s);
-    y -= mo <= 2;                                              /* days from civil (H. Hinnant) */
+    y -= mo <= 2;                                              /* 公历日期转天数（H. Hinnant） */
     {
         sqlite3_int64 era = (y >= 0 ? y : y - 399) / 400, yoe = y - era * 400;
         sqlite3_int64 doy = (153 * (mo + (mo > 2 ? -3 : 9)) + 2) / 5 + d - 1;
@@ -294,6 +289,6 @@ API int sqlite3_open_interop(const char *file, const char *vfs, int flags, int e
 API int sqlite3_open16_interop(const char *file, const char *vfs, int flags, int extFuncs, sqlite3 **db)
 {
     int rc = sqlite3_open_interop(file, vfs, flags, extFuncs, db);
-    if (rc == SQLITE_OK) sqlite3_exec(*db, "PRAGMA encoding = 'UTF-16'", 0, 0, 0); /* only takes on a new file */
+    if (rc == SQLITE_OK) sqlite3_exec(*db, "PRAGMA encoding = 'UTF-16'", 0, 0, 0); /* 只对新文件生效 */
     return rc;
 }

@@ -31,8 +31,8 @@ namespace ZalbeRio.Tests
             var order = TestDb.AddCRKOrder(sd, CheckRecordKind.In);
             Assert.Equal(1, CRKOrderManager.CheckYes(order.OrderId, CheckRecordKind.In).Code);
             Assert.Equal("A-01", TestDb.Context.Database.SqlQuery<string>("select CWCode from TStockDetails where SerialNumber = {0}", sd.SerialNumber).Single());
-            Assert.Equal((int)ProductStream.InFromService, TestDb.Count("select ProductStream from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
-            Assert.Equal(1, TestDb.Count("select count(*) from TCrkLog where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal((int)ProductStream.InFromService, TestDb.Scalar<int>("select ProductStream from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal(1, TestDb.Scalar<int>("select count(*) from TCrkLog where SerialNumber = {0}", sd.SerialNumber));
             Assert.Equal(-2, CRKOrderManager.CheckYes(order.OrderId, CheckRecordKind.In).Code);
             Assert.Equal(-1, CRKOrderManager.Delete(order.OrderId).Code);
         }
@@ -44,7 +44,7 @@ namespace ZalbeRio.Tests
             var order = TestDb.AddCRKOrder(sd, CheckRecordKind.Out);
             TestDb.Context.Database.ExecuteSqlCommand("insert into TRepair (TRepairGuid, SourceOrderID, Product_Serial_Number) values ('r1', {0}, {1})", order.OrderId, sd.SerialNumber);
             Assert.Equal(1, CRKOrderManager.CheckOutStockYes(order.OrderId).Code);
-            Assert.Equal(1, TestDb.Count("select count(*) from TRepair_Log where OrderID = {0}", order.OrderId));
+            Assert.Equal(1, TestDb.Scalar<int>("select count(*) from TRepair_Log where OrderID = {0}", order.OrderId));
             Assert.Equal(-2, CRKOrderManager.CheckOutStockYes(order.OrderId).Code);
 
             var empty = TestDb.AddStock("无库存机");
@@ -59,7 +59,7 @@ namespace ZalbeRio.Tests
             var sd = TestDb.AddStock("检测入库机");
             var order = TestDb.AddCRKOrder(sd, CheckRecordKind.In);
             Assert.Equal(1, CRKOrderManager.CheckInStockYes(order.OrderId).Code);
-            Assert.Equal(1, TestDb.Count("select count(*) from TCrkLog where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal(1, TestDb.Scalar<int>("select count(*) from TCrkLog where SerialNumber = {0}", sd.SerialNumber));
             Assert.Equal((int)ZalbeRio.Common.CommonReturnCode.NotFound, CRKOrderManager.CheckInStockYes(0).Code);
         }
 
@@ -69,8 +69,8 @@ namespace ZalbeRio.Tests
             var sd = TestDb.AddStock("删除机");
             var order = TestDb.AddCRKOrder(sd, CheckRecordKind.In);
             Assert.Equal(1, CRKOrderManager.Delete(order.OrderId).Code);
-            Assert.Equal(0, TestDb.Count("select count(*) from TCRKOrder where OrderId = {0}", order.OrderId));
-            Assert.Equal(0, TestDb.Count("select count(*) from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal(0, TestDb.Scalar<int>("select count(*) from TCRKOrder where OrderId = {0}", order.OrderId));
+            Assert.Equal(0, TestDb.Scalar<int>("select count(*) from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
         }
     }
 }

@@ -17,17 +17,17 @@ namespace ZalbeRio.Tests
         }
 
         [Fact]
-        public void CustomerCheckoutIsReplacedAndListed()
+        public void CustomerCheckoutReplacesUncheckedEntriesAndIsListed()
         {
             var sd = AddFees("结算机", ObjectType.Customer, 80m, 30m);
-            Assert.Equal(1, CheckOutManager.AddCustomerCheckout(TestDb.Context, sd.SerialNumber).Code);
-            Assert.Equal(1, CheckOutManager.AddCustomerCheckout(TestDb.Context, sd.SerialNumber).Code);
-            var rows = TestDb.Context.TPaymentCheckout.Where(c => c.SerialNumber == sd.SerialNumber).ToList();
-            Assert.Equal(50m, rows.Single().TotalMoney);
-
+            // 客户返件审核时的自动应收，再两次生成结算单：只留一条 80 - 30
             FeeOrderManager.SetCustomerPaymentMoney(TestDb.Context, sd.SerialNumber);
+            Assert.Equal(1, CheckOutManager.AddCustomerCheckout(TestDb.Context, sd.SerialNumber).Code);
+            Assert.Equal(1, CheckOutManager.AddCustomerCheckout(TestDb.Context, sd.SerialNumber).Code);
+            Assert.Equal(50m, TestDb.Context.TPaymentCheckout.Single(c => c.SerialNumber == sd.SerialNumber).TotalMoney);
+
             decimal notRP;
-            Assert.Equal(110m, CheckOutManager.GetCustomerNoCheckout(1, out notRP).Single(c => c.SerialNumber == sd.SerialNumber).NotRPMoney);
+            Assert.Equal(50m, CheckOutManager.GetCustomerNoCheckout(1, out notRP).Single(c => c.SerialNumber == sd.SerialNumber).NotRPMoney);
             int count; decimal rp, total;
             var summary = CheckOutManager.GetCustomerCheckoutList(new WCheckout { ObjectName = "张三" }, 1, 10, out count, out notRP, out rp, out total).Single();
             Assert.Equal("C001", summary.ObjectCode);
@@ -41,7 +41,7 @@ namespace ZalbeRio.Tests
         public void CustomerCheckoutNeedsFeesAndProduct()
         {
             Assert.Equal(1, CheckOutManager.AddCustomerCheckout(TestDb.Context, "无费用").Code);
-            Assert.Equal(0, TestDb.Count("select count(*) from TPaymentCheckout where SerialNumber = '无费用'"));
+            Assert.Equal(0, TestDb.Scalar<int>("select count(*) from TPaymentCheckout where SerialNumber = '无费用'"));
             TestDb.Context.TFeeOrder.Add(new TFeeOrder { ObjectType = (int)ObjectType.Customer, SerialNumber = "未入库", SubjectId = 101, Total = 5m });
             TestDb.Context.SaveChanges();
             Assert.Equal(-1, CheckOutManager.AddCustomerCheckout(TestDb.Context, "未入库").Code);

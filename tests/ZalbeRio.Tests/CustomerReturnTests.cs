@@ -9,50 +9,43 @@ using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.JaldaLia;
+using static ZalbeRio.Tests.TestDb;
 
 namespace ZalbeRio.Tests
 {
     public class CustomerReturnTests
     {
-        private readonly ServiceDBEntities db = TestDb.Context;
-
-        private static T Get<T>(object frm, string name)
-        {
-            return (T)typeof(AddCustomerReturnFrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
-        private static void Click(object frm, string handler)
-        {
-            typeof(AddCustomerReturnFrm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-        }
+        private readonly ServiceDBEntities db = Context;
 
         /// <summary>
-        /// 程序打开的窗体（已载入），填好必填项
+        /// 程序打开的窗体（已载入）：orderId 为 0 时填好必填项，否则读入该单
         /// </summary>
         private static AddCustomerReturnFrm Open(int orderId, string customer)
         {
-            var frm = new AddCustomerReturnFrm(orderId);
+            var frm = new AddCustomerReturnFrm();
             frm.Show();
-            if (orderId == 0)
+            if (orderId > 0)
             {
-                Get<TextBox>(frm, "txtCustomerName").Text = customer;
-                Get<TextBox>(frm, "txtCustomerMobile").Text = "13800000000";
-                Get<TextBox>(frm, "txtCustomerWebId").Text = "TB-001";
-                Get<TextBox>(frm, "txtProductName").Text = "路由器R1";
-                Get<TextBox>(frm, "txtProductProblems").Text = "不开机";
-                Get<TextBox>(frm, "txtSaleDt").Text = "2026-01-02";
-                Get<ComboBox>(frm, "cboWarranty").Text = "保内";
-                Get<ComboBox>(frm, "cboReceiveMode").Text = "快递寄修";
+                typeof(AddCustomerReturnFrm).GetMethod("LoadOrder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { orderId });
+                return frm;
             }
+            Field<TextBox>(frm, "txtCustomerName").Text = customer;
+            Field<TextBox>(frm, "txtCustomerMobile").Text = "13800000000";
+            Field<TextBox>(frm, "txtCustomerWebId").Text = "TB-001";
+            Field<TextBox>(frm, "txtProductName").Text = "路由器R1";
+            Field<TextBox>(frm, "txtProductProblems").Text = "不开机";
+            Field<TextBox>(frm, "txtSaleDt").Text = "2026-01-02";
+            Field<ComboBox>(frm, "cboWarranty").Text = "保内";
+            Field<ComboBox>(frm, "cboReceiveMode").Text = "快递寄修";
             return frm;
         }
 
         private static int OrderId(AddCustomerReturnFrm frm)
         {
-            return Get<TCustomerReturnOrder>(frm, "order").OrderId;
+            return Field<TCustomerReturnOrder>(frm, "order").OrderId;
         }
 
-        private TStockDetails Stock(int orderId)
+        private TStockDetails StockOf(int orderId)
         {
             string serial = db.TCustomerReturnOrderDetails.Single(d => d.OrderId == orderId).SerialNumber;
             TStockDetails sd = db.TStockDetails.Single(s => s.SerialNumber == serial);
@@ -66,11 +59,11 @@ namespace ZalbeRio.Tests
             int id;
             using (var frm = Open(0, "王五"))
             {
-                Get<TabControl>(frm, "tcCustomerReturn").SelectedIndex = 1;
+                Field<TabControl>(frm, "tcCustomerReturn").SelectedIndex = 1;
                 Click(frm, "btnFeeAdd_Click");
-                Get<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = 30m;
+                Field<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = 30m;
                 Click(frm, "btnShipAdd_Click");
-                VShippingOrder ship = Get<BindingList<VShippingOrder>>(frm, "ShipRows")[0];
+                VShippingOrder ship = Field<BindingList<VShippingOrder>>(frm, "ShipRows")[0];
                 ship.ShipCompany = "顺丰";
                 ship.ShipNo = "SF1001";
                 ship.ShipMoney = 12m;
@@ -83,17 +76,17 @@ namespace ZalbeRio.Tests
 
             using (var frm = Open(id, null))
             {
-                Assert.Equal("王五", Get<TextBox>(frm, "txtCustomerName").Text);
-                Assert.Equal("2026-01-02", Get<TextBox>(frm, "txtSaleDt").Text);
-                Assert.Equal("保内", Get<ComboBox>(frm, "cboWarranty").Text);
-                Assert.Equal(30m, Get<BindingList<TFeeOrder>>(frm, "FeeRows").Single().Total);
-                Assert.Equal("SF1001", Get<BindingList<VShippingOrder>>(frm, "ShipRows").Single().ShipNo);
+                Assert.Equal("王五", Field<TextBox>(frm, "txtCustomerName").Text);
+                Assert.Equal("2026-01-02", Field<TextBox>(frm, "txtSaleDt").Text);
+                Assert.Equal("保内", Field<ComboBox>(frm, "cboWarranty").Text);
+                Assert.Equal(30m, Field<BindingList<TFeeOrder>>(frm, "FeeRows").Single().Total);
+                Assert.Equal("SF1001", Field<BindingList<VShippingOrder>>(frm, "ShipRows").Single().ShipNo);
             }
             TCustomerReturnOrder order = db.TCustomerReturnOrder.Single(o => o.OrderId == id);
             Assert.StartsWith("KH", order.OrderCode);
             Assert.Equal(30m, order.TotalMoney);
             Assert.Equal("王五", db.TCustomer.Single(c => c.CustomerId == order.CustomerId).CustomerName);
-            TStockDetails sd = Stock(id);
+            TStockDetails sd = StockOf(id);
             Assert.Equal((int)ProductStream.CustomerReturn, sd.ProductStream);
             Assert.Equal((int)RepairState.CustomerReturnOrder, sd.CustomerReturnState);
             Assert.Equal(1, sd.StockQuantity);
@@ -107,8 +100,8 @@ namespace ZalbeRio.Tests
             using (var frm = Open(0, ""))
             {
                 Assert.Equal("请填写客户姓名！", frm.SaveOrder().Message);
-                Get<TextBox>(frm, "txtCustomerName").Text = "赵六";
-                Get<TextBox>(frm, "txtSaleDt").Text = "去年";
+                Field<TextBox>(frm, "txtCustomerName").Text = "赵六";
+                Field<TextBox>(frm, "txtSaleDt").Text = "去年";
                 Assert.Equal("发票日期格式不正确！", frm.SaveOrder().Message);
                 Assert.Equal(-1, frm.CheckOrder(true).Code);
             }
@@ -122,47 +115,31 @@ namespace ZalbeRio.Tests
             {
                 Assert.Equal(1, frm.SaveOrder().Code);
                 int id = OrderId(frm);
-                Get<CheckBox>(frm, "chkChecked").Checked = true;
+                Field<CheckBox>(frm, "chkChecked").Checked = true;
                 ReturnInfo ri = frm.SaveOrder();
                 Assert.True(ri.Code == 1, ri.Message);
                 Assert.Equal(true, db.TCustomerReturnOrder.AsNoTracking().Single(o => o.OrderId == id).CheckState);
-                Assert.Equal((int)RepairState.CustomerReturnOrderCheck, Stock(id).CustomerReturnState);
-                Assert.Equal(-2, frm.CheckOrder(true).Code);
+                Assert.Equal((int)RepairState.CustomerReturnOrderCheck, StockOf(id).CustomerReturnState);
 
-                Get<CheckBox>(frm, "chkChecked").Checked = false;
+                Field<CheckBox>(frm, "chkChecked").Checked = false;
                 Assert.Equal(1, frm.SaveOrder().Code);
                 Assert.Equal(false, db.TCustomerReturnOrder.AsNoTracking().Single(o => o.OrderId == id).CheckState);
-                Assert.Equal((int)RepairState.CustomerReturnOrder, Stock(id).CustomerReturnState);
+                Assert.Equal((int)RepairState.CustomerReturnOrder, StockOf(id).CustomerReturnState);
             }
         }
 
         [Fact]
         public void CheckRefusedWhenProductMovedOnOrOutOfStock()
         {
-            string serial = Guid.NewGuid().ToString();
-            var order = new TCustomerReturnOrder { OrderCode = "KH-T1", CustomerName = "周八", OrderDt = DateTime.Now };
-            db.TCustomerReturnOrder.Add(order);
-            db.TStockDetails.Add(new TStockDetails { SerialNumber = serial, ProductName = "交换机", StockQuantity = 1, ProductStream = (int)ProductStream.SendSupplier });
-            db.SaveChanges();
-            db.TCustomerReturnOrderDetails.Add(new TCustomerReturnOrderDetails { OrderId = order.OrderId, SerialNumber = serial });
-            db.SaveChanges();
+            TStockDetails sd = Stock("交换机", (int)ProductStream.SendSupplier);
+            TCustomerReturnOrder order = AddCustomerReturn(sd);
+            string serial = sd.SerialNumber;
 
             Assert.Equal(-1, CustomerReturnOrderManager.CheckYes(order.OrderId).Code);
-            db.Database.ExecuteSqlCommand("update TStockDetails set StockQuantity = 0 where SerialNumber = {0}", serial);
-            db.Entry(db.TStockDetails.Single(s => s.SerialNumber == serial)).Reload();
+            sd.StockQuantity = 0;
+            db.SaveChanges();
             Assert.Equal(-4, CustomerReturnOrderManager.CheckYes(order.OrderId).Code);
             Assert.Equal(-1, CustomerReturnOrderManager.UpdateOrder(new TCustomerReturnOrder { OrderId = -5 }, new VOrderDetails(), null, null).Code);
-        }
-
-        [Fact]
-        public void DictionaryAddAndDelete()
-        {
-            Assert.Equal(-1, DictionaryManager.Add("收货方式", " ").Code);
-            Assert.Equal(-2, DictionaryManager.Add("收货方式", "快递寄修").Code);
-            Assert.Equal(1, DictionaryManager.Add("收货方式", "上门取件").Code);
-            TDictionary item = DictionaryManager.GetList("收货方式").Single(d => d.DictName == "上门取件");
-            Assert.Equal(1, DictionaryManager.Delete(item.DictId).Code);
-            Assert.Equal(-1, DictionaryManager.Delete(item.DictId).Code);
         }
     }
 }

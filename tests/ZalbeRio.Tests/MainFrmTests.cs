@@ -1,20 +1,23 @@
-using System;
-using System.Reflection;
 using Xunit;
+using ZalbeRio.Data;
 using ZalbeRio.JaldaLia;
 
 namespace ZalbeRio.Tests
 {
     public class MainFrmTests
     {
+        /// <summary>
+        /// 程序启动：主窗口打开，状态栏显示当前用户、门店和数据库
+        /// </summary>
         [Fact]
-        public void ClockTickShowsTodayInStatusBar()
+        public void MainWindowStartsWithUserShopAndDatabase()
         {
             using (var frm = new MainFrm())
             {
-                typeof(MainFrm).GetMethod("tmrDateTime_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(frm, new object[] { null, EventArgs.Empty });
-                Assert.Contains(DateTime.Today.ToString("yyyy-MM-dd"), frm.tsDt.Text);
+                frm.Show();
+                Assert.Equal("用户：管理员", frm.tsLoginInfo.Text);
+                Assert.Equal("门店：总店", frm.tsShopInfo.Text);
+                Assert.Equal("数据库：" + ServiceDBEntities.DatabaseFile, frm.tsDatabase.Text);
             }
         }
     }

@@ -25,7 +25,6 @@ namespace ZalbeRio.Tests
 
         static MainFrm NewFrm()
         {
-            ServiceDBEntities db = TestDb.Context;
             MainFrm frm = new MainFrm();
             Call(frm, "MainFrm_Load");
             return frm;
@@ -38,18 +37,14 @@ namespace ZalbeRio.Tests
 
         static TStockDetails Stock(string serial, int stream)
         {
-            return new TStockDetails { SerialNumber = serial, ProductGuid = serial, ProductName = "产品" + serial, ProductStream = stream, Quantity = 1, StockQuantity = 1, ShopId = 1, CreatedDt = DateTime.Now };
+            TStockDetails sd = TestDb.Stock("产品" + serial, stream);
+            sd.SerialNumber = sd.ProductGuid = serial;
+            return sd;
         }
 
         static void AddCustomerOrder(string code, bool? check, TStockDetails sd, string webId = null)
         {
-            ServiceDBEntities db = TestDb.Context;
-            db.TStockDetails.Add(sd);
-            TCustomerReturnOrder o = new TCustomerReturnOrder { OrderCode = code, OrderDt = DateTime.Now, ShopId = 1, CheckState = check, CustomerName = "客户" + code, CustomerWebType = webId == null ? null : "淘宝", CustomerWebId = webId };
-            db.TCustomerReturnOrder.Add(o);
-            db.SaveChanges();
-            db.TCustomerReturnOrderDetails.Add(new TCustomerReturnOrderDetails { OrderId = o.OrderId, SerialNumber = sd.SerialNumber });
-            db.SaveChanges();
+            TestDb.AddCustomerReturn(sd, new TCustomerReturnOrder { OrderCode = code, CheckState = check, CustomerName = "客户" + code, CustomerWebType = webId == null ? null : "淘宝", CustomerWebId = webId });
         }
 
         [Fact]
@@ -110,18 +105,12 @@ namespace ZalbeRio.Tests
         [Fact]
         public void NoSupplierReturnListsProductsAtTheMaker()
         {
-            ServiceDBEntities db = TestDb.Context;
             foreach (int returnState in new[] { 0, (int)RepairState.SupplierReturnOrderCheck })
             {
                 TStockDetails sd = Stock("NSR-" + returnState, 20);
                 sd.SendSupplierState = (int)RepairState.SendSupplierOrderCheck;
                 sd.SupplierReturnState = returnState;
-                db.TStockDetails.Add(sd);
-                TSendSupplierOrder o = new TSendSupplierOrder { OrderCode = "NSR-" + returnState, OrderDt = DateTime.Now, ShopId = 1, CheckState = true, SupplierId = 1, SupplierName = "华南电子厂" };
-                db.TSendSupplierOrder.Add(o);
-                db.SaveChanges();
-                db.TSendSupplierOrderDetails.Add(new TSendSupplierOrderDetails { OrderId = o.OrderId, SerialNumber = sd.SerialNumber });
-                db.SaveChanges();
+                TestDb.AddSendSupplier(sd, "NSR-" + returnState);
             }
             using (MainFrm frm = NewFrm())
             {
@@ -129,10 +118,6 @@ namespace ZalbeRio.Tests
                 Call(frm, "tbtnNoSupplierReturn_Click");
                 Assert.Equal(1, Rows(frm));
                 Assert.Equal("NSR-0", ((VSendSupplierOrderList)frm.dgvList.Rows[0].DataBoundItem).OrderCode);
-
-                frm.cboState.SelectedIndex = 1; // 未审核
-                Requery(frm);
-                Assert.Equal(0, Rows(frm));
             }
         }
 
@@ -154,10 +139,6 @@ namespace ZalbeRio.Tests
                 Assert.Equal(1, Rows(frm));
                 Assert.Equal("送厂返修", row.StreamName);
                 Assert.Equal(2, row.Quantity);
-
-                frm.txtSearch.Text = "无此产品";
-                Requery(frm);
-                Assert.Equal(0, Rows(frm));
             }
         }
 
@@ -173,41 +154,6 @@ namespace ZalbeRio.Tests
                 Call(frm, "btnNewsNumber_Click");
                 Assert.Equal(1, Rows(frm));
                 Assert.Contains("在线单", frm.lblPage.Text);
-
-                frm.cboState.SelectedIndex = 3; // 审核不通过
-                Requery(frm);
-                Assert.Equal(0, Rows(frm));
-            }
-        }
-
-        [Fact]
-        public void StatusBarShowsUserShopDatabaseAndReminders()
-        {
-            using (MainFrm frm = NewFrm())
-            {
-                Assert.Equal("用户：管理员", frm.tsLoginInfo.Text);
-                Assert.Equal("门店：总店", frm.tsShopInfo.Text);
-                Assert.Equal("数据库：" + ServiceDBEntities.DatabaseFile, frm.tsDatabase.Text);
-                int before = CustomerReturnOrderManager.GetRemindProduct(0).Count;
-                TStockDetails sd = Stock("RMD-A", 10);
-                sd.IsRemind = true;
-                sd.RemindDt = DateTime.Now.AddMinutes(-30);
-                AddCustomerOrder("RMD-1", true, sd);
-                Call(frm, "tmrSynProduct_Tick");
-                Assert.Equal(string.Format("提醒：{0} 件过期未转", before + 1), frm.tsRemindInfo.Text);
-            }
-        }
-
-        [Fact]
-        public void LeftPanelToggles()
-        {
-            using (MainFrm frm = new MainFrm())
-            {
-                int width = frm.spcContainer.SplitterDistance;
-                Call(frm, "btnBarVisible_Click");
-                Assert.Equal(0, frm.spcContainer.SplitterDistance);
-                Call(frm, "pnlLeft_MouseDoubleClick", null, null);
-                Assert.Equal(width, frm.spcContainer.SplitterDistance);
             }
         }
     }

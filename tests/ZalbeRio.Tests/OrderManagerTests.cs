@@ -10,12 +10,7 @@ namespace ZalbeRio.Tests
     {
         private static TCustomerReturnOrder AddCustomerReturn(TStockDetails sd, string customerName)
         {
-            var order = new TCustomerReturnOrder { OrderCode = "KH" + sd.ProductGuid, OrderDt = DateTime.Now, CustomerId = 1, CustomerName = customerName, ShopId = 1, OrderType = "客户返修" };
-            TestDb.Context.TCustomerReturnOrder.Add(order);
-            TestDb.Context.SaveChanges();
-            TestDb.Context.TCustomerReturnOrderDetails.Add(new TCustomerReturnOrderDetails { OrderId = order.OrderId, SerialNumber = sd.SerialNumber });
-            TestDb.Context.SaveChanges();
-            return order;
+            return TestDb.AddCustomerReturn(sd, new TCustomerReturnOrder { CustomerId = 1, CustomerName = customerName, OrderType = "客户返修" });
         }
 
         [Fact]
@@ -31,8 +26,8 @@ namespace ZalbeRio.Tests
             Assert.Equal(-2, CustomerReturnOrderManager.CheckNo(order.OrderId).Code);
             Assert.Equal(1, CustomerReturnOrderManager.CheckYes(order.OrderId).Code);
             Assert.Equal(-2, CustomerReturnOrderManager.CheckYes(order.OrderId).Code);
-            Assert.Equal((int)RepairState.CustomerReturnOrderCheck, TestDb.Count("select CustomerReturnState from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
-            Assert.Equal(2, TestDb.Count("select count(*) from TCrkLog where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal((int)RepairState.CustomerReturnOrderCheck, TestDb.Scalar<int>("select CustomerReturnState from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal(2, TestDb.Scalar<int>("select count(*) from TCrkLog where SerialNumber = {0}", sd.SerialNumber));
             Assert.Equal(-3, CustomerReturnOrderManager.CheckYes(0).Code);
         }
 
@@ -56,11 +51,7 @@ namespace ZalbeRio.Tests
         {
             var sd = TestDb.AddStock("送厂电源", (int)ProductStream.SendSupplier);
             sd.SendSupplierState = (int)RepairState.SendSupplierOrderCheck;
-            var order = new TSendSupplierOrder { OrderCode = "SC" + sd.ProductGuid, OrderDt = DateTime.Now, SupplierId = 1, SupplierName = "华南电子厂", ShopId = 1, CheckState = true };
-            TestDb.Context.TSendSupplierOrder.Add(order);
-            TestDb.Context.SaveChanges();
-            TestDb.Context.TSendSupplierOrderDetails.Add(new TSendSupplierOrderDetails { OrderId = order.OrderId, SerialNumber = sd.SerialNumber });
-            TestDb.Context.SaveChanges();
+            var order = TestDb.AddSendSupplier(sd);
             Assert.Contains(SendSupplierOrderManager.GetNotReturnList(new WSendSupplierOrder { ProductName = "送厂电源" }, 1), p => p.OrderId == order.OrderId);
             Assert.Empty(SendSupplierOrderManager.GetNotReturnList(new WSendSupplierOrder { ProductName = "送厂电源" }, 2));
             int count, quantity; decimal money;

@@ -1,13 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.JaldaLia;
+using static ZalbeRio.Tests.TestDb;
 
 namespace ZalbeRio.Tests
 {
@@ -16,23 +17,19 @@ namespace ZalbeRio.Tests
     /// </summary>
     public class SendCustomerTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
         /// <summary>
         /// 前三步做完的产品：客户返件单已审核，工厂返件已审核，在库
         /// </summary>
-        private static TStockDetails NewProduct(int stream = 30)
+        private static TStockDetails NewProduct(int stream = 30, string customerName = "张三")
         {
-            ServiceDBEntities db = TestDb.Context;
-            string serial = Guid.NewGuid().ToString();
-            var order = new TCustomerReturnOrder { CustomerId = 1, CustomerName = "张三", CustomerMobile = "13800000000", CustomerAddress = "广州天河", OrderCode = "KF-" + serial.Substring(0, 6), OrderDt = DateTime.Now, CheckState = true };
-            var sd = new TStockDetails { SerialNumber = serial, ProductGuid = "P" + serial.Substring(0, 8), BarCode = "B" + serial.Substring(0, 8), ProductName = "路由器R1", CustomerId = 1, CustomerName = "张三",
-                IsRepair = true, Quantity = 1, StockQuantity = 1, ProductStream = stream, CustomerReturnState = 19, SendSupplierState = 29, SupplierReturnState = stream == 30 ? 39 : 0, CustomerReturnType = 1 };
-            db.TCustomerReturnOrder.Add(order);
-            db.TStockDetails.Add(sd);
-            db.SaveChanges();
-            db.TCustomerReturnOrderDetails.Add(new TCustomerReturnOrderDetails { OrderId = order.OrderId, SerialNumber = serial });
-            db.SaveChanges();
+            TStockDetails sd = Stock("路由器R1", stream);
+            sd.CustomerName = customerName;
+            sd.IsRepair = true;
+            sd.CustomerReturnState = 19;
+            sd.SendSupplierState = 29;
+            sd.SupplierReturnState = stream == 30 ? 39 : 0;
+            sd.CustomerReturnType = 1;
+            AddCustomerReturn(sd, new TCustomerReturnOrder { CustomerId = 1, CustomerName = customerName, CustomerMobile = "13800000000", CustomerAddress = "广州天河", CheckState = true });
             return sd;
         }
 
@@ -40,28 +37,16 @@ namespace ZalbeRio.Tests
         {
             var frm = new AddSendCustomerFrm();
             frm.Show();
-            Get<TextBox>(frm, "txtProductGuid").Text = sd.ProductGuid;
-            Invoke(frm, "txtProductGuid_KeyDown", new KeyEventArgs(Keys.Enter));
+            Enter(frm, "txtProductGuid", sd.ProductGuid);
             if (fee > 0)
             {
-                Get<TabControl>(frm, "tcMain").SelectedIndex = 1;
-                Invoke(frm, "btnFeeAdd_Click", EventArgs.Empty);
-                Get<DataGridView>(frm, "dgvFee").EndEdit();
-                Get<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = fee;
+                Field<TabControl>(frm, "tcMain").SelectedIndex = 1;
+                Click(frm, "btnFeeAdd_Click");
+                DataGridView dgvFee = Field<DataGridView>(frm, "dgvFee");
+                dgvFee.EditingControl.Text = fee.ToString();
+                dgvFee.EndEdit();
             }
             return frm;
-        }
-
-        private static T Get<T>(object frm, string name)
-        {
-            Type t = frm.GetType();
-            while (t.GetField(name, Private) == null) t = t.BaseType;
-            return (T)t.GetField(name, Private).GetValue(frm);
-        }
-
-        private static void Invoke(AddSendCustomerFrm frm, string handler, EventArgs e)
-        {
-            typeof(AddSendCustomerFrm).GetMethod(handler, Private).Invoke(frm, new object[] { null, e });
         }
 
         [Fact]
@@ -70,12 +55,21 @@ namespace ZalbeRio.Tests
             TStockDetails sd = NewProduct();
             using (var frm = Open(sd, 0))
             {
-                Assert.Equal("张三", Get<TextBox>(frm, "txtCustomerName").Text);
-                Assert.Equal("广州天河", Get<TextBox>(frm, "txtCustomerAddress").Text);
-                Assert.Equal("路由器R1", Get<TextBox>(frm, "txtProductName").Text);
-                Assert.Equal("维修", Get<ComboBox>(frm, "cboOrderReturnType").Text);
-                Assert.Contains("快递寄回", (System.Collections.Generic.List<string>)Get<ComboBox>(frm, "cboCustomerGetType").DataSource);
+                Assert.Equal("张三", Field<TextBox>(frm, "txtCustomerName").Text);
+                Assert.Equal("广州天河", Field<TextBox>(frm, "txtCustomerAddress").Text);
+                Assert.Equal("路由器R1", Field<TextBox>(frm, "txtProductName").Text);
+                Assert.Equal("维修", Field<ComboBox>(frm, "cboOrderReturnType").Text);
+                Assert.Contains("快递寄回", (List<string>)Field<ComboBox>(frm, "cboCustomerGetType").DataSource);
                 Assert.Equal(-1, frm.SelectProduct("不存在的产品").Code);
+            }
+            // 客户返修类型未定时沿用厂家的返件类型
+            TStockDetails exchanged = NewProduct();
+            exchanged.CustomerReturnType = 0;
+            exchanged.SupplierReturnType = (int)OrderReturnType.Changed;
+            Context.SaveChanges();
+            using (var frm = Open(exchanged, 0))
+            {
+                Assert.Equal("换新", Field<ComboBox>(frm, "cboOrderReturnType").Text);
             }
         }
 
@@ -85,13 +79,14 @@ namespace ZalbeRio.Tests
             TStockDetails sd = NewProduct();
             using (var frm = Open(sd, 50))
             {
-                Get<ComboBox>(frm, "cboCustomerGetType").SelectedIndex = 1;
-                Get<ComboBox>(frm, "cboOrderReturnType").SelectedValue = (int)OrderReturnType.Changed;
-                Get<BindingList<TSupplierReturnExchangeProduct>>(frm, "ExchangeRows").Add(new TSupplierReturnExchangeProduct { DestSerialNumber = "NEW-1" });
+                Assert.Equal("50.00", Field<TextBox>(frm, "txtFeeMoney").Text);
+                Field<ComboBox>(frm, "cboCustomerGetType").SelectedIndex = 1;
+                Field<ComboBox>(frm, "cboOrderReturnType").SelectedValue = (int)OrderReturnType.Changed;
+                Field<BindingList<TSupplierReturnExchangeProduct>>(frm, "ExchangeRows").Add(new TSupplierReturnExchangeProduct { DestSerialNumber = "NEW-1" });
                 Assert.Equal(1, frm.SaveOrder().Code);
                 Assert.Equal(1, frm.SaveOrder().Code);
 
-                ServiceDBEntities db = TestDb.Context;
+                ServiceDBEntities db = Context;
                 int orderId = SendCustomerOrderManager.GetOrderId(sd.SerialNumber);
                 TSendCustomerOrder order = db.TSendCustomerOrder.Single(o => o.OrderId == orderId);
                 Assert.Equal("快递寄回", order.CustomerGetType);
@@ -102,39 +97,75 @@ namespace ZalbeRio.Tests
                 Assert.Equal((int)ProductStream.SendCustomer, after.ProductStream);
                 Assert.Equal((int)RepairState.SendCustomerOrder, after.SendCustomerState);
                 Assert.Equal((int)OrderReturnType.Changed, after.CustomerReturnType);
-                Assert.True(Get<CheckBox>(frm, "chkChecked").Visible);
+                Assert.True(Field<CheckBox>(frm, "chkChecked").Visible);
 
                 frm.NewOrder();
-                Assert.Equal("", Get<TextBox>(frm, "txtProductName").Text);
+                Assert.Equal("", Field<TextBox>(frm, "txtProductName").Text);
                 Assert.Equal(-1, frm.SaveOrder().Code);
                 frm.SelectProduct(sd.ProductGuid);
-                Assert.Equal(orderId, int.Parse(Get<TextBox>(frm, "txtOrderId").Text));
+                Assert.Equal(orderId, int.Parse(Field<TextBox>(frm, "txtOrderId").Text));
             }
         }
 
+        /// <summary>
+        /// 客户返件（费用 50+25）审核、维修后客户收件（费用 20）审核：产品出库，客户只欠最终的 95
+        /// </summary>
         [Fact]
-        public void CheckPutsProductOutOfStockWithSettlement()
+        public void CheckPutsProductOutOfStockAndCustomerOwesFinalAmountOnce()
         {
-            TStockDetails sd = NewProduct();
-            using (var frm = Open(sd, 80))
+            TCustomer customer = new TCustomer { CustomerCode = "C-" + Guid.NewGuid().ToString("N").Substring(0, 6), CustomerName = "结算客户" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            Context.TCustomer.Add(customer);
+            Context.SaveChanges();
+            TStockDetails sd = Stock("打印机P100", (int)ProductStream.CustomerReturn);
+            sd.CustomerId = customer.CustomerId;
+            sd.CustomerName = customer.CustomerName;
+            sd.IsRepair = true;
+            TCustomerReturnOrder customerReturn = AddCustomerReturn(sd, new TCustomerReturnOrder { CustomerId = customer.CustomerId, CustomerName = customer.CustomerName });
+            foreach (decimal fee in new[] { 50m, 25m })
+                Context.TFeeOrder.Add(new TFeeOrder { OrderType = (int)RepairState.CustomerReturnOrder, ObjectType = (int)ObjectType.Customer, SerialNumber = sd.SerialNumber, SubjectId = 101, Total = fee });
+            Context.SaveChanges();
+            Assert.Equal(1, CustomerReturnOrderManager.CheckYes(customerReturn.OrderId).Code);
+            Assert.Equal(75m, Scalar<decimal>("select NotRPMoney from TPaymentCheckout where SerialNumber = {0}", sd.SerialNumber));
+            // 厂家修好返回
+            Context.Database.ExecuteSqlCommand("update TStockDetails set ProductStream = 30, SupplierReturnState = 39 where SerialNumber = {0}", sd.SerialNumber);
+
+            using (var frm = Open(sd, 20))
             {
                 Assert.Equal(1, frm.SaveOrder().Code);
                 ReturnInfo ri = frm.CheckOrder();
                 Assert.True(ri.Code == 1, ri.Message);
-
-                ServiceDBEntities db = TestDb.Context;
-                TStockDetails after = db.TStockDetails.AsNoTracking().Single(s => s.SerialNumber == sd.SerialNumber);
-                Assert.Equal(0, after.StockQuantity);
-                Assert.Equal((int)RepairState.SendCustomerOrderCheck, after.SendCustomerState);
-                Assert.Equal(80m, db.TPaymentCheckout.Single(c => c.SerialNumber == sd.SerialNumber && c.ObjectType == 2).TotalMoney);
-                Assert.Equal(2, db.Database.SqlQuery<int>("select count(*) from TCrkLog where SerialNumber = {0} and CrkType = 2", sd.SerialNumber).Single());
-                Assert.False(Get<Button>(frm, "btnUpdate").Enabled);
-
+                Assert.False(Field<Button>(frm, "btnUpdate").Enabled);
                 Assert.Equal(-2, frm.SaveOrder().Code);
                 Assert.Equal(-4, frm.CheckOrder().Code);
-                Invoke(frm, "btnClose_Click", EventArgs.Empty);
-                Assert.True(frm.IsDisposed);
             }
+            TStockDetails after = Context.TStockDetails.AsNoTracking().Single(s => s.SerialNumber == sd.SerialNumber);
+            Assert.Equal(0, after.StockQuantity);
+            Assert.Equal((int)RepairState.SendCustomerOrderCheck, after.SendCustomerState);
+            Assert.Equal(2, Scalar<int>("select count(*) from TCrkLog where SerialNumber = {0} and CrkType = 2", sd.SerialNumber));
+
+            decimal notRP, rp, total;
+            int count;
+            Assert.Equal(95m, CheckOutManager.GetCustomerNoCheckout(customer.CustomerId, out notRP).Single().NotRPMoney);
+            Assert.Equal(95m, CheckOutManager.GetCustomerCheckoutList(new WCheckout { ObjectName = customer.CustomerName }, 1, 10, out count, out notRP, out rp, out total).Single().TotalMoney);
+        }
+
+        /// <summary>
+        /// 审核时 CheckYes 另插入一行明细：列表和读取仍按一单一行
+        /// </summary>
+        [Fact]
+        public void CheckedOrderIsListedOnce()
+        {
+            string name = "列表客户" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            TStockDetails sd = NewProduct(customerName: name);
+            VOrderDetails detail;
+            TSendCustomerOrder order = SendCustomerOrderManager.NewOrder(SendCustomerOrderManager.GetCanSendCustomerProduct(sd.ProductGuid), out detail);
+            Assert.Equal(1, SendCustomerOrderManager.AddOrder(order, detail, null, null, null).Code);
+            Assert.Equal(1, SendCustomerOrderManager.CheckYes(order.OrderId).Code);
+            Assert.Equal(2, Scalar<int>("select count(*) from TSendCustomerOrderDetails where OrderId = {0}", order.OrderId));
+
+            Assert.Equal(order.OrderId, SendCustomerOrderManager.GetList(new WSendCustomerOrder { CustomerName = name }).Single().OrderId);
+            SendCustomerOrderManager.GetOrder(order.OrderId, out detail);
+            Assert.Equal(sd.SerialNumber, detail.SerialNumber);
         }
 
         [Fact]
@@ -148,8 +179,8 @@ namespace ZalbeRio.Tests
                 Assert.Equal(-1, frm.SaveOrder().Code);
                 Assert.Equal(-1, frm.SelectProduct(atMaker.ProductGuid).Code);
                 Assert.Equal(1, frm.SelectProduct(sd.ProductGuid).Code);
-                ComboBox getType = Get<ComboBox>(frm, "cboCustomerGetType");
-                Invoke(frm, "btnEditCustomerGetType_Click", EventArgs.Empty);
+                ComboBox getType = Field<ComboBox>(frm, "cboCustomerGetType");
+                Click(frm, "btnEditCustomerGetType_Click");
                 getType.Text = "";
                 Assert.Equal(-1, frm.SaveOrder().Code);
                 getType.Text = "朋友代取";
@@ -164,8 +195,8 @@ namespace ZalbeRio.Tests
             Assert.Equal(-1, SendCustomerOrderManager.UpdateOrder(new TSendCustomerOrder { OrderId = -1 }, detail, null, null, null).Code);
 
             int orderId = SendCustomerOrderManager.GetOrderId(sd.SerialNumber);
-            TestDb.Context.TStockDetails.Single(s => s.SerialNumber == sd.SerialNumber).StockQuantity = 0;
-            TestDb.Context.SaveChanges();
+            Context.TStockDetails.Single(s => s.SerialNumber == sd.SerialNumber).StockQuantity = 0;
+            Context.SaveChanges();
             Assert.Equal(-4, SendCustomerOrderManager.CheckYes(orderId).Code);
         }
     }

@@ -1,12 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 using ZalbeRio.BLL;
 using ZalbeRio.Common;
 using ZalbeRio.Data;
 using ZalbeRio.JaldaLia;
+using static ZalbeRio.Tests.TestDb;
 
 namespace ZalbeRio.Tests
 {
@@ -20,45 +20,33 @@ namespace ZalbeRio.Tests
         /// </summary>
         private static string AddSentProduct(string guid, int sendSupplierState = 29)
         {
-            ServiceDBEntities db = TestDb.Context;
-            string serial = Guid.NewGuid().ToString();
-            db.TStockDetails.Add(new TStockDetails { SerialNumber = serial, ProductGuid = guid, BarCode = "BC-" + guid, ProductName = "路由器R1", Quantity = 1, Price = 150m, TotalMoney = 150m, StockQuantity = 1,
-                ProductStream = (int)ProductStream.SendSupplier, CustomerReturnState = 19, SendSupplierState = sendSupplierState, SupplierId = 1, SupplierName = "华南电子厂", ShopId = 1, CreatedDt = DateTime.Now });
-            TSendSupplierOrder order = new TSendSupplierOrder { OrderCode = "SS-" + guid, OrderDt = DateTime.Now, SupplierId = 1, SupplierName = "华南电子厂", SupplierUser = "李工", SupplierMobile = "13800000000", SupplierAddress = "深圳", CheckState = true, ShopId = 1 };
-            db.TSendSupplierOrder.Add(order);
-            db.SaveChanges();
-            db.TSendSupplierOrderDetails.Add(new TSendSupplierOrderDetails { OrderId = order.OrderId, DetailsIndex = 1, SerialNumber = serial });
-            db.SaveChanges();
-            return serial;
-        }
-
-        private static void Call(AddSupplierReturnForm frm, string handler)
-        {
-            System.Windows.Forms.Application.DoEvents();
-            typeof(AddSupplierReturnForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-        }
-
-        private static BindingList<T> Rows<T>(AddSupplierReturnForm frm, string name)
-        {
-            return (BindingList<T>)typeof(AddSupplierReturnForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.FlattenHierarchy).GetValue(frm);
+            TStockDetails sd = Stock("路由器R1", (int)ProductStream.SendSupplier);
+            sd.ProductGuid = guid;
+            sd.BarCode = "BC-" + guid;
+            sd.CustomerReturnState = 19;
+            sd.SendSupplierState = sendSupplierState;
+            AddSendSupplier(sd);
+            return sd.SerialNumber;
         }
 
         /// <summary>
-        /// 打开窗体，输入产品编号查找，选返修类型
+        /// 打开窗体，输入产品编号后回车，选返修类型
         /// </summary>
-        private static AddSupplierReturnForm OpenWithProduct(string guid, OrderReturnType type)
+        private static AddSupplierReturnForm OpenWithProduct(string guid, OrderReturnType? type = null)
         {
             AddSupplierReturnForm frm = new AddSupplierReturnForm();
             frm.Show();
-            frm.txtProductGuid.Text = guid;
-            Call(frm, "btnHDataProduct_Click");
-            frm.cboOrderReturnType.SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(OrderReturnType)), type);
+            Enter(frm, "txtProductGuid", guid);
+            if (type != null)
+                frm.cboOrderReturnType.SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(OrderReturnType)), type.Value);
             return frm;
         }
 
-        private static T Scalar<T>(string sql, object value)
+        private static void AddExchange(AddSupplierReturnForm frm, string newGuid)
         {
-            return TestDb.Context.Database.SqlQuery<T>(sql, value).Single();
+            frm.tcMain.SelectedTab = frm.tpExchange;
+            Click(frm, "btnExchangeAdd_Click");
+            frm.dgvExchange.EditingControl.Text = newGuid; // 在新行的第一格输入新产品编号
         }
 
         [Fact]
@@ -70,34 +58,34 @@ namespace ZalbeRio.Tests
                 Assert.Equal("华南电子厂", frm.txtSupplierName.Text);
                 Assert.Equal("路由器R1", frm.txtProductName.Text);
                 frm.tcMain.SelectedTab = frm.tpFee;
-                Call(frm, "btnFeeAdd_Click");
+                Click(frm, "btnFeeAdd_Click");
                 frm.dgvFee.EndEdit();
-                Rows<TFeeOrder>(frm, "FeeRows")[0].Total = 30m;
+                Field<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = 30m;
                 frm.tcMain.SelectedTab = frm.tpShip;
-                Call(frm, "btnShipAdd_Click");
+                Click(frm, "btnShipAdd_Click");
                 frm.dgvShip.EndEdit();
-                Rows<VShippingOrder>(frm, "ShipRows")[0].ShipNo = "SF001";
+                Field<BindingList<VShippingOrder>>(frm, "ShipRows")[0].ShipNo = "SF001";
                 frm.txtRemark.Text = "已修好";
 
                 Assert.Equal(1, frm.SaveOrder().Code);
-                TStockDetails sd = TestDb.Context.TStockDetails.Single(s => s.SerialNumber == serial);
+                TStockDetails sd = Context.TStockDetails.Single(s => s.SerialNumber == serial);
                 Assert.Equal((int)ProductStream.SupplierReturn, sd.ProductStream);
                 Assert.Equal((int)RepairState.SupplierReturnOrder, sd.SupplierReturnState);
                 Assert.Equal((int)OrderReturnType.Repaired, sd.SupplierReturnType);
                 Assert.Equal("已修好", sd.SupplierReturnRemark);
-                TSupplierReturnOrder order = TestDb.Context.TSupplierReturnOrder.Single(o => o.OrderId == frm.OrderId);
+                TSupplierReturnOrder order = Context.TSupplierReturnOrder.Single(o => o.OrderId == frm.OrderId);
                 Assert.Equal(30m, order.TotalMoney);
                 Assert.Equal("李工", order.SupplierUser);
-                Assert.Equal(30m, TestDb.Context.TFeeOrder.Where(f => f.SerialNumber == serial && f.ObjectType == (int)ObjectType.Supplier).Sum(f => f.Total));
-                Assert.Equal("SF001", TestDb.Context.TShippingOrder.Single(s => s.SerialNumber == serial).ShipNo);
+                Assert.Equal(30m, Context.TFeeOrder.Where(f => f.SerialNumber == serial && f.ObjectType == (int)ObjectType.Supplier).Sum(f => f.Total));
+                Assert.Equal("SF001", Context.TShippingOrder.Single(s => s.SerialNumber == serial).ShipNo);
 
                 // 再次保存：修改而不是新增，费用不重复
                 Assert.Equal(1, frm.SaveOrder().Code);
-                Assert.Equal(1, TestDb.Context.TFeeOrder.Count(f => f.SerialNumber == serial));
-                Assert.Equal(1, TestDb.Context.TSupplierReturnOrderDetails.Count(d => d.SerialNumber == serial));
+                Assert.Equal(1, Context.TFeeOrder.Count(f => f.SerialNumber == serial));
+                Assert.Equal(1, Context.TSupplierReturnOrderDetails.Count(d => d.SerialNumber == serial));
 
                 Assert.Equal(1, frm.CheckOrder().Code);
-                Assert.True(TestDb.Context.TSupplierReturnOrder.Single(o => o.OrderId == frm.OrderId).CheckState);
+                Assert.True(Context.TSupplierReturnOrder.Single(o => o.OrderId == frm.OrderId).CheckState);
                 Assert.Equal((int)RepairState.SupplierReturnOrderCheck, sd.SupplierReturnState);
                 Assert.Equal(0, Scalar<int>("select IsReturned from TSupplierReturnOrderDetails where SerialNumber = {0}", serial));
                 Assert.Equal((int)CheckRecordKind.In, Scalar<int>("select CrkType from TCrkLog where SerialNumber = {0}", serial));
@@ -115,18 +103,17 @@ namespace ZalbeRio.Tests
                 Assert.True(frm.gbExchange.Enabled);
                 frm.tcMain.SelectedTab = frm.tpExchange;
                 Assert.Equal(-1, frm.SaveOrder().Code);
-                Call(frm, "btnExchangeAdd_Click");
-                frm.dgvExchange.EditingControl.Text = "SR-C1-NEW"; // 在新行的第一格输入新产品编号
+                AddExchange(frm, "SR-C1-NEW");
 
                 Assert.Equal(1, frm.SaveOrder().Code);
                 Assert.Equal(1, frm.SaveOrder().Code);
-                TSupplierReturnExchangeProduct ex = TestDb.Context.TSupplierReturnExchangeProduct.Single(x => x.SourceSerialNumber == serial);
-                TStockDetails dest = TestDb.Context.TStockDetails.Single(s => s.SerialNumber == ex.DestSerialNumber);
+                TSupplierReturnExchangeProduct ex = Context.TSupplierReturnExchangeProduct.Single(x => x.SourceSerialNumber == serial);
+                TStockDetails dest = Context.TStockDetails.Single(s => s.SerialNumber == ex.DestSerialNumber);
                 Assert.Equal("SR-C1-NEW", dest.ProductGuid);
                 Assert.Equal("路由器R1", dest.ProductName);
                 Assert.Equal(0, dest.StockQuantity);
                 Assert.Equal((int)ProductStream.Exchange, dest.ProductStream);
-                Assert.Equal((int)OrderReturnType.Changed, TestDb.Context.TStockDetails.Single(s => s.SerialNumber == serial).SupplierReturnType);
+                Assert.Equal((int)OrderReturnType.Changed, Context.TStockDetails.Single(s => s.SerialNumber == serial).SupplierReturnType);
 
                 Assert.Equal(1, frm.CheckOrder().Code);
                 Assert.Equal(1, Scalar<int>("select IsReturned from TSupplierReturnOrderDetails where SerialNumber = {0}", serial));
@@ -140,29 +127,41 @@ namespace ZalbeRio.Tests
             using (AddSupplierReturnForm frm = OpenWithProduct("SR-N1", OrderReturnType.Repaired))
             {
                 Assert.Equal("", frm.txtProductName.Text);
+                Assert.Equal("找不到已送厂返修、未返回的产品：SR-N1", Field<System.Windows.Forms.ToolStripStatusLabel>(frm, "tsInfo").Text);
                 Assert.Equal(-1, frm.SaveOrder().Code);
                 Assert.False(frm.LoadProduct("SR-NONE"));
-            }
-            AddSentProduct("SR-N2");
-            using (AddSupplierReturnForm frm = OpenWithProduct("SR-N2", OrderReturnType.GiveUp))
-            {
-                Assert.Equal(1, frm.SaveOrder().Code);
-            }
-            using (AddSupplierReturnForm frm = OpenWithProduct("SR-N2", OrderReturnType.GiveUp))
-            {
-                Assert.Equal("", frm.txtProductName.Text);
             }
         }
 
         [Fact]
-        public void CheckedOrderIsNotCheckedOrChangedAgain()
+        public void SavedOrderReopensWhenProductIsEnteredAndIsChecked()
         {
-            AddSentProduct("SR-A1");
-            using (AddSupplierReturnForm frm = OpenWithProduct("SR-A1", OrderReturnType.Return))
+            AddSentProduct("SR-O1");
+            int orderId;
+            using (AddSupplierReturnForm frm = OpenWithProduct("SR-O1", OrderReturnType.Changed))
             {
+                frm.tcMain.SelectedTab = frm.tpFee;
+                Click(frm, "btnFeeAdd_Click");
+                frm.dgvFee.EndEdit();
+                Field<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = 40m;
+                AddExchange(frm, "SR-O1-NEW");
+                frm.txtRemark.Text = "换新";
+                Assert.Equal(1, frm.SaveOrder().Code);
+                orderId = frm.OrderId;
+            }
+            using (AddSupplierReturnForm frm = OpenWithProduct("BC-SR-O1"))
+            {
+                Assert.Equal(orderId, frm.OrderId);
+                Assert.Equal("换新", frm.cboOrderReturnType.Text);
+                Assert.Equal("换新", frm.txtRemark.Text);
+                Assert.Equal("40.00", frm.txtFeeMoney.Text);
+                Assert.Equal("SR-O1-NEW", Field<BindingList<VSupplierReturnExchange>>(frm, "ExchangeRows").Single().ProductGuid);
+
                 Assert.Equal(1, frm.SaveOrder().Code);
                 Assert.Equal(1, frm.CheckOrder().Code);
-                Assert.Equal(-2, SupplierReturnOrderManager.CheckYes(frm.OrderId).Code);
+                Assert.Equal(1, Context.TSupplierReturnExchangeProduct.Count(x => x.DestSerialNumber == Context.TStockDetails.FirstOrDefault(s => s.ProductGuid == "SR-O1-NEW").SerialNumber));
+                Assert.Equal(40m, Context.TSupplierReturnOrder.Single(o => o.OrderId == orderId).TotalMoney);
+                Assert.Equal(-2, SupplierReturnOrderManager.CheckYes(orderId).Code);
                 Assert.Equal(-2, frm.SaveOrder().Code);
             }
         }
@@ -170,21 +169,19 @@ namespace ZalbeRio.Tests
         [Fact]
         public void ExchangedProductAlreadyInStockIsNotChecked()
         {
-            string serial = AddSentProduct("SR-E1");
+            AddSentProduct("SR-E1");
             using (AddSupplierReturnForm frm = OpenWithProduct("SR-E1", OrderReturnType.Changed))
             {
-                frm.tcMain.SelectedTab = frm.tpExchange;
-                Call(frm, "btnExchangeAdd_Click");
-                frm.dgvExchange.EditingControl.Text = "SR-E1-NEW"; // 在新行的第一格输入新产品编号
+                AddExchange(frm, "SR-E1-NEW");
                 Assert.Equal(1, frm.SaveOrder().Code);
-                TStockDetails dest = TestDb.Context.TStockDetails.Single(s => s.ProductGuid == "SR-E1-NEW");
+                TStockDetails dest = Context.TStockDetails.Single(s => s.ProductGuid == "SR-E1-NEW");
                 dest.StockQuantity = 1;
-                TestDb.Context.SaveChanges();
+                Context.SaveChanges();
 
                 ReturnInfo ri = frm.CheckOrder();
                 Assert.Equal(-1, ri.Code);
                 Assert.Contains("SR-E1-NEW", ri.Message);
-                Assert.Null(TestDb.Context.TSupplierReturnOrder.Single(o => o.OrderId == frm.OrderId).CheckState);
+                Assert.Null(Context.TSupplierReturnOrder.Single(o => o.OrderId == frm.OrderId).CheckState);
             }
         }
     }

@@ -126,7 +126,7 @@ create table dbo.TPaymentCheckout (
     SerialNumber nvarchar,
     Summary nvarchar,
     TotalMoney decimal not null default 0,
-    NotRPMoney decimal not null default 0,
+    NotRPMoney decimal generated always as (TotalMoney - RYMoney),
     PaymentCode nvarchar
 );
 create table dbo.TPaymentOrder (

@@ -25,12 +25,7 @@ namespace ZalbeRio.JaldaLia
         };
 
         /// <summary>
-        /// 本次运行中调整过的列宽（重开窗体时沿用）
-        /// </summary>
-        private static readonly Dictionary<string, int> Widths = new Dictionary<string, int>();
-
-        /// <summary>
-        /// 明细列：只显示有中文列名的列，沿用调整过的列宽
+        /// 明细列：只显示有中文列名的列
         /// </summary>
         protected static void SetColumns(DataGridView grid)
         {
@@ -39,15 +34,7 @@ namespace ZalbeRio.JaldaLia
                 string header;
                 c.Visible = Headers.TryGetValue(c.DataPropertyName, out header);
                 c.HeaderText = header ?? c.HeaderText;
-                int width;
-                if (Widths.TryGetValue(grid.Name + "." + c.Name, out width))
-                    c.Width = width;
             }
-        }
-
-        protected static void SaveColumnWidth(DataGridView grid, DataGridViewColumnEventArgs e)
-        {
-            Widths[grid.Name + "." + e.Column.Name] = e.Column.Width;
         }
 
         /// <summary>

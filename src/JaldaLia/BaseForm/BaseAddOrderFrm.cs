@@ -28,8 +28,24 @@ namespace ZalbeRio.JaldaLia
 
         private DataGridView feeGrid, shipGrid;
 
-        protected void BindRows(DataGridView dgvFee, DataGridView dgvShip)
+        /// <summary>
+        /// 费用合计
+        /// </summary>
+        protected decimal FeeMoney
         {
+            get { return FeeRows.Sum(f => f.Total); }
+        }
+
+        /// <summary>
+        /// 绑定费用、运费明细；有费用合计框的窗体在增删行或修改金额时更新合计
+        /// </summary>
+        protected void BindRows(DataGridView dgvFee, DataGridView dgvShip, TextBox txtFeeMoney = null)
+        {
+            if (txtFeeMoney != null)
+            {
+                FeeRows.ListChanged += (s, e) => txtFeeMoney.Text = FeeMoney.ToString("0.00");
+                dgvFee.CellValueChanged += (s, e) => txtFeeMoney.Text = FeeMoney.ToString("0.00");
+            }
             feeGrid = dgvFee;
             shipGrid = dgvShip;
             foreach (DataGridView grid in new[] { dgvFee, dgvShip })
@@ -111,12 +127,10 @@ namespace ZalbeRio.JaldaLia
 
         protected void dgvFee_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            SaveColumnWidth(feeGrid, e);
         }
 
         protected void dgvShip_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            SaveColumnWidth(shipGrid, e);
         }
         #endregion
 
