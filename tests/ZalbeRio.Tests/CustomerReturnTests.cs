@@ -133,8 +133,6 @@ namespace ZalbeRio.Tests
         {
             TStockDetails sd = Stock("交换机", (int)ProductStream.SendSupplier);
             TCustomerReturnOrder order = AddCustomerReturn(sd);
-            string serial = sd.SerialNumber;
-
             Assert.Equal(-1, CustomerReturnOrderManager.CheckYes(order.OrderId).Code);
             sd.StockQuantity = 0;
             db.SaveChanges();
