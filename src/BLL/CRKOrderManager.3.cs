@@ -69,6 +69,9 @@ namespace ZalbeRio.BLL
                     }
                 }
             }
+            if (!string.IsNullOrWhiteSpace(searchValue))
+                query = query.Where(i => i.OrderCode.Contains(searchValue) || i.WarehouseName.Contains(searchValue) || i.OrderUser.Contains(searchValue)
+                    || i.ProductName.Contains(searchValue) || i.BarCode.Contains(searchValue) || i.BrandName.Contains(searchValue) || i.ModelName.Contains(searchValue));
             totalQuantity = query.Select(i => i.Quantity).DefaultIfEmpty(0).Sum();
             totalMoney = query.Select(i => i.TotalMoney).DefaultIfEmpty(0).Sum();
             query = query.OrderByDescending(i => i.OrderId);

@@ -19,6 +19,10 @@ namespace ZalbeRio.BLL
             int result = 0;
             var dbContext = DbContextHelper.InsDbContext;
             var om = dbContext.TCRKOrder.FirstOrDefault(o => o.OrderId == orderId);
+            if (om == null)
+            {
+                return new ReturnInfo(-1, "订单不存在！");
+            }
             if (om.CheckState == true)
             {
                 return new ReturnInfo(-1, "已审核订单不能删除");

@@ -15,17 +15,19 @@ namespace ZalbeRio.BLL
         }
         public static int GetOrderId(string serialNumber)
         {
-            ServiceDBEntities context = new ServiceDBEntities();
-            DbSet<TCustomerReturnOrder> DataTable1 = context.TCustomerReturnOrder;
-            DbSet<TCustomerReturnOrderDetails> DataTable2 = context.TCustomerReturnOrderDetails;
+            using (ServiceDBEntities context = new ServiceDBEntities())
+            {
+                DbSet<TCustomerReturnOrder> DataTable1 = context.TCustomerReturnOrder;
+                DbSet<TCustomerReturnOrderDetails> DataTable2 = context.TCustomerReturnOrderDetails;
 
-            var query = DataTable1.Join(DataTable2,
-                a => a.OrderId,
-                b => b.OrderId,
-                (o, d) => new { o, d })
-                .Where(cp => cp.d.SerialNumber == serialNumber);
+                var query = DataTable1.Join(DataTable2,
+                    a => a.OrderId,
+                    b => b.OrderId,
+                    (o, d) => new { o, d })
+                    .Where(cp => cp.d.SerialNumber == serialNumber);
 
-            return query.Select(o => o.o.OrderId).FirstOrDefault();
+                return query.Select(o => o.o.OrderId).FirstOrDefault();
+            }
         }
 
         public static List<VCustomerReturnOrderList> GetCanSendCustomerProductList(int customerId, int? crkType)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using ZalbeRio.Common;
 using ZalbeRio.Data;
 
 namespace ZalbeRio.BLL
@@ -21,7 +22,10 @@ namespace ZalbeRio.BLL
                 if (item.OrderDtStart != null)
                     obj = obj.Where(a => a.OrderDt >= item.OrderDtStart);
                 if (item.OrderDtEnd != null)
-                    obj = obj.Where(a => a.OrderDt < item.OrderDtEnd.Value);
+                {
+                    DateTime endDt = item.OrderDtEnd.Value.GetEndDateTime();
+                    obj = obj.Where(a => a.OrderDt <= endDt);
+                }
                 if (!string.IsNullOrWhiteSpace(item.CustomerName))
                     obj = obj.Where(a => a.CustomerName.Contains(item.CustomerName));
                 if (!string.IsNullOrWhiteSpace(item.CustomerTel))

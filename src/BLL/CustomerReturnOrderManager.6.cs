@@ -53,7 +53,6 @@ namespace ZalbeRio.BLL
             {
                 qry = from c in ListTable
                       where shopId.Contains(c.ShopId) && c.IsRemind == true && c.SendCustomerState != (int)RepairState.SendCustomerOrderCheck
-                      && EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours
                       && (EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours || c.RemindDt < DateTime.Now)
                       select c;
             }

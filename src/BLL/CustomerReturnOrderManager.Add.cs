@@ -25,13 +25,13 @@ namespace ZalbeRio.BLL
                     //新客户先建档
                     if (order.CustomerId == 0)
                     {
-                        TCustomer customer = new TCustomer { CustomerCode = "C" + DateTime.Now.ToString("yyyyMMddHHmmss"), CustomerName = order.CustomerName };
+                        TCustomer customer = new TCustomer { CustomerCode = "C" + DateTime.Now.ToString("yyyyMMddHHmmssfff"), CustomerName = order.CustomerName };
                         db.TCustomer.Add(customer);
                         db.SaveChanges();
                         order.CustomerId = customer.CustomerId;
                     }
 
-                    order.OrderCode = "KH" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                    order.OrderCode = "KH" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                     order.OrderGuid = Guid.NewGuid().ToString();
                     order.ShopId = user.ShopId;
                     order.RealTotalMoney = order.TotalMoney;

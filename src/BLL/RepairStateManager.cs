@@ -76,11 +76,11 @@ namespace ZalbeRio.BLL
             int type = (int)objectType;
             decimal money = db.TFeeOrder.Where(f => f.ObjectType == type && f.SerialNumber == serialNumber).Select(f => f.Total).DefaultIfEmpty(0).Sum();
             TStockDetails sd = db.TStockDetails.FirstOrDefault(s => s.SerialNumber == serialNumber);
-            if (money == 0 || sd == null)
+            TPaymentCheckout checkout = db.TPaymentCheckout.FirstOrDefault(c => c.ObjectType == type && c.SerialNumber == serialNumber && c.AutoCreate);
+            if (money == 0 && checkout == null || sd == null)
             {
                 return;
             }
-            TPaymentCheckout checkout = db.TPaymentCheckout.FirstOrDefault(c => c.ObjectType == type && c.SerialNumber == serialNumber && c.AutoCreate);
             if (checkout == null)
             {
                 checkout = db.TPaymentCheckout.Create();

@@ -102,6 +102,12 @@ namespace ZalbeRio.BLL
                     }
                 }
             }
+            if (!string.IsNullOrWhiteSpace(searchValue))
+            {
+                ListTable = ListTable.Where(m => m.OrderCode.Contains(searchValue) || m.CustomerName.Contains(searchValue) || m.CustomerTel.Contains(searchValue) || m.CustomerMobile.Contains(searchValue)
+                    || m.CustomerQQ.Contains(searchValue) || m.CustomerWebNo.Contains(searchValue) || m.OrderUser.Contains(searchValue) || m.ProductGuid.Contains(searchValue)
+                    || m.ProductName.Contains(searchValue) || m.BarCode.Contains(searchValue) || m.BrandName.Contains(searchValue) || m.ModelName.Contains(searchValue));
+            }
             totalQuantity = ListTable
                .Select(m => m.Quantity).DefaultIfEmpty(0).Sum();
 

@@ -41,7 +41,7 @@ namespace ZalbeRio.BLL
                 var pResult = from sd in pStocks
                               join ex in pReExchanges
                               on sd.SerialNumber equals ex.DestSerialNumber
-                              where sd.StockQuantity <= 0 && ex.SourceSerialNumber == pItem.SerialNumber
+                              where sd.StockQuantity > 0 && ex.SourceSerialNumber == pItem.SerialNumber
                               select new { sd, ex };
 
                 var pReExChange = pResult.Select(d => d.sd).FirstOrDefault();
@@ -88,7 +88,7 @@ namespace ZalbeRio.BLL
                 sbscript.AppendFormat("UPDATE dbo.TServiceOrder SET OrderState='{0}',UpdateDt=@UpdateDt,CompanyId=@CompanyId WHERE OrderId=@OrderId;", RepairState.SendCustomerOrderCheck.GetName());
                 sbscript.Append("INSERT INTO dbo.TRepairStateList (OrderId,PreRepairState,RepairState,RepDesc,OldName,ProductStream,CreateName,CreateDt) VALUES(@OrderId,@PreRepairState,@RepairState,@RepDesc,@OldName,@ProductStream,@CreateName,GETDATE());");
                 sbscript.Append("INSERT INTO dbo.TCrkLog (CrkType,OrderType,OrderGuid,SerialNumber,CashName) VALUES (@CrkType,@OrderType,@OrderGuid,@SerialNumber,@CashName);");
-                sbscript.AppendFormat("INSERT INTO dbo.TSendCustomerOrderDetails(OrderId,SerialNumber) VALUES('{0}',@SerialNumber);", orderId);
+                sbscript.AppendFormat("INSERT INTO dbo.TSendCustomerOrderDetails(OrderId,SerialNumber) SELECT '{0}',@SerialNumber WHERE NOT EXISTS (SELECT 1 FROM dbo.TSendCustomerOrderDetails WHERE OrderId=@OrderId AND SerialNumber=@SerialNumber);", orderId);
 
                 res = pServiceDBEntities.Database.ExecuteSqlCommand(sbscript.ToString(), new SQLiteParameter("@SerialNumber", pItem.SerialNumber), new SQLiteParameter("@UpdateDt", DateTime.Now), new SQLiteParameter("@CompanyId", pItem.ShopId),
                     new SQLiteParameter("@OrderId", orderId), new SQLiteParameter("@PreRepairState", pItem.SendCustomerState), new SQLiteParameter("@RepairState", (int)preRepairState), new SQLiteParameter("@RepDesc", preRepairState.GetName()),

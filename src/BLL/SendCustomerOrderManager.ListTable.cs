@@ -6,7 +6,7 @@ namespace ZalbeRio.BLL
     public partial class SendCustomerOrderManager
     {
         /// <summary>
-        /// 订单明细列表（订单、明细、库存产品）；审核时 CheckYes 另插入一行明细（DetailsIndex 为 0），每单只取开单时的一行
+        /// 订单明细列表（订单、明细、库存产品）；每单只取开单时的一行（DetailsIndex 为 1）
         /// </summary>
         public static IQueryable<VSendCustomerOrderList> ListTable
         {

@@ -80,7 +80,7 @@ namespace ZalbeRio.BLL
                            SupplierReturnRemark = t.SupplierReturnRemark,
                            SendCustomerRemark = t.SendCustomerRemark,
                            CustomerReturnType = t.CustomerReturnType,
-                           SupplierReturnType = t.CustomerReturnType
+                           SupplierReturnType = t.SupplierReturnType
 
                        };
 

@@ -123,6 +123,11 @@ namespace ZalbeRio.BLL
                 #endregion
             }
 
+            if (!string.IsNullOrWhiteSpace(searchValue))
+            {
+                list = list.Where(e => e.OrderCode.Contains(searchValue) || e.SupplierName.Contains(searchValue) || e.OrderUser.Contains(searchValue) || e.ProductGuid.Contains(searchValue)
+                    || e.ProductName.Contains(searchValue) || e.BarCode.Contains(searchValue) || e.BrandName.Contains(searchValue) || e.ModelName.Contains(searchValue));
+            }
             totalQuantity = list.Select(m => m.Quantity).DefaultIfEmpty(0).Sum();
             totalMoney = list.Select(m => m.TotalMoney).DefaultIfEmpty(0).Sum();
             list = list.OrderByDescending(m => m.OrderId);

@@ -103,6 +103,11 @@ namespace ZalbeRio.BLL
 					}
 				}
 			}
+			if (!String.IsNullOrWhiteSpace(searchValue))   //搜索
+			{
+				query = query.Where(q => q.OrderCode.Contains(searchValue) || q.SupplierName.Contains(searchValue) || q.OrderUser.Contains(searchValue) || q.ProductGuid.Contains(searchValue)
+					|| q.ProductName.Contains(searchValue) || q.BarCode.Contains(searchValue) || q.BrandName.Contains(searchValue) || q.ModelName.Contains(searchValue));
+			}
 			totalQuantity = query.Select(q => q.Quantity).DefaultIfEmpty(0).Sum();//数量统计
 			totalMoney = query.Select(q => q.TotalMoney).DefaultIfEmpty(0).Sum();//金额统计
 			query = query.OrderByDescending(q => q.OrderId); //排序

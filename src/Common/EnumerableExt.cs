@@ -25,7 +25,9 @@ namespace ZalbeRio.Common
                 List<TResult> list = new List<TResult>(src.Length);
                 foreach (var item in src)
                 {
-                    list.Add(func(item));
+                    TResult value = func(item);
+                    if (!isEnableIgnore || !EqualityComparer<TResult>.Default.Equals(value, ignoreValue))
+                        list.Add(value);
                 }
                 if (list.Count > 0)
                 {

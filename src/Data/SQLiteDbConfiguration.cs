@@ -87,11 +87,19 @@ namespace ZalbeRio.Data
         {
             var conn = new SQLiteConnection("Data Source=:memory:;BinaryGUID=False");
             conn.Open();
-            using (var cmd = conn.CreateCommand())
+            try
             {
-                cmd.CommandText = "ATTACH DATABASE @file AS dbo";
-                cmd.Parameters.AddWithValue("@file", dbFile);
-                cmd.ExecuteNonQuery();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "ATTACH DATABASE @file AS dbo";
+                    cmd.Parameters.AddWithValue("@file", dbFile);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch
+            {
+                conn.Dispose();
+                throw;
             }
             return conn;
         }

@@ -33,14 +33,24 @@ namespace ZalbeRio.Data
             DbConnection conn = SQLiteConnectionFactory.OpenConnection(file);
             if (isNew)
             {
-                foreach (string name in new[] { "Schema.sql", "BaseData.sql" })
+                try
                 {
-                    using (Stream stream = typeof(ServiceDBEntities).Assembly.GetManifestResourceStream("ZalbeRio.Data.Sql." + name))
-                    using (DbCommand cmd = conn.CreateCommand())
+                    foreach (string name in new[] { "Schema.sql", "BaseData.sql" })
                     {
-                        cmd.CommandText = new StreamReader(stream).ReadToEnd();
-                        cmd.ExecuteNonQuery();
+                        using (Stream stream = typeof(ServiceDBEntities).Assembly.GetManifestResourceStream("ZalbeRio.Data.Sql." + name))
+                        using (DbCommand cmd = conn.CreateCommand())
+                        {
+                            cmd.CommandText = new StreamReader(stream).ReadToEnd();
+                            cmd.ExecuteNonQuery();
+                        }
                     }
+                }
+                catch
+                {
+                    //建库未完成：删除文件，下次启动重新创建
+                    conn.Dispose();
+                    File.Delete(file);
+                    throw;
                 }
             }
             return conn;

@@ -222,7 +222,6 @@ namespace ZalbeRio.JaldaLia
             ShowList("过期未转", () =>
             {
                 WCustomerReturnOrder item = CustomerFilter();
-                item.OrderDtEnd = item.OrderDtEnd?.AddDays(1); // 该查询的截止日期不含当天
                 List<int> shopIds = ShopId != null ? new List<int> { ShopId.Value } : UserManager.GetCurrentUserViewShopIdList();
                 HashSet<int> remind = new HashSet<int>(CustomerReturnOrderManager.GetRemindProduct(0));
                 BindList(CustomerReturnOrderManager.GetNotSendCustomerProductList(item).Where(k => remind.Contains(k.StockDetailsId) && shopIds.Contains(k.ShopId)).ToList());

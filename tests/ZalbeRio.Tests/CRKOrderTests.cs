@@ -71,6 +71,7 @@ namespace ZalbeRio.Tests
             Assert.Equal(1, CRKOrderManager.Delete(order.OrderId).Code);
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from TCRKOrder where OrderId = {0}", order.OrderId));
             Assert.Equal(0, TestDb.Scalar<int>("select count(*) from TStockDetails where SerialNumber = {0}", sd.SerialNumber));
+            Assert.Equal(-1, CRKOrderManager.Delete(order.OrderId).Code);
         }
     }
 }

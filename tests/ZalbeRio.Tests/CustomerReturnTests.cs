@@ -113,6 +113,9 @@ namespace ZalbeRio.Tests
         {
             using (var frm = Open(0, "孙七"))
             {
+                Field<TabControl>(frm, "tcCustomerReturn").SelectedIndex = 1;
+                Click(frm, "btnFeeAdd_Click");
+                Field<BindingList<TFeeOrder>>(frm, "FeeRows")[0].Total = 30m;
                 Assert.Equal(1, frm.SaveOrder().Code);
                 int id = OrderId(frm);
                 Field<CheckBox>(frm, "chkChecked").Checked = true;
@@ -120,11 +123,19 @@ namespace ZalbeRio.Tests
                 Assert.True(ri.Code == 1, ri.Message);
                 Assert.Equal(true, db.TCustomerReturnOrder.AsNoTracking().Single(o => o.OrderId == id).CheckState);
                 Assert.Equal((int)RepairState.CustomerReturnOrderCheck, StockOf(id).CustomerReturnState);
+                string autoCheckout = "select TotalMoney from TPaymentCheckout where AutoCreate = 1 and SerialNumber = {0}";
+                Assert.Equal(30m, Scalar<decimal>(autoCheckout, StockOf(id).SerialNumber));
 
                 Field<CheckBox>(frm, "chkChecked").Checked = false;
                 Assert.Equal(1, frm.SaveOrder().Code);
                 Assert.Equal(false, db.TCustomerReturnOrder.AsNoTracking().Single(o => o.OrderId == id).CheckState);
                 Assert.Equal((int)RepairState.CustomerReturnOrder, StockOf(id).CustomerReturnState);
+
+                // 删去费用后再审核：自动生成的应收随之为 0
+                Field<BindingList<TFeeOrder>>(frm, "FeeRows").Clear();
+                Field<CheckBox>(frm, "chkChecked").Checked = true;
+                Assert.Equal(1, frm.SaveOrder().Code);
+                Assert.Equal(0m, Scalar<decimal>(autoCheckout, StockOf(id).SerialNumber));
             }
         }
 

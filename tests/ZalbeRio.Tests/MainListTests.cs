@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 using ZalbeRio.BLL;
@@ -95,11 +96,19 @@ namespace ZalbeRio.Tests
                 Assert.Equal("NSC-A", ((VCustomerReturnOrderList)frm.dgvList.Rows[0].DataBoundItem).SerialNumber);
                 Assert.Equal(1, frm.TotalCount);
 
+                frm.txtEndDt.Value = DateTime.Today;
+                frm.txtEndDt.Checked = true;
+                Requery(frm);
+                Assert.Equal(1, Rows(frm));
+
                 frm.txtEndDt.Value = DateTime.Today.AddDays(-1);
                 frm.txtEndDt.Checked = true;
                 Requery(frm);
                 Assert.Equal(0, Rows(frm));
             }
+            // 含过期：提醒时间已过即列出，不论已过多少小时
+            Assert.Contains(CustomerReturnOrderManager.GetRemindProductList(new List<int> { 1 }, 5, true), k => k.SerialNumber == "NSC-A");
+            Assert.DoesNotContain(CustomerReturnOrderManager.GetRemindProductList(new List<int> { 1 }, 5, false), k => k.SerialNumber == "NSC-A");
         }
 
         [Fact]

@@ -56,6 +56,8 @@ namespace ZalbeRio.Tests
             Assert.Empty(SendSupplierOrderManager.GetNotReturnList(new WSendSupplierOrder { ProductName = "送厂电源" }, 2));
             int count, quantity; decimal money;
             Assert.Single(SendSupplierOrderManager.GetQueryList(new WSendSupplierOrder { ProductName = "送厂电源", IsGet = false }, null, 1, 10, out count, out quantity, out money));
+            Assert.Equal(order.OrderId, SendSupplierOrderManager.GetQueryList(null, sd.ProductGuid, 1, 10, out count, out quantity, out money).Single().OrderId);
+            Assert.Empty(SendSupplierOrderManager.GetQueryList(null, "无此产品", 1, 10, out count, out quantity, out money));
             Assert.Equal(order.OrderId, SupplierReturnOrderManager.GetProductByGuidOrBarCode(sd.ProductGuid).OrderId);
         }
     }

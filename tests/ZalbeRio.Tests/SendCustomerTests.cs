@@ -150,7 +150,7 @@ namespace ZalbeRio.Tests
         }
 
         /// <summary>
-        /// 审核时 CheckYes 另插入一行明细：列表和读取仍按一单一行
+        /// 审核不另插入明细：一单一行，列表和读取各一次
         /// </summary>
         [Fact]
         public void CheckedOrderIsListedOnce()
@@ -161,7 +161,7 @@ namespace ZalbeRio.Tests
             TSendCustomerOrder order = SendCustomerOrderManager.NewOrder(SendCustomerOrderManager.GetCanSendCustomerProduct(sd.ProductGuid), out detail);
             Assert.Equal(1, SendCustomerOrderManager.AddOrder(order, detail, null, null, null).Code);
             Assert.Equal(1, SendCustomerOrderManager.CheckYes(order.OrderId).Code);
-            Assert.Equal(2, Scalar<int>("select count(*) from TSendCustomerOrderDetails where OrderId = {0}", order.OrderId));
+            Assert.Equal(1, Scalar<int>("select count(*) from TSendCustomerOrderDetails where OrderId = {0}", order.OrderId));
 
             Assert.Equal(order.OrderId, SendCustomerOrderManager.GetList(new WSendCustomerOrder { CustomerName = name }).Single().OrderId);
             SendCustomerOrderManager.GetOrder(order.OrderId, out detail);
@@ -195,6 +195,11 @@ namespace ZalbeRio.Tests
             Assert.Equal(-1, SendCustomerOrderManager.UpdateOrder(new TSendCustomerOrder { OrderId = -1 }, detail, null, null, null).Code);
 
             int orderId = SendCustomerOrderManager.GetOrderId(sd.SerialNumber);
+            // 厂家换新，换来的产品仍在库：不能审核
+            sd.SupplierReturnType = (int)OrderReturnType.Changed;
+            Context.TSupplierReturnExchangeProduct.Add(new TSupplierReturnExchangeProduct { SourceSerialNumber = sd.SerialNumber, DestSerialNumber = AddStock("换新路由器").SerialNumber });
+            Context.SaveChanges();
+            Assert.Equal(-1, SendCustomerOrderManager.CheckYes(orderId).Code);
             Context.TStockDetails.Single(s => s.SerialNumber == sd.SerialNumber).StockQuantity = 0;
             Context.SaveChanges();
             Assert.Equal(-4, SendCustomerOrderManager.CheckYes(orderId).Code);

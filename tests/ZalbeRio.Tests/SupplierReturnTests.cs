@@ -114,6 +114,7 @@ namespace ZalbeRio.Tests
                 Assert.Equal(0, dest.StockQuantity);
                 Assert.Equal((int)ProductStream.Exchange, dest.ProductStream);
                 Assert.Equal((int)OrderReturnType.Changed, Context.TStockDetails.Single(s => s.SerialNumber == serial).SupplierReturnType);
+                Assert.Equal((int)OrderReturnType.Changed, SendSupplierOrderManager.GetDetail(serial).SupplierReturnType);
 
                 Assert.Equal(1, frm.CheckOrder().Code);
                 Assert.Equal(1, Scalar<int>("select IsReturned from TSupplierReturnOrderDetails where SerialNumber = {0}", serial));

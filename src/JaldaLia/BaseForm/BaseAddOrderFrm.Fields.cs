@@ -154,16 +154,18 @@ namespace ZalbeRio.JaldaLia
         /// </summary>
         protected string PickText(string title, IEnumerable<string> items, string text)
         {
-            ComboBox box = new ComboBox { DropDownStyle = ComboBoxStyle.Simple };
-            box.Items.AddRange(items.Cast<object>().ToArray());
-            box.Text = text;
-            return ShowPicker(title, box) ? box.Text.Trim() : null;
+            using (ComboBox box = new ComboBox { DropDownStyle = ComboBoxStyle.Simple })
+            {
+                box.Items.AddRange(items.Cast<object>().ToArray());
+                box.Text = text;
+                return ShowPicker(title, box) ? box.Text.Trim() : null;
+            }
         }
 
         protected DateTime? PickDate(string title)
         {
-            MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
-            return ShowPicker(title, calendar) ? calendar.SelectionStart : (DateTime?)null;
+            using (MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 })
+                return ShowPicker(title, calendar) ? calendar.SelectionStart : (DateTime?)null;
         }
 
         private bool ShowPicker(string title, Control input)
@@ -201,9 +203,11 @@ namespace ZalbeRio.JaldaLia
                 if (list.SelectedValue != null && ShowResult(DictionaryManager.Delete((int)list.SelectedValue), null))
                     list.DataSource = DictionaryManager.GetList(dictType);
             };
-            Panel panel = new Panel();
-            panel.Controls.AddRange(new Control[] { list, txt, add, delete });
-            ShowPicker(dictType, panel);
+            using (Panel panel = new Panel())
+            {
+                panel.Controls.AddRange(new Control[] { list, txt, add, delete });
+                ShowPicker(dictType, panel);
+            }
             BindDictionary(combo, dictType);
         }
 

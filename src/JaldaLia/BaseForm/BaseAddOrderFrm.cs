@@ -178,6 +178,7 @@ namespace ZalbeRio.JaldaLia
                     dlg.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize });
                     dlg.ShowDialog(this);
                 }
+                page.Dispose();
                 return;
             }
             using (PrintDocument doc = new PrintDocument())
