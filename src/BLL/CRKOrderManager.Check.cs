@@ -35,11 +35,11 @@ namespace ZalbeRio.BLL
 
             ServiceDBEntities db = DbContextHelper.InsDbContext;
 
-            var qu = (from d in db.TCRKOrderDetails
+            var query = (from d in db.TCRKOrderDetails
                       join sdd in db.TStockDetails on d.SerialNumber equals sdd.SerialNumber
                       select new { d, sd = sdd });
 
-            ZalbeRio.Data.TStockDetails sd = qu.Where(m => m.d.OrderId == orderId).Select(m => m.sd).FirstOrDefault();
+            ZalbeRio.Data.TStockDetails sd = query.Where(m => m.d.OrderId == orderId).Select(m => m.sd).FirstOrDefault();
 
             if (sd == null)
             {
@@ -54,7 +54,7 @@ namespace ZalbeRio.BLL
 
             }
 
-            using (TransactionScope sJ = new TransactionScope())
+            using (TransactionScope scope = new TransactionScope())
             {
                 //-------操作开始--------
 
@@ -113,7 +113,7 @@ namespace ZalbeRio.BLL
                 //--------事务结束--------
                 if (nCount > 0)
                 {
-                    sJ.Complete();
+                    scope.Complete();
                     return new ReturnInfo(1, "");
 
                 }

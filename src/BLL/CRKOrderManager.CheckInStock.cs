@@ -35,24 +35,24 @@ namespace ZalbeRio.BLL
             }
 
 
-            var confirm1 = from o in serviceDb.TCRKOrderDetails
+            var detailStocks = from o in serviceDb.TCRKOrderDetails
                            join s in serviceDb.TStockDetails on o.SerialNumber equals s.SerialNumber
                            select new { d = o, sd = s };
-            var confirm2 = from c in confirm1
+            var orderStocks = from c in detailStocks
                            where c.d.OrderId == orderId
                            select c.sd;
 
 
-            var confirm3 = confirm2.FirstOrDefault();
-            if (confirm3 == null)
+            var stockDetail = orderStocks.FirstOrDefault();
+            if (stockDetail == null)
             {
                 return new ReturnInfo((int)CommonReturnCode.ParamError, "出库流水批次找不到该订单！");
             }
 
-            if (confirm3.StockQuantity <= 0)
+            if (stockDetail.StockQuantity <= 0)
             {
                 //查找批次号
-                string log = "找到批次:" + confirm3.SerialNumber;
+                string log = "找到批次:" + stockDetail.SerialNumber;
                 return new ReturnInfo((int)CommonReturnCode.ParamError, log);
             }
 
@@ -63,15 +63,15 @@ namespace ZalbeRio.BLL
             {
                 int updateRows = 0;
                 //更改返修状态表
-                ReturnInfo rRes = RepairStateManager.AddStreamRepairState(serviceDb, confirm3.SerialNumber, ProductStream.Unknow, RepairState.Nothing, "检测通过，入库审核");
+                ReturnInfo stateResult = RepairStateManager.AddStreamRepairState(serviceDb, stockDetail.SerialNumber, ProductStream.Unknow, RepairState.Nothing, "检测通过，入库审核");
                 // 单号检查失败信息
-                if (rRes.Code != (int)CommonReturnCode.Success)
+                if (stateResult.Code != (int)CommonReturnCode.Success)
                 {
-                    return rRes;
+                    return stateResult;
                 }
 
                 // 增加日志记录
-                updateRows = AddCRKLog(serviceDb, confirm3, crk, order.OrderGuid, CheckState.CheckYes.GetName());
+                updateRows = AddCRKLog(serviceDb, stockDetail, crk, order.OrderGuid, CheckState.CheckYes.GetName());
                 if (updateRows != 1)
                 {
                     return new ReturnInfo(-4, "TCRKLog记录新增失败！");

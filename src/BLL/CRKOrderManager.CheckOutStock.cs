@@ -15,15 +15,15 @@ namespace ZalbeRio.BLL
         {
             ProductStream ps ;
             CheckRecordKind crk  ;
-            string em ;
+            string userName ;
 
             ps = ProductStream.OutStock;
             crk = CheckRecordKind.Out;
 
-            em = UserManager.CurrentUser.UserName;
+            userName = UserManager.CurrentUser.UserName;
 
-            ServiceDBEntities sd = new ServiceDBEntities();
-            var tCRKOrder = (from T in sd.TCRKOrder
+            ServiceDBEntities db = new ServiceDBEntities();
+            var tCRKOrder = (from T in db.TCRKOrder
                              where T.OrderId == orderId
                              select T).FirstOrDefault();
 
@@ -41,8 +41,8 @@ namespace ZalbeRio.BLL
 
 
             //查询所有的产品序列号
-            var query = (from d in sd.TCRKOrderDetails
-                         join sdt in sd.TStockDetails on d.SerialNumber equals sdt.SerialNumber
+            var query = (from d in db.TCRKOrderDetails
+                         join sdt in db.TStockDetails on d.SerialNumber equals sdt.SerialNumber
                          select new { d, sdt }).Where(T => T.d.OrderId == orderId).Select(T => T.sdt);
 
             TStockDetails stockDetail = query.FirstOrDefault();
@@ -53,36 +53,36 @@ namespace ZalbeRio.BLL
             }
             if ( stockDetail.StockQuantity <= 0)
             {
-                string strName = string.Format("数量不足，{0} 无法出库！", stockDetail.ProductGuid);
-                return new ReturnInfo(-3,strName);
+                string msg = string.Format("数量不足，{0} 无法出库！", stockDetail.ProductGuid);
+                return new ReturnInfo(-3,msg);
             }
 
-            using (TransactionScope ro = new TransactionScope())
+            using (TransactionScope scope = new TransactionScope())
             {
-                ReturnInfo ri_repair = RepairStateManager.AddStreamRepairState(sd, stockDetail.SerialNumber, ps, RepairState.Nothing, "出库");
+                ReturnInfo ri_repair = RepairStateManager.AddStreamRepairState(db, stockDetail.SerialNumber, ps, RepairState.Nothing, "出库");
                 if (ri_repair.Code != 1)
                 {
                     return ri_repair;
                 }
 
                 //出入库相关日志记录
-                int lineAffect = CRKOrderManager.AddCRKLog(sd, stockDetail, crk, tCRKOrder.OrderGuid, CheckState.CheckYes.GetName());
+                int lineAffect = CRKOrderManager.AddCRKLog(db, stockDetail, crk, tCRKOrder.OrderGuid, CheckState.CheckYes.GetName());
                 if (lineAffect != 1)
                 {
                     return new ReturnInfo(-4, "签检失败！");
                 }
 
                 //修改出入库主表的签检状态
-                var checkOrder = (from T in sd.TCRKOrder
+                var checkOrder = (from T in db.TCRKOrder
                                   where T.OrderId == orderId
                                   select T).FirstOrDefault();
                 checkOrder.CheckState = true;
-                checkOrder.CheckUser = em;
+                checkOrder.CheckUser = userName;
 
                 //设置签检时间
                 checkOrder.CheckDt = DateTime.Now;
 
-                lineAffect = sd.SaveChanges();
+                lineAffect = db.SaveChanges();
                 if (lineAffect != 1)
                 {
                     return new ReturnInfo(-1, "明细单为空！");
@@ -141,14 +141,14 @@ WHERE  RepairEndDt IS NULL AND SourceOrderID ={0}
 
                 #endregion
                 /*******************签检生成返修信息*********************/
-                lineAffect = sd.Database.ExecuteSqlCommand(sbSql.ToString());
+                lineAffect = db.Database.ExecuteSqlCommand(sbSql.ToString());
 
                 if (lineAffect <= 0)
                 {
                     return new ReturnInfo(-2, "不需要签检");
                 }
 
-                ro.Complete();
+                scope.Complete();
                 return new ReturnInfo(1, "");
             }
         }

@@ -18,12 +18,12 @@ namespace ZalbeRio.BLL
         {
             int result = 0;
             var dbContext = DbContextHelper.InsDbContext;
-            var om = dbContext.TCRKOrder.FirstOrDefault(o => o.OrderId == orderId);
-            if (om == null)
+            var order = dbContext.TCRKOrder.FirstOrDefault(o => o.OrderId == orderId);
+            if (order == null)
             {
                 return new ReturnInfo(-1, "订单不存在！");
             }
-            if (om.CheckState == true)
+            if (order.CheckState == true)
             {
                 return new ReturnInfo(-1, "已审核订单不能删除");
             }
@@ -40,12 +40,12 @@ namespace ZalbeRio.BLL
                 {
                     return new ReturnInfo(-1, "未找到标识码！");
                 }
-                var sd6 = dbContext.TStockDetails.Where(p => p.SerialNumber == item.SerialNumber).FirstOrDefault();
-                if (sd6 == null)
+                var stockDetail = dbContext.TStockDetails.Where(p => p.SerialNumber == item.SerialNumber).FirstOrDefault();
+                if (stockDetail == null)
                 {
                     return new ReturnInfo(-1, "未找到标识码！");
                 }
-                dbContext.TStockDetails.Remove(sd6);
+                dbContext.TStockDetails.Remove(stockDetail);
                 result = dbContext.SaveChanges();
                 if (result != 1)
                 {
@@ -68,7 +68,7 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-1, "删除订单明细错错误！");
                 }
                 //2.删除订单
-                dbContext.TCRKOrder.Remove(om);
+                dbContext.TCRKOrder.Remove(order);
                 result = dbContext.SaveChanges();
 
                 if (result != 1)

@@ -55,13 +55,13 @@ namespace ZalbeRio.BLL
                 {
                     switch (item.CheckState)
                     {
-                        case 0:
+                        case (int)CheckState.NotCheck:
                             query = query.Where(i => i.CheckState == null);
                             break;
-                        case 1:
+                        case (int)CheckState.Success:
                             query = query.Where(i => i.CheckState == true);
                             break;
-                        case 2:
+                        case (int)CheckState.Fail:
                             query = query.Where(i => i.CheckState == false);
                             break;
                         default:

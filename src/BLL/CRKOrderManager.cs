@@ -20,7 +20,7 @@ namespace ZalbeRio.BLL
 
    
 
-                var sqlinfo = sqldetails.Join(sqlmaster, d => d.OrderId, o => o.OrderId, (d, o) => new { d, o })
+                return sqldetails.Join(sqlmaster, d => d.OrderId, o => o.OrderId, (d, o) => new { d, o })
                     .Join(db.TStockDetails, x => x.d.SerialNumber, y => y.SerialNumber,
 
                     (x, y) => new VCRKOrderList
@@ -122,7 +122,6 @@ namespace ZalbeRio.BLL
 
 
                     });
-                return sqlinfo;
 
             }
         }

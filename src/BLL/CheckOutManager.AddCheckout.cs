@@ -21,12 +21,12 @@ namespace ZalbeRio.BLL
         {
             using (ServiceDBEntities context = new ServiceDBEntities())
             {
-                var result = context.TPaymentCheckout.FirstOrDefault(c => c.SerialNumber == serialNumber);
-                if (result == null)
+                var checkout = context.TPaymentCheckout.FirstOrDefault(c => c.SerialNumber == serialNumber);
+                if (checkout == null)
                 {
                     return new ReturnInfo(-1, "当前结算单不存在");
                 }
-                result.Remark = remark;
+                checkout.Remark = remark;
                 int up=context.SaveChanges();
                 return new ReturnInfo(up, "");
             }
@@ -41,8 +41,8 @@ namespace ZalbeRio.BLL
         /// <returns></returns>
         public static ReturnInfo AddPaymentCheckout(ServiceDBEntities context,ObjectType objectType, int orderId)
         {
-            var result = context.TPaymentOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
-            if (result == null)
+            var paymentOrder = context.TPaymentOrder.Where(c => c.OrderId == orderId).FirstOrDefault();
+            if (paymentOrder == null)
             {
                 return new ReturnInfo(-1, "状态不可用");
             }
@@ -50,27 +50,27 @@ namespace ZalbeRio.BLL
             TPaymentCheckout checkOut;
 
             checkOut = context.TPaymentCheckout.Create();
-            checkOut.RelOrderCode = result.PaymentCode;            
+            checkOut.RelOrderCode = paymentOrder.PaymentCode;            
             checkOut.ProductGuid = string.Empty;
             checkOut.SerialNumber = string.Empty;
             checkOut.ProductName = string.Empty;
             checkOut.ObjectType = objectType.GetValue();
-            checkOut.ScreenName = result.ScreenName;
-            checkOut.BusinessType = result.BusinessType;
-            checkOut.ObjectId = result.ObjectId;
+            checkOut.ScreenName = paymentOrder.ScreenName;
+            checkOut.BusinessType = paymentOrder.BusinessType;
+            checkOut.ObjectId = paymentOrder.ObjectId;
             checkOut.OrderId = orderId;
-            checkOut.SalerId = result.SalerId;
+            checkOut.SalerId = paymentOrder.SalerId;
             checkOut.CreatedUser = UserManager.CurrentUser.UserName;
             checkOut.CreatedDt = DateTime.Now;
             checkOut.TotalMoney = 0;
-            checkOut.Remark = result.Remark;
+            checkOut.Remark = paymentOrder.Remark;
             if (count > 0)
             {
-                checkOut.Summary = "自动生成的" + result.Summary + "【共" + count + "条记录】";
+                checkOut.Summary = "自动生成的" + paymentOrder.Summary + "【共" + count + "条记录】";
             }
             else
             {
-                checkOut.Summary = result.Summary;
+                checkOut.Summary = paymentOrder.Summary;
             }
             checkOut.CheckState = true;
             checkOut.CheckUser = UserManager.CurrentUser.UserName;
@@ -101,14 +101,14 @@ namespace ZalbeRio.BLL
             ObjectType objectType = ObjectType.Customer;
             DeleteCustomerCheckout(context, objectType, serialNumber);
 
-            List<TFeeOrder> kp = context.TFeeOrder.Where(c => c.ObjectType == (int)objectType && c.SerialNumber == serialNumber && (c.SubjectId == 101 || c.SubjectId == 201)).ToList();
-            if (kp == null || kp.Count == 0)
+            List<TFeeOrder> feeRows = context.TFeeOrder.Where(c => c.ObjectType == (int)objectType && c.SerialNumber == serialNumber && (c.SubjectId == 101 || c.SubjectId == 201)).ToList();
+            if (feeRows == null || feeRows.Count == 0)
             {
                 return new ReturnInfo(1, "");
             }
 
-            decimal money = kp.Where(c => c.SubjectId == 101).Select(c => c.Total).DefaultIfEmpty(0).Sum();
-            decimal priceMoney = kp.Where(c => c.SubjectId == 201).Select(c => c.Total).DefaultIfEmpty(0).Sum();
+            decimal money = feeRows.Where(c => c.SubjectId == 101).Select(c => c.Total).DefaultIfEmpty(0).Sum();
+            decimal priceMoney = feeRows.Where(c => c.SubjectId == 201).Select(c => c.Total).DefaultIfEmpty(0).Sum();
 
             var product = context.TStockDetails.Where(c => c.SerialNumber == serialNumber).FirstOrDefault();
             if (product == null)
@@ -122,7 +122,7 @@ namespace ZalbeRio.BLL
 
                 checkOut.CreatedDt = DateTime.Now;
                 checkOut.CreatedUser = UserManager.CurrentUser.UserName;
-                checkOut.Summary = GetSummary(product.CustomerReturnType, kp.Count);
+                checkOut.Summary = GetSummary(product.CustomerReturnType, feeRows.Count);
                 checkOut.SerialNumber = serialNumber;
                 checkOut.RelOrderCode = string.Empty;
                 checkOut.ProductGuid = product.ProductGuid;

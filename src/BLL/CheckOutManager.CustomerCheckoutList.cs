@@ -18,7 +18,7 @@ namespace ZalbeRio.BLL
         {
             ZalbeRio.Data.ServiceDBEntities db = ZalbeRio.Data.DbContextHelper.InsDbContext;
 
-            var sql = db.TPaymentCheckout.Where(i =>    i.ObjectType == (int)ObjectType.Customer
+            var query = db.TPaymentCheckout.Where(i =>    i.ObjectType == (int)ObjectType.Customer
                                                         && i.Enabled == true)
                         .GroupBy(i => new { i.ObjectId })
                         .Select(p => new
@@ -45,27 +45,27 @@ namespace ZalbeRio.BLL
             {
                 if (wItem.MinTotalMoney != null)
                 {
-                    sql = sql.Where(i => (i.NotRPMoney - i.RPMoney) >= wItem.MinTotalMoney);
+                    query = query.Where(i => (i.NotRPMoney - i.RPMoney) >= wItem.MinTotalMoney);
                 }
                 if (wItem.MaxTotalMoney != null)
                 {
-                    sql = sql.Where(i => (i.NotRPMoney - i.RPMoney) <= wItem.MaxTotalMoney);
+                    query = query.Where(i => (i.NotRPMoney - i.RPMoney) <= wItem.MaxTotalMoney);
                 }
                 if (wItem.ObjectName.HasValue())
                 {
-                    sql = sql.Where(i => i.ObjectName.Contains(wItem.ObjectName));
+                    query = query.Where(i => i.ObjectName.Contains(wItem.ObjectName));
                 }
             }
 
-            notRPMoney = sql.Select(i => i.NotRPMoney).DefaultIfEmpty(0).Sum();
+            notRPMoney = query.Select(i => i.NotRPMoney).DefaultIfEmpty(0).Sum();
 
-            rpMoney = sql.Select(i => i.RPMoney).DefaultIfEmpty(0).Sum();
+            rpMoney = query.Select(i => i.RPMoney).DefaultIfEmpty(0).Sum();
 
-            totalMoney = sql.Select(i => i.NotRPMoney - i.RPMoney).DefaultIfEmpty(0).Sum();
+            totalMoney = query.Select(i => i.NotRPMoney - i.RPMoney).DefaultIfEmpty(0).Sum();
 
-            sql = sql.OrderByDescending(i => i.NotRPMoney - i.RPMoney);
+            query = query.OrderByDescending(i => i.NotRPMoney - i.RPMoney);
 
-            var pagedList = new PagedList<VPaymentCheckoutList>(sql, pageIndex - 1, pageSize);
+            var pagedList = new PagedList<VPaymentCheckoutList>(query, pageIndex - 1, pageSize);
             totalCount = pagedList.TotalCount;
             return pagedList;
         } 

@@ -21,7 +21,7 @@ namespace ZalbeRio.BLL
 
             //自行创建视图
             ServiceDBEntities dbContext = DbContextHelper.InsDbContext;
-            query = dbContext.TPaymentCheckout.Where(m => m.ObjectType == 4 && m.Enabled == true)
+            query = dbContext.TPaymentCheckout.Where(m => m.ObjectType == (int)ObjectType.Supplier && m.Enabled == true)
                 .GroupBy(m => new { ObjectId = m.ObjectId })
                 .Select(m => new
                 {

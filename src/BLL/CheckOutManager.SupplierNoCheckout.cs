@@ -12,7 +12,7 @@ namespace ZalbeRio.BLL
         {
             ZalbeRio.Data.ServiceDBEntities context = DbContextHelper.InsDbContext;
             var joins = context.TPaymentCheckout.Join(context.TStockDetails, x => x.SerialNumber, y => y.SerialNumber, (p, sd) => new { p = p, sd = sd });
-            var query = joins.OrderBy(x => x.p.CreatedDt).Where(x => x.p.ObjectType == 4 && x.p.ObjectId == supplierId
+            var query = joins.OrderBy(x => x.p.CreatedDt).Where(x => x.p.ObjectType == (int)ObjectType.Supplier && x.p.ObjectId == supplierId
                 && x.sd.IsCheckoutSupplier == false
                 && (x.p.NotRPMoney - x.p.RPMoney) > 0).Select(x =>
                     new VPaymentCheckoutList
@@ -39,8 +39,7 @@ namespace ZalbeRio.BLL
                         BusinessType = x.p.BusinessType,
                     });
             notRPMoney = query.Select(x => x.NotRPMoney).DefaultIfEmpty(0).Sum();
-            List<VPaymentCheckoutList> list = query.ToList();
-            return list;
+            return query.ToList();
         }
     }
 }

@@ -22,7 +22,7 @@ namespace ZalbeRio.BLL
                          };
             source = from x in query
                       orderby x.p.CreatedDt
-                      where (((x.p.ObjectType == 2) && (x.p.ObjectId == customerId)) && ((x.p.SerialNumber != null) && (x.p.SerialNumber != ""))) && ((x.sd.IsCheckoutCustomer == false) && ((x.p.NotRPMoney - x.p.RPMoney) > 0M))
+                      where (((x.p.ObjectType == (int)ObjectType.Customer) && (x.p.ObjectId == customerId)) && ((x.p.SerialNumber != null) && (x.p.SerialNumber != ""))) && ((x.sd.IsCheckoutCustomer == false) && ((x.p.NotRPMoney - x.p.RPMoney) > 0M))
                       select new VPaymentCheckoutList
                       {
                           Select = false,

@@ -23,40 +23,40 @@ namespace ZalbeRio.BLL
             RepairState state = RepairState.CustomerReturnOrderCheck;
             ProductStream stream = ProductStream.CustomerReturn;
             var checkUser = UserManager.CurrentUser.UserName;
-            var dbc = DbContextHelper.InsDbContext;
-            var iss = dbc.TCustomerReturnOrderDetails;
-            var its = dbc.TStockDetails;
-            var res =
-                from i in iss
-                join t in its on i.SerialNumber equals t.SerialNumber
+            var db = DbContextHelper.InsDbContext;
+            var orderDetails = db.TCustomerReturnOrderDetails;
+            var stockDetails = db.TStockDetails;
+            var query =
+                from i in orderDetails
+                join t in stockDetails on i.SerialNumber equals t.SerialNumber
                 where i.OrderId == orderId
                 select t;
-            var strd = res.FirstOrDefault();
+            var stockDetail = query.FirstOrDefault();
             //判断
-            var ress = IsCanCheck(true, strd, ProductStream.CustomerReturn);
-            if (ress.Code != 1) { return ress; }
+            var checkResult = IsCanCheck(true, stockDetail, ProductStream.CustomerReturn);
+            if (checkResult.Code != 1) { return checkResult; }
 
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {
                 try
                 {
 
-                    var tcro = dbc.TCustomerReturnOrder;
+                    var orders = db.TCustomerReturnOrder;
 
-                    TCustomerReturnOrder tt =
-                      tcro.Where(m => m.OrderId == orderId).FirstOrDefault();
-                    if (tt == null)
+                    TCustomerReturnOrder order =
+                      orders.Where(m => m.OrderId == orderId).FirstOrDefault();
+                    if (order == null)
                     {
                         return new ReturnInfo(-1, "없음");
                     };
-                    if (tt.CheckState == true && tt.CheckState != null)
+                    if (order.CheckState == true && order.CheckState != null)
                     {
                         return new ReturnInfo(-2, "审换单已经审核通过，无需重复审核。");
                     }
-                    tt.CheckState = true;
-                    tt.CheckUser = checkUser;
-                    tt.CheckDt = DateTime.Now;
-                    count = dbc.SaveChanges();
+                    order.CheckState = true;
+                    order.CheckUser = checkUser;
+                    order.CheckDt = DateTime.Now;
+                    count = db.SaveChanges();
                     if (count != 1)
                     {
                         return new ReturnInfo(-1, "없음");
@@ -64,14 +64,14 @@ namespace ZalbeRio.BLL
                     //更新返修流转记录status,finish字段
                     string sqlFinish = "update TStreamStateRecord set status=2,finish=1 where status=1 and finish=0  and repairType=2";
                     sqlFinish += string.Format(" and repairState={0} and orderId={1}", state.GetValue(), orderId);
-                    count = dbc.Database.ExecuteSqlCommand(sqlFinish);
+                    count = db.Database.ExecuteSqlCommand(sqlFinish);
                     //客户返款
-                    FeeOrderManager.SetCustomerPaymentMoney(dbc, strd.SerialNumber);
+                    FeeOrderManager.SetCustomerPaymentMoney(db, stockDetail.SerialNumber);
                     //更新返修状态
-                    ReturnInfo rr = RepairStateManager.AddStreamRepairState(dbc, strd.SerialNumber, stream, state, "");
-                    if (rr.Code != 1) { return rr; }
+                    ReturnInfo stateResult = RepairStateManager.AddStreamRepairState(db, stockDetail.SerialNumber, stream, state, "");
+                    if (stateResult.Code != 1) { return stateResult; }
                     //加日志
-                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.In, tt.OrderGuid, CheckState.CheckYes.ToString());
+                    count = CRKOrderManager.AddCRKLog(db, stockDetail, CheckRecordKind.In, order.OrderGuid, CheckState.CheckYes.ToString());
                     if (count != 1) { return new ReturnInfo(-4, "없음"); };
                     if (count > 0)
                     {
@@ -105,40 +105,40 @@ namespace ZalbeRio.BLL
             RepairState state = RepairState.CustomerReturnOrder;
             ProductStream stream = ProductStream.CustomerReturn;
             var checkUser = UserManager.CurrentUser.UserName;
-            var dbc = DbContextHelper.InsDbContext;
-            var iss = dbc.TCustomerReturnOrderDetails;
-            var its = dbc.TStockDetails;
-            var res =
-                from i in iss
-                join t in its on i.SerialNumber equals t.SerialNumber
+            var db = DbContextHelper.InsDbContext;
+            var orderDetails = db.TCustomerReturnOrderDetails;
+            var stockDetails = db.TStockDetails;
+            var query =
+                from i in orderDetails
+                join t in stockDetails on i.SerialNumber equals t.SerialNumber
                 where i.OrderId == orderId
                 select t;
-            var strd = res.FirstOrDefault();
+            var stockDetail = query.FirstOrDefault();
             //判断
-            var ress = IsCanCheck(false, strd, ProductStream.CustomerReturn);
-            if (ress.Code != 1) { return ress; }
+            var checkResult = IsCanCheck(false, stockDetail, ProductStream.CustomerReturn);
+            if (checkResult.Code != 1) { return checkResult; }
 
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {
                 try
                 {
 
-                    var tcro = dbc.TCustomerReturnOrder;
+                    var orders = db.TCustomerReturnOrder;
 
-                    TCustomerReturnOrder tt =
-                      tcro.Where(m => m.OrderId == orderId).FirstOrDefault();
-                    if (tt == null)
+                    TCustomerReturnOrder order =
+                      orders.Where(m => m.OrderId == orderId).FirstOrDefault();
+                    if (order == null)
                     {
                         return new ReturnInfo(-1, "없음");
                     };
-                    if (tt.CheckState == false && tt.CheckState != null)
+                    if (order.CheckState == false && order.CheckState != null)
                     {
                         return new ReturnInfo(-2, "审换单已经审核不通过，无需重复审核。");
                     }
-                    tt.CheckState = false;
-                    tt.CheckUser = checkUser;
-                    tt.CheckDt = DateTime.Now;
-                    count = dbc.SaveChanges();
+                    order.CheckState = false;
+                    order.CheckUser = checkUser;
+                    order.CheckDt = DateTime.Now;
+                    count = db.SaveChanges();
                     if (count != 1)
                     {
                         return new ReturnInfo(-1, "없음");
@@ -146,12 +146,12 @@ namespace ZalbeRio.BLL
                     //更新返修流转记录status,finish字段
                     string sqlFinish = "update TStreamStateRecord set status=2,finish=1 where status=1 and finish=0  and repairType=2";
                     sqlFinish += string.Format(" and repairState={0} and orderId={1}", state.GetValue(), orderId);
-                    count = dbc.Database.ExecuteSqlCommand(sqlFinish);
+                    count = db.Database.ExecuteSqlCommand(sqlFinish);
                     //更新返修状态
-                    ReturnInfo rr = RepairStateManager.AddStreamRepairState(dbc, strd.SerialNumber, stream, state, "");
-                    if (rr.Code != 1) { return rr; }
+                    ReturnInfo stateResult = RepairStateManager.AddStreamRepairState(db, stockDetail.SerialNumber, stream, state, "");
+                    if (stateResult.Code != 1) { return stateResult; }
                     //加日志
-                    count = CRKOrderManager.AddCRKLog(dbc, strd, CheckRecordKind.Out, tt.OrderGuid, CheckState.CheckNo.ToString());
+                    count = CRKOrderManager.AddCRKLog(db, stockDetail, CheckRecordKind.Out, order.OrderGuid, CheckState.CheckNo.ToString());
                     if (count != 1) { return new ReturnInfo(-4, "없음"); };
                     if (count > 0)
                     {

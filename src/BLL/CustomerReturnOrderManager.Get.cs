@@ -10,17 +10,16 @@ namespace ZalbeRio.BLL
     {
         public static VCustomerReturnOrderList Get(string serialNumber)
         {
-            var list = ListTable.Where(cp => cp.SerialNumber == serialNumber).FirstOrDefault();
-            return list;
+            return ListTable.Where(cp => cp.SerialNumber == serialNumber).FirstOrDefault();
         }
         public static int GetOrderId(string serialNumber)
         {
             using (ServiceDBEntities context = new ServiceDBEntities())
             {
-                DbSet<TCustomerReturnOrder> DataTable1 = context.TCustomerReturnOrder;
-                DbSet<TCustomerReturnOrderDetails> DataTable2 = context.TCustomerReturnOrderDetails;
+                DbSet<TCustomerReturnOrder> orders = context.TCustomerReturnOrder;
+                DbSet<TCustomerReturnOrderDetails> orderDetails = context.TCustomerReturnOrderDetails;
 
-                var query = DataTable1.Join(DataTable2,
+                var query = orders.Join(orderDetails,
                     a => a.OrderId,
                     b => b.OrderId,
                     (o, d) => new { o, d })
@@ -33,7 +32,7 @@ namespace ZalbeRio.BLL
         public static List<VCustomerReturnOrderList> GetCanSendCustomerProductList(int customerId, int? crkType)
         {
             var query = ListTable.Where(cp => cp.CustomerId == customerId && cp.CheckState == true && cp.StockQuantity > 0
-                && (cp.IsRepair == false || cp.SupplierReturnState == 39))
+                && (cp.IsRepair == false || cp.SupplierReturnState == (int)RepairState.SupplierReturnOrderCheck))
                 .OrderByDescending(o => o.OrderId);
 
             return query.ToList();

@@ -30,8 +30,7 @@ namespace ZalbeRio.BLL
                 {
                     StockDetailsId = d.StockDetailsId,
                 });
-                var result = qry.ToList().Select(c => c.StockDetailsId).ToList();
-                return result;
+                return qry.ToList().Select(c => c.StockDetailsId).ToList();
             }
             catch (Exception ex)
             {
@@ -64,8 +63,7 @@ namespace ZalbeRio.BLL
                       && EntityFunctions.DiffHours(c.RemindDt, DateTime.Now) > hours
                       select c;
             }
-            var result = qry.ToList();
-            return result;
+            return qry.ToList();
         }
 
         /// <summary>
@@ -79,8 +77,7 @@ namespace ZalbeRio.BLL
         public static ReturnInfo UpdateOrder(TCustomerReturnOrder order, VOrderDetails detail, List<TFeeOrder> payOrders, List<VShippingOrder> shipOrders)
         {
             VUser user = UserManager.CurrentUser;
-            int state = EnumExtensions.GetValue(RepairState.CustomerReturnOrder);
-            int num = 0;
+            int count = 0;
             ReturnInfo returnInfo = new ReturnInfo(1, "");
             using (TransactionScope ts = new TransactionScope())
             {
@@ -112,8 +109,8 @@ namespace ZalbeRio.BLL
                     existOrder.RealTotalMoney = order.TotalMoney;
                     existOrder.UpdatedDt = DateTime.Now;
                     existOrder.UpdatedUser = user.UserName;
-                    num = db.SaveChanges();
-                    if (num != 1)
+                    count = db.SaveChanges();
+                    if (count != 1)
                     {
                         return new ReturnInfo(-1, "客户返修单保存失败！");
                     }

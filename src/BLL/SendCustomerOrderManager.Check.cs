@@ -15,7 +15,7 @@ namespace ZalbeRio.BLL
         {
             string userName = UserManager.CurrentUser.UserName;
             ProductStream productStream = ProductStream.SendCustomer;
-            RepairState preRepairState =  RepairState.SendCustomerOrderCheck;
+            RepairState repairState =  RepairState.SendCustomerOrderCheck;
             TSendCustomerOrder pOrder = null;
 
             ServiceDBEntities pServiceDBEntities = DbContextHelper.InsDbContext;
@@ -26,10 +26,10 @@ namespace ZalbeRio.BLL
                          where d.OrderId == orderId
                          select sd).FirstOrDefault();
 
-            ReturnInfo judegCanOutResult = BaseOrderManager.IsCanCheck(true, pItem, ProductStream.SendCustomer);
-            if (judegCanOutResult.Code != 1)
+            ReturnInfo canCheckResult = BaseOrderManager.IsCanCheck(true, pItem, ProductStream.SendCustomer);
+            if (canCheckResult.Code != 1)
             {
-                return judegCanOutResult;
+                return canCheckResult;
             }
 
             if (pItem.SupplierReturnType == OrderReturnType.Changed.GetValue())//以旧换新
@@ -91,7 +91,7 @@ namespace ZalbeRio.BLL
                 sbscript.AppendFormat("INSERT INTO dbo.TSendCustomerOrderDetails(OrderId,SerialNumber) SELECT '{0}',@SerialNumber WHERE NOT EXISTS (SELECT 1 FROM dbo.TSendCustomerOrderDetails WHERE OrderId=@OrderId AND SerialNumber=@SerialNumber);", orderId);
 
                 res = pServiceDBEntities.Database.ExecuteSqlCommand(sbscript.ToString(), new SQLiteParameter("@SerialNumber", pItem.SerialNumber), new SQLiteParameter("@UpdateDt", DateTime.Now), new SQLiteParameter("@CompanyId", pItem.ShopId),
-                    new SQLiteParameter("@OrderId", orderId), new SQLiteParameter("@PreRepairState", pItem.SendCustomerState), new SQLiteParameter("@RepairState", (int)preRepairState), new SQLiteParameter("@RepDesc", preRepairState.GetName()),
+                    new SQLiteParameter("@OrderId", orderId), new SQLiteParameter("@PreRepairState", pItem.SendCustomerState), new SQLiteParameter("@RepairState", (int)repairState), new SQLiteParameter("@RepDesc", repairState.GetName()),
                     new SQLiteParameter("@OldName", ((RepairState)pItem.SendCustomerState).GetName()), new SQLiteParameter("@ProductStream", (int)productStream), new SQLiteParameter("@CreateName", userName),
                     new SQLiteParameter("@CrkType", (int)CheckRecordKind.Out), new SQLiteParameter("@OrderType", productStream.GetName()), new SQLiteParameter("@OrderGuid", pOrder.OrderGuid), new SQLiteParameter("@CashName", userName));
 
@@ -109,7 +109,7 @@ namespace ZalbeRio.BLL
                 }
 
                 //添加产品流水管理
-                var insertRepairStateRes = RepairStateManager.AddStreamRepairState(pServiceDBEntities, pItem.SerialNumber, productStream, preRepairState, orderType);
+                var insertRepairStateRes = RepairStateManager.AddStreamRepairState(pServiceDBEntities, pItem.SerialNumber, productStream, repairState, orderType);
                 if (insertRepairStateRes.Code == 1)
                 {
                     //在出库管理登记表里增加登记

@@ -13,7 +13,7 @@ namespace ZalbeRio.BLL
             IQueryable<VSendCustomerOrderList> source = from m in ListTable
                 where m.OrderId == orderId
                 select m;
-            return source.OrderByDescending<VSendCustomerOrderList, string>(m => m.ProductGuid).ToList<VSendCustomerOrderList>();
+            return source.OrderByDescending(m => m.ProductGuid).ToList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -21,7 +21,7 @@ namespace ZalbeRio.BLL
         {
             return (from m in ListTable
                 where m.OrderId == orderId
-                select m).FirstOrDefault<VSendCustomerOrderList>();
+                select m).FirstOrDefault();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,8 +37,8 @@ namespace ZalbeRio.BLL
                 where (m.BarCode == value) || (m.ProductGuid == value)
                 select m;
             result = (from m in source
-                where m.SendSupplierState == 0x1d
-                select m).FirstOrDefault<VSendCustomerOrderList>();
+                where m.SendSupplierState == (int)RepairState.SendSupplierOrderCheck
+                select m).FirstOrDefault();
             return result;
         }
 
@@ -50,22 +50,22 @@ namespace ZalbeRio.BLL
             source = from m in SendCustomerOrderTable
                 where m.OrderId == orderId
                 select m;
-            IQueryable<VSendCustomerOrderDetails> queryable2 = from m in OrderDetailsTable
+            IQueryable<VSendCustomerOrderDetails> detailsQuery = from m in OrderDetailsTable
                 where m.OrderId == orderId
                 select m;
-            result = source.FirstOrDefault<VSendCustomerOrder>();
-            details = queryable2.ToList<VSendCustomerOrderDetails>();
+            result = source.FirstOrDefault();
+            details = detailsQuery.ToList();
             return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetOrderId(string serialNumber)
         {
-            ServiceDBEntities insDbContext = DbContextHelper.InsDbContext; 
-            return ((from o in insDbContext.TSendCustomerOrder
-                join d in insDbContext.TSendCustomerOrderDetails on o.OrderId equals d.OrderId
+            ServiceDBEntities db = DbContextHelper.InsDbContext; 
+            return ((from o in db.TSendCustomerOrder
+                join d in db.TSendCustomerOrderDetails on o.OrderId equals d.OrderId
                 where d.SerialNumber == serialNumber
-                select o.OrderId)).FirstOrDefault<int>();
+                select o.OrderId)).FirstOrDefault();
         }
     }
 }

@@ -58,9 +58,9 @@ namespace ZalbeRio.BLL
                 {
                     switch (item.CheckState.Value)
                     {
-                        case 0: q = q.Where(m => m.CheckState == null); break;
-                        case 1: q = q.Where(m => m.CheckState == true); break;
-                        case 2: q = q.Where(m => m.CheckState == false); break;
+                        case (int)CheckState.NotCheck: q = q.Where(m => m.CheckState == null); break;
+                        case (int)CheckState.Success: q = q.Where(m => m.CheckState == true); break;
+                        case (int)CheckState.Fail: q = q.Where(m => m.CheckState == false); break;
                         default: break;
                     }
                 }

@@ -25,7 +25,7 @@ namespace ZalbeRio.BLL
         public static List<VOrderDetails> GetCanSendSupplierList(string search, string columnName = "")
         {
             
-            var ordertable = CustomerReturnOrderManager.ListTable.Where(x => x.CheckState == true && x.StockQuantity > 0 && x.IsRepair == true&&x.CustomerReturnState==19).Where(x => x.ProductStream == 10).AsQueryable();
+            var ordertable = CustomerReturnOrderManager.ListTable.Where(x => x.CheckState == true && x.StockQuantity > 0 && x.IsRepair == true&&x.CustomerReturnState==(int)RepairState.CustomerReturnOrderCheck).Where(x => x.ProductStream == (int)ProductStream.CustomerReturn);
 
             if (search.HasValue())
             {

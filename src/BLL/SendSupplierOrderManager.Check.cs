@@ -18,16 +18,15 @@ namespace ZalbeRio.BLL
     {
         public static ReturnInfo CheckYes(int orderId)
         {
-            var user = UserManager.CurrentUser.LoginName;
+            var loginName = UserManager.CurrentUser.LoginName;
             ZalbeRio.Data.ServiceDBEntities db = Data.DbContextHelper.InsDbContext;
             ProductStream ps = ProductStream.SendSupplier;
             RepairState newRS = RepairState.SendSupplierOrderCheck;
             //查询库存明细
-            int param = orderId;
             TStockDetails sd = ( from s in db.TStockDetails
                        join d in db.TSendSupplierOrderDetails on
                        s.SerialNumber equals d.SerialNumber
-                       where d.OrderId == param
+                       where d.OrderId == orderId
                        select s
                    ).FirstOrDefault();
              ReturnInfo rtn = IsCanCheck( true,  sd,   ps);
@@ -44,7 +43,7 @@ namespace ZalbeRio.BLL
                     if (sso.CheckState == true)
                     { return new Common.ReturnInfo(-2, "别人先审核或已经反审核，此单返修不可审核!"); }
                     sso.CheckState = true;
-                    sso.CheckUser = user;
+                    sso.CheckUser = loginName;
                     sso.CheckDt = DateTime.Now;
                     int result = db.SaveChanges();
                     if (result != 1)

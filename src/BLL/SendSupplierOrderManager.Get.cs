@@ -9,8 +9,7 @@ namespace ZalbeRio.BLL
         {
             VSendSupplierOrderList result = null;
             {
-                var condition = new { orderId };
-                var query = ListTable.Where(it => it.OrderId == condition.orderId);
+                var query = ListTable.Where(it => it.OrderId == orderId);
                 result = query.OrderByDescending(it => it.ProductGuid).FirstOrDefault();
             }
             return result;
@@ -21,11 +20,10 @@ namespace ZalbeRio.BLL
             var db = DbContextHelper.InsDbContext;
             int result = 0;
             {
-                var condition = new { serialNumber };
                 var masterTable = db.TSendSupplierOrder;
                 var detailTable = db.TSendSupplierOrderDetails;
                 var join = masterTable.Join(detailTable, o => o.OrderId, d => d.OrderId, (o, d) => new { o, d });
-                var query = join.Where(it => it.d.SerialNumber == condition.serialNumber);
+                var query = join.Where(it => it.d.SerialNumber == serialNumber);
                 result = query.Select(it => it.o.OrderId).FirstOrDefault();
             }
             return result;

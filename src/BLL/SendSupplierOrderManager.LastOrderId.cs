@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Linq;
 using ZalbeRio.Data;
 using System.Windows;
 using System.Runtime.CompilerServices;

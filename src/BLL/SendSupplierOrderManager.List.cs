@@ -75,13 +75,13 @@ namespace ZalbeRio.BLL
                 {
                     switch (item.CheckState)
                     {
-                        case 0:
+                        case (int)CheckState.NotCheck:
                             r = r.Where(i => i.CheckState == null);
                             break;
-                        case 1:
+                        case (int)CheckState.Success:
                             r = r.Where(i => i.CheckState == true);
                             break;
-                        case 2:
+                        case (int)CheckState.Fail:
                             r = r.Where(i => i.CheckState == false);
                             break;
                     }

@@ -45,12 +45,11 @@ namespace ZalbeRio.BLL
 
             detailTable = detailTable.Where(p => p.IsRepair == true);
 
-            detailTable = detailTable.Where(p => p.CustomerReturnState == 19);
+            detailTable = detailTable.Where(p => p.CustomerReturnState == (int)RepairState.CustomerReturnOrderCheck);
 
-            detailTable = detailTable.Where(p => p.ProductStream == 10);
+            detailTable = detailTable.Where(p => p.ProductStream == (int)ProductStream.CustomerReturn);
 
-            List<VCustomerReturnOrderList> item = detailTable.ToList();
-            return item;
+            return detailTable.ToList();
         }
 
 

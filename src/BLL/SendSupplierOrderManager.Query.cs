@@ -87,13 +87,13 @@ namespace ZalbeRio.BLL
                 {
                     switch (item.CheckState.Value)
                     {
-                        case 0:
+                        case (int)CheckState.NotCheck:
                             list = list.Where(m => m.CheckState == null);
                             break;
-                        case 1:
+                        case (int)CheckState.Success:
                             list = list.Where(m => m.CheckState == true);
                             break;
-                        case 2:
+                        case (int)CheckState.Fail:
                             list = list.Where(m => m.CheckState == false);
                             break;                        
                     }
@@ -108,7 +108,7 @@ namespace ZalbeRio.BLL
                     }
                     else
                     {
-                        list = list.Where(m => m.SupplierReturnState == 0 && m.ProductStream==20);
+                        list = list.Where(m => m.SupplierReturnState == 0 && m.ProductStream==(int)ProductStream.SendSupplier);
                     }
                 }
                 #endregion
@@ -117,7 +117,7 @@ namespace ZalbeRio.BLL
                 {
                     if (!item.IsGet.Value)//是否收货(false:未收货,这里合并发货状态为已发货，并且供应商是未退回)
                     {
-                        list = list.Where(m => m.SendSupplierState == 29 && m.SupplierReturnState != 39);
+                        list = list.Where(m => m.SendSupplierState == (int)RepairState.SendSupplierOrderCheck && m.SupplierReturnState != (int)RepairState.SupplierReturnOrderCheck);
                     }
                 }
                 #endregion

@@ -23,8 +23,6 @@ namespace ZalbeRio.BLL
         {
             int rows = 0;
             VUser user = UserManager.CurrentUser;
-            RepairState repairState = RepairState.SendSupplierOrder;
-            ReturnInfo ret = new ReturnInfo(1, "");
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {
                 TimeHelper timer = new TimeHelper();
@@ -61,10 +59,10 @@ namespace ZalbeRio.BLL
                 //记录时间消耗
                 timer.Stop("更新送厂家返修单主表", true);
                 timer.Start(false);
-                ReturnInfo ret2 = UpdateOrderDetails(db, orderInfo, detail, payOrders, shipOrders);
-                if (ret2.Code != 1)
+                ReturnInfo ret = UpdateOrderDetails(db, orderInfo, detail, payOrders, shipOrders);
+                if (ret.Code != 1)
                 {
-                    return ret2;
+                    return ret;
                 }
                 ts.Complete();
 
@@ -109,29 +107,29 @@ namespace ZalbeRio.BLL
                     where d.OrderId == orderId
                     select sd;
 
-            TStockDetails sl = q.FirstOrDefault();
-            if (sl == null)
+            TStockDetails stockDetail = q.FirstOrDefault();
+            if (stockDetail == null)
             {
                 return new ReturnInfo(-3, "可能已被删除，请检查");
             }
 
-            if (sl.StockQuantity <= 0)
+            if (stockDetail.StockQuantity <= 0)
             {
-                string msg = string.Format("可能已被 销售出库、厂家返修出库、报废出库、调拨出库 等出库动作，编码{0}", sl.ProductGuid);
+                string msg = string.Format("可能已被 销售出库、厂家返修出库、报废出库、调拨出库 等出库动作，编码{0}", stockDetail.ProductGuid);
                 return new ReturnInfo(-4, msg);
             }
 
-            if (sl.ProductStream != (int)ProductStream.SendSupplier)
+            if (stockDetail.ProductStream != (int)ProductStream.SendSupplier)
             {
-                ProductStream currentStream = (ProductStream)Enum.Parse(typeof(ProductStream), sl.ProductStream.ToString());
-                string msg = string.Format("序列号：{0}在库存中状态为{1}，可能已被后续动作处理", sl.SerialNumber, currentStream.GetName());
+                ProductStream currentStream = (ProductStream)Enum.Parse(typeof(ProductStream), stockDetail.ProductStream.ToString());
+                string msg = string.Format("序列号：{0}在库存中状态为{1}，可能已被后续动作处理", stockDetail.SerialNumber, currentStream.GetName());
 
                 return new ReturnInfo(-1,msg);
             }
 
-            if (sl.SendSupplierState != (int)RepairState.SendSupplierOrder)
+            if (stockDetail.SendSupplierState != (int)RepairState.SendSupplierOrder)
             {
-                string msg = string.Format("序列号：{0}在库存中送厂家状态不符，可能已被后续动作处理", sl.SerialNumber);
+                string msg = string.Format("序列号：{0}在库存中送厂家状态不符，可能已被后续动作处理", stockDetail.SerialNumber);
                 
                 return new ReturnInfo(-1, msg);
             }
@@ -139,13 +137,13 @@ namespace ZalbeRio.BLL
             ReturnInfo ret = null;
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {
-                ret = RepairStateManager.AddStreamRepairState(db, sl.SerialNumber, stream, repairState, "");
+                ret = RepairStateManager.AddStreamRepairState(db, stockDetail.SerialNumber, stream, repairState, "");
                 if (ret.Code != 1)
                 {
                     return ret;
                 }
 
-                int rows = CRKOrderManager.AddCRKLog(db, sl, CheckRecordKind.Out, order.OrderGuid, CheckState.CheckYes.GetName());
+                int rows = CRKOrderManager.AddCRKLog(db, stockDetail, CheckRecordKind.Out, order.OrderGuid, CheckState.CheckYes.GetName());
                 if (rows != 1)
                 {
                     return new ReturnInfo(-4, "生成出库单失败，请检查");
@@ -171,7 +169,7 @@ namespace ZalbeRio.BLL
                 rows = db.Database.ExecuteSqlCommand(sql.ToString());
 
                 //更新厂家加工费
-                FeeOrderManager.SetSupplierPaymentMoney(db, sl.SerialNumber);
+                FeeOrderManager.SetSupplierPaymentMoney(db, stockDetail.SerialNumber);
 
                 if (rows > 0)
                 {

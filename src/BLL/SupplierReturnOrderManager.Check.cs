@@ -11,7 +11,7 @@ namespace ZalbeRio.BLL
     {
         public static ReturnInfo CheckYes(int orderId)
         {
-            string checkUserGuid = UserManager.CurrentUser.UserName;
+            string userName = UserManager.CurrentUser.UserName;
 
             ProductStream prodStream = ProductStream.SupplierReturn;
             RepairState repairState = RepairState.SupplierReturnOrderCheck;
@@ -39,7 +39,7 @@ namespace ZalbeRio.BLL
                     return new ReturnInfo(-1, string.Format("产品 {0} 已过账，待审核 ", productGuid));
             }
 
-            int n = 0;
+            int rows = 0;
             using (TransactionScope trans = new TransactionScope())
             {
                 TSupplierReturnOrder order = ctx.TSupplierReturnOrder.Where(o => o.OrderId == orderId).FirstOrDefault();
@@ -52,10 +52,10 @@ namespace ZalbeRio.BLL
                 else
                     order.CheckState = true;
                 order.CheckDt = DateTime.Now;
-                order.CheckUser = checkUserGuid;
+                order.CheckUser = userName;
 
-                n = ctx.SaveChanges();
-                if (n != 1)
+                rows = ctx.SaveChanges();
+                if (rows != 1)
                     return new ReturnInfo(-1, "数据异常，审核单据序列号为空");
 
                 StringBuilder sbSQL = new StringBuilder();
@@ -67,7 +67,7 @@ namespace ZalbeRio.BLL
                 sbSQL.Append(",CheckDt = getdate()");
                 sbSQL.Append(" where 1 = 1");
                 sbSQL.AppendFormat(" and OrderId = {0} ", orderId);
-                n = ctx.Database.ExecuteSqlCommand(sbSQL.ToString());
+                rows = ctx.Database.ExecuteSqlCommand(sbSQL.ToString());
 
                 ReturnInfo stateInfo = RepairStateManager.UpdateRepairState(ctx, pItem.SerialNumber);
                 if (stateInfo.Code != 1)
@@ -77,15 +77,15 @@ namespace ZalbeRio.BLL
                 if (types.Contains(pItem.SupplierReturnType))
                     remark = ((OrderReturnType)Enum.Parse(typeof(OrderReturnType), pItem.SupplierReturnType.ToString())).ToString();
 
-                ReturnInfo returnInfo1 = RepairStateManager.AddStreamRepairState(ctx, pItem.SerialNumber, prodStream, repairState, remark);
-                if (returnInfo1.Code != 1)
-                    return returnInfo1;
+                ReturnInfo streamResult = RepairStateManager.AddStreamRepairState(ctx, pItem.SerialNumber, prodStream, repairState, remark);
+                if (streamResult.Code != 1)
+                    return streamResult;
 
-                n = CRKOrderManager.AddCRKLog(ctx, pItem, CheckRecordKind.In, order.OrderGuid, CheckState.CheckYes.ToString());
-                if (n != 1)
+                rows = CRKOrderManager.AddCRKLog(ctx, pItem, CheckRecordKind.In, order.OrderGuid, CheckState.CheckYes.ToString());
+                if (rows != 1)
                     return new ReturnInfo(-4, "写出库记录表失败！");
 
-                if (n > 0)
+                if (rows > 0)
                 {
                     trans.Complete();
                     return new ReturnInfo(1, "");

@@ -27,9 +27,9 @@ namespace ZalbeRio.BLL
 
         public static VSupplierReturnOrderList Get(string serialNumber)
         {
-            IQueryable<VSupplierReturnOrderList> temp;
-            temp = ListTable.Where(p => p.SerialNumber == serialNumber);
-            return temp.FirstOrDefault();
+            IQueryable<VSupplierReturnOrderList> query;
+            query = ListTable.Where(p => p.SerialNumber == serialNumber);
+            return query.FirstOrDefault();
         }
 
         public static int GetOrderId(string serialNumber)
@@ -37,15 +37,15 @@ namespace ZalbeRio.BLL
             ServiceDBEntities db;
             db = DbContextHelper.InsDbContext;
 
-            var temp = db.TSupplierReturnOrder.Join(
+            var joined = db.TSupplierReturnOrder.Join(
                 db.TSupplierReturnOrderDetails,
                 p => p.OrderId,
                 p => p.OrderId,
                 (p, d) => new { o = p, d = d });
 
-            var temp1 = temp.Where(p => p.d.SerialNumber == serialNumber);
+            var query = joined.Where(p => p.d.SerialNumber == serialNumber);
 
-            return temp1.Select(p => p.o.OrderId).FirstOrDefault();
+            return query.Select(p => p.o.OrderId).FirstOrDefault();
         }
 
         public static VSupplierReturnOrderDetails GetDetailByProductGuid(string productGuid)
@@ -55,21 +55,21 @@ namespace ZalbeRio.BLL
 
         public static VSupplierReturnOrder GetOrder(string orderCode)
         {
-            IQueryable<VSupplierReturnOrder> temp = OrderTable.Where(p => p.OrderCode == orderCode);
-            return temp.FirstOrDefault();
+            IQueryable<VSupplierReturnOrder> query = OrderTable.Where(p => p.OrderCode == orderCode);
+            return query.FirstOrDefault();
         }
 
         public static VSendSupplierOrderList GetProductByGuidOrBarCode(string value)
         {
-            IQueryable<VSendSupplierOrderList> temp;
-            temp = SendSupplierOrderManager.ListTable;
+            IQueryable<VSendSupplierOrderList> query;
+            query = SendSupplierOrderManager.ListTable;
 
             if (string.IsNullOrEmpty(value)) return null;
 
 
-            temp = temp.Where(p => p.BarCode == value || p.ProductGuid == value);
+            query = query.Where(p => p.BarCode == value || p.ProductGuid == value);
 
-            return temp.FirstOrDefault();
+            return query.FirstOrDefault();
         }
     }
 }

@@ -79,13 +79,13 @@ namespace ZalbeRio.BLL
                 {
                     switch (item.CheckState)
                     {
-                        case 0:
+                        case (int)CheckState.NotCheck:
                             table = table.Where(t => t.CheckState == null);
                             break;
-                        case 1:
+                        case (int)CheckState.Success:
                             table = table.Where(t => t.CheckState == true);
                             break;
-                        case 2:
+                        case (int)CheckState.Fail:
                             table = table.Where(t => t.CheckState == false);
                             break;
                     }

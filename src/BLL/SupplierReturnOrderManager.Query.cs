@@ -78,24 +78,24 @@ namespace ZalbeRio.BLL
 				{
 					if (item.IsGet == true)
 					{
-						query = query.Where(q => q.ProductStream == 40);
+						query = query.Where(q => q.ProductStream == (int)ProductStream.SendCustomer);
 					}
 					else
 					{
-						query = query.Where(q => q.ProductStream != 40);
+						query = query.Where(q => q.ProductStream != (int)ProductStream.SendCustomer);
 					}
 				}
 				if (item.CheckState != null && item.CheckState >= 0 && item.CheckState!=null)
 				{
 					switch (item.CheckState)
 					{
-						case 0:                                  //未确认
+						case (int)CheckState.NotCheck:                                  //未确认
 							query = query.Where(q => q.CheckState == null);
 							break;
-						case 1:                                 //确认通过          
+						case (int)CheckState.Success:                                 //确认通过          
 							query = query.Where(q => q.CheckState == true);
 							break;
-						case 2:                                 //确认不通过
+						case (int)CheckState.Fail:                                 //确认不通过
 							query = query.Where(q => q.CheckState == false);
 							break;
 						default:

@@ -40,7 +40,7 @@ namespace ZalbeRio.BLL
                         UpdatedUser = a.UpdatedUser,
                         OrderGuid = a.OrderGuid,
                         CRK = a.CRK
-                    }; ;
+                    };
             }
         }
 

@@ -51,8 +51,8 @@ namespace ZalbeRio.Tests
         [Fact]
         public void ServiceProductListFiltersAndPages()
         {
-            AddCustomerOrder("SPL-1", true, Stock("SPL-A", 10));
-            AddCustomerOrder("SPL-2", null, Stock("SPL-B", 10));
+            AddCustomerOrder("SPL-1", true, Stock("SPL-A", (int)ProductStream.CustomerReturn));
+            AddCustomerOrder("SPL-2", null, Stock("SPL-B", (int)ProductStream.CustomerReturn));
             using (MainFrm frm = NewFrm())
             {
                 frm.txtSearch.Text = "SPL-";
@@ -81,7 +81,7 @@ namespace ZalbeRio.Tests
         [Fact]
         public void NoSendCustomerListsOverdueProducts()
         {
-            TStockDetails overdue = Stock("NSC-A", 10), later = Stock("NSC-B", 10), sent = Stock("NSC-C", 40);
+            TStockDetails overdue = Stock("NSC-A", (int)ProductStream.CustomerReturn), later = Stock("NSC-B", (int)ProductStream.CustomerReturn), sent = Stock("NSC-C", (int)ProductStream.SendCustomer);
             overdue.IsRemind = later.IsRemind = sent.IsRemind = true;
             overdue.RemindDt = sent.RemindDt = DateTime.Now.AddHours(-2);
             later.RemindDt = DateTime.Now.AddDays(1);
@@ -116,7 +116,7 @@ namespace ZalbeRio.Tests
         {
             foreach (int returnState in new[] { 0, (int)RepairState.SupplierReturnOrderCheck })
             {
-                TStockDetails sd = Stock("NSR-" + returnState, 20);
+                TStockDetails sd = Stock("NSR-" + returnState, (int)ProductStream.SendSupplier);
                 sd.SendSupplierState = (int)RepairState.SendSupplierOrderCheck;
                 sd.SupplierReturnState = returnState;
                 TestDb.AddSendSupplier(sd, "NSR-" + returnState);
@@ -134,7 +134,7 @@ namespace ZalbeRio.Tests
         public void StockSummaryCountsProductsInStock()
         {
             ServiceDBEntities db = TestDb.Context;
-            TStockDetails a = Stock("STS-A", 20), b = Stock("STS-B", 20), gone = Stock("STS-C", 40);
+            TStockDetails a = Stock("STS-A", (int)ProductStream.SendSupplier), b = Stock("STS-B", (int)ProductStream.SendSupplier), gone = Stock("STS-C", (int)ProductStream.SendCustomer);
             a.ProductName = b.ProductName = gone.ProductName = "统计机";
             gone.StockQuantity = 0;
             db.TStockDetails.AddRange(new[] { a, b, gone });
@@ -154,8 +154,8 @@ namespace ZalbeRio.Tests
         [Fact]
         public void WebOrdersAreListedAndCounted()
         {
-            AddCustomerOrder("WEB-1", null, Stock("WEB-A", 10), "TB-WEB-1");
-            AddCustomerOrder("WEB-2", null, Stock("WEB-B", 10));
+            AddCustomerOrder("WEB-1", null, Stock("WEB-A", (int)ProductStream.CustomerReturn), "TB-WEB-1");
+            AddCustomerOrder("WEB-2", null, Stock("WEB-B", (int)ProductStream.CustomerReturn));
             using (MainFrm frm = NewFrm())
             {
                 Assert.Equal("在线单：" + CustomerReturnOrderManager.GetWebOrderList(null, null).Count, frm.btnHelpNumber.Text);

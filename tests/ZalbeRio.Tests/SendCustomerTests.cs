@@ -20,15 +20,15 @@ namespace ZalbeRio.Tests
         /// <summary>
         /// 前三步做完的产品：客户返件单已审核，工厂返件已审核，在库
         /// </summary>
-        private static TStockDetails NewProduct(int stream = 30, string customerName = "张三")
+        private static TStockDetails NewProduct(int stream = (int)ProductStream.SupplierReturn, string customerName = "张三")
         {
             TStockDetails sd = Stock("路由器R1", stream);
             sd.CustomerName = customerName;
             sd.IsRepair = true;
-            sd.CustomerReturnState = 19;
-            sd.SendSupplierState = 29;
-            sd.SupplierReturnState = stream == 30 ? 39 : 0;
-            sd.CustomerReturnType = 1;
+            sd.CustomerReturnState = (int)RepairState.CustomerReturnOrderCheck;
+            sd.SendSupplierState = (int)RepairState.SendSupplierOrderCheck;
+            sd.SupplierReturnState = stream == (int)ProductStream.SupplierReturn ? (int)RepairState.SupplierReturnOrderCheck : 0;
+            sd.CustomerReturnType = (int)OrderReturnType.Repaired;
             AddCustomerReturn(sd, new TCustomerReturnOrder { CustomerId = 1, CustomerName = customerName, CustomerMobile = "13800000000", CustomerAddress = "广州天河", CheckState = true });
             return sd;
         }
@@ -91,7 +91,7 @@ namespace ZalbeRio.Tests
                 TSendCustomerOrder order = db.TSendCustomerOrder.Single(o => o.OrderId == orderId);
                 Assert.Equal("快递寄回", order.CustomerGetType);
                 Assert.Equal(50m, order.TotalMoney);
-                Assert.Equal(1, db.TFeeOrder.Count(f => f.OrderId == orderId && f.SerialNumber == sd.SerialNumber && f.ObjectType == 2));
+                Assert.Equal(1, db.TFeeOrder.Count(f => f.OrderId == orderId && f.SerialNumber == sd.SerialNumber && f.ObjectType == (int)ObjectType.Customer));
                 Assert.Equal("NEW-1", db.TSupplierReturnExchangeProduct.Single(x => x.SourceSerialNumber == sd.SerialNumber).DestSerialNumber);
                 TStockDetails after = db.TStockDetails.AsNoTracking().Single(s => s.SerialNumber == sd.SerialNumber);
                 Assert.Equal((int)ProductStream.SendCustomer, after.ProductStream);
@@ -171,7 +171,7 @@ namespace ZalbeRio.Tests
         [Fact]
         public void ErrorPaths()
         {
-            TStockDetails atMaker = NewProduct(20);
+            TStockDetails atMaker = NewProduct((int)ProductStream.SendSupplier);
             TStockDetails sd = NewProduct();
             using (var frm = new AddSendCustomerFrm())
             {

@@ -18,12 +18,12 @@ namespace ZalbeRio.Tests
         /// <summary>
         /// 已送厂返修并审核的产品（上一环节的状态直接写库）
         /// </summary>
-        private static string AddSentProduct(string guid, int sendSupplierState = 29)
+        private static string AddSentProduct(string guid, int sendSupplierState = (int)RepairState.SendSupplierOrderCheck)
         {
             TStockDetails sd = Stock("路由器R1", (int)ProductStream.SendSupplier);
             sd.ProductGuid = guid;
             sd.BarCode = "BC-" + guid;
-            sd.CustomerReturnState = 19;
+            sd.CustomerReturnState = (int)RepairState.CustomerReturnOrderCheck;
             sd.SendSupplierState = sendSupplierState;
             AddSendSupplier(sd);
             return sd.SerialNumber;
