@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 namespace ZalbeRio.BLL
 {
     /// <summary>
-    /// ю╚2╢╪╙╟╞▒
+    /// 工厂返件 业务逻辑
     /// </summary>
     public partial class SupplierReturnOrderManager:BaseOrderManager
     {
